@@ -1,0 +1,58 @@
+using System;
+
+namespace Models
+{
+    /// <summary>
+    /// Checkpoint record, keyed by CheckPoint_Number and CheckPoint_Card.
+    /// </summary>
+    [Serializable]
+    public class GT_CHECKPOINT
+    {
+        public int id { get; set; }
+        public int CheckPoint_Number { get; set; }
+        public string CheckPoint_Card { get; set; }
+        public string CheckPoint_Name { get; set; }
+
+        /// <summary>
+        /// 废弃
+        /// </summary>
+        public string CheckPoint_Type { get; set; }
+
+        /// <summary>
+        /// 废弃
+        /// </summary>
+        public int Type_Order { get; set; }
+
+        public string DepartMent_Number { get; set; }
+        public Boolean Visible { get; set; }
+        public string PlaceType_ID { get; set; }
+        public string GPS_Longitude { get; set; }
+        public string GPS_Latitude { get; set; }
+        public string Pic_Path { get; set; }
+        public string Event_List { get; set; }
+        /// <summary>
+        /// Finger_Count says how many of User_Finger1 to 4 are in use; Vein_Count does the same for
+        /// User_Vein1 and 2.
+        /// </summary>
+        public int Finger_Count { get; set; }
+        public string User_Finger1 { get; set; }
+        public string User_Finger2 { get; set; }
+        public string User_Finger3 { get; set; }
+        public string User_Finger4 { get; set; }
+        public int Vein_Count { get; set; }
+        public string User_Vein1 { get; set; }
+        public string User_Vein2 { get; set; }
+        public string Job_ID { get; set; }
+        public string Team_ID { get; set; }
+        public string Event_State1 { get; set; }
+        public string Event_State2 { get; set; }
+        public string Event_State3 { get; set; }
+        public string Event_State4 { get; set; }
+        public string Event_State5 { get; set; }
+        /// <summary>
+        /// Min_Number and Max_Number bound a value entered at this checkpoint.
+        /// </summary>
+        public double Min_Number { get; set; }
+        public double Max_Number { get; set; }
+    }
+}
