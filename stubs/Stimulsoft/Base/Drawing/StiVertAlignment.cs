@@ -1,0 +1,8 @@
+// Stand-in for Stimulsoft.Base.Drawing.StiVertAlignment: the vertical alignment of a text.
+namespace Stimulsoft.Base.Drawing
+{
+    public enum StiVertAlignment
+    {
+        Center
+    }
+}
