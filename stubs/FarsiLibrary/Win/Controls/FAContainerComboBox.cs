@@ -18,7 +18,11 @@ namespace FarsiLibrary.Win.Controls
             textBox.Dock = DockStyle.Fill;
             dropButton.Dock = DockStyle.Right;
             dropButton.Width = 18;
-            dropButton.Text = "▾";
+            dropButton.Paint += delegate(object sender, PaintEventArgs e)
+            {
+                int x = dropButton.Width / 2, y = dropButton.Height / 2;
+                e.Graphics.FillPolygon(Enabled ? SystemBrushes.ControlText : SystemBrushes.GrayText, new[] { new Point(x - 4, y - 2), new Point(x + 4, y - 2), new Point(x, y + 2) });
+            };
             dropButton.TabStop = false;
             Controls.Add(textBox);
             Controls.Add(dropButton);

@@ -30,7 +30,6 @@ namespace FarsiLibrary.Win.DatePickerFarsi
             selectedDateTime = date.Date;
             year = calendar.GetYear(date);
             month = calendar.GetMonth(date);
-            DoubleBuffered = true;
             BackColor = SystemColors.Window;
             Size = new Size(7 * CellWidth, 2 * HeaderHeight + 6 * CellHeight);
         }
@@ -87,10 +86,12 @@ namespace FarsiLibrary.Win.DatePickerFarsi
             base.OnMouseClick(e);
             if (e.Y < HeaderHeight)
             {
+                // The arrow on the side where the days begin goes back a month.
+                int back = RightToLeft == RightToLeft.Yes ? 1 : -1;
                 if (e.X < CellWidth)
-                    MoveMonth(-1);
+                    MoveMonth(back);
                 else if (e.X >= Width - CellWidth)
-                    MoveMonth(1);
+                    MoveMonth(-back);
                 return;
             }
             int row = (e.Y - 2 * HeaderHeight) / CellHeight;
