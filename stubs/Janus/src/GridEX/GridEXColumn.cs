@@ -61,7 +61,7 @@ namespace Janus.Windows.GridEX
         public EditType EditType
         {
             get { return editType; }
-            set { editType = value; OnStructureChanged(); }
+            set { editType = value; OnChanged(); }
         }
 
         /// <summary>False keeps the user from editing the column's cells.</summary>
@@ -74,7 +74,7 @@ namespace Janus.Windows.GridEX
         public bool HasValueList
         {
             get { return hasValueList; }
-            set { hasValueList = value; OnStructureChanged(); }
+            set { hasValueList = value; OnChanged(); }
         }
 
         public GridEXValueListItemCollection ValueList
@@ -105,16 +105,11 @@ namespace Janus.Windows.GridEX
             return value == null || value == DBNull.Value ? "" : Convert.ToString(value);
         }
 
-        private void OnChanged()
+        internal void OnChanged()
         {
             if (Table != null)
                 Table.Grid.ApplyColumn(this);
         }
 
-        internal void OnStructureChanged()
-        {
-            if (Table != null)
-                Table.Grid.BuildViewColumns();
-        }
     }
 }

@@ -47,7 +47,7 @@ namespace Janus.Windows.GridEX
                 }
             }
             column.HasValueList = true;
-            column.OnStructureChanged();
+            column.OnChanged();
         }
 
         /// <summary>The entry whose value equals value (compared as text when the types differ), or null.</summary>
