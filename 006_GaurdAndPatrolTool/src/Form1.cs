@@ -8,6 +8,8 @@ using System.Data.SqlClient;
 using System.Threading;
 using System.Globalization;
 using System.IO.Ports;
+using DatabaseManager;
+using Models;
 
 namespace GaurdAndPatrolTool
 {
