@@ -313,34 +313,7 @@ namespace GaurdAndPatrolTool
                                 }
 
                             }
-                            int a = 3;
-                            string str = "";
-                            while (!str.ToUpper().Contains("FF FF FF FF FF FF FF FF"))
-                            {
-                                arr.Add(MasterString.Substring(a, 24));
-                                str = MasterString.Substring(a, 24);
-                                a = a + 27;
-                            }
-                            char[] data = MasterString.ToCharArray();
-                            for (long i = 0; i < MasterString.Length; i++)
-                            {
-                                data[i] = (char)((long)data[i] ^ 41429);
-                            }
-                            if (saveFileDialog.FileName.Length > 1)
-                            {
-                                StreamWriter sr = new StreamWriter(saveFileDialog.FileName);
-                                sr.Write(data);
-                                sr.Close();
-                            }
-                            if (arr.Count>0)
-                            {
-                                MessageBox.Show("  تعداد رکورد ها = " + arr.Count.ToString());
-                            }
-                            else
-                            {
-                                MessageBox.Show("دستگاه خالی است");
-                            }
-                            
+                            WriteDumpFile(saveFileDialog);
                             Thread.Sleep(2500);
                             comport.Close();
                         }
@@ -399,6 +372,42 @@ namespace GaurdAndPatrolTool
             }
         }
 
+        /// <summary>
+        /// Splits the reader's reply (MasterString) into its 9-byte frames, writes the reply to the
+        /// chosen file in the dump layout and shows the number of records.
+        /// </summary>
+        private void WriteDumpFile(SaveFileDialog saveFileDialog)
+        {
+            int a = 3;
+            string str = "";
+            while (!str.ToUpper().Contains("FF FF FF FF FF FF FF FF"))
+            {
+                arr.Add(MasterString.Substring(a, 24));
+                str = MasterString.Substring(a, 24);
+                a = a + 27;
+            }
+            char[] data = MasterString.ToCharArray();
+            for (long i = 0; i < MasterString.Length; i++)
+            {
+                data[i] = (char)((long)data[i] ^ 41429);
+            }
+            if (saveFileDialog.FileName.Length > 1)
+            {
+                StreamWriter sr = new StreamWriter(saveFileDialog.FileName);
+                sr.Write(data);
+                sr.Close();
+            }
+            // The header frame and the FF terminator frame are no records.
+            if (arr.Count > 2)
+            {
+                MessageBox.Show("  تعداد رکورد ها = " + (arr.Count - 2).ToString());
+            }
+            else
+            {
+                MessageBox.Show("دستگاه خالی است");
+            }
+        }
+
         private void button2_Click(object sender, EventArgs e)
         {
             OpenFileDialog openFileDialog = new OpenFileDialog();
@@ -442,11 +451,11 @@ namespace GaurdAndPatrolTool
                     arr1.Add(Sign_ID.Substring(9, 2));
                     Sign_ID = arr1[3].ToString() + arr1[2].ToString() + arr1[1].ToString() + arr1[0].ToString();
                     Person_code = arr1[3].ToString() + arr1[2].ToString() + arr1[1].ToString() + arr1[0].ToString();
+                    Tag_Code = Sign_ID;
                     int personelId = 1;
                     int personelCount=Convert.ToInt16(SqlHelper.ExecuteScalar(Properties.Settings.Default.CS, "select count(*) FROM [dbGuardAndPatrol].[dbo].[tblPatrolMans] where id=@id", CommandType.Text, new SqlParameter[] { new SqlParameter("@id", Sign_ID) }));
                     if (personelCount>0)
                     {
-                        Tag_Code = Sign_ID;
                         autoId = "0";
                     }
                     else
