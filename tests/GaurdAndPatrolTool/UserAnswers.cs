@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Tests
+{
+    /// <summary>
+    /// Answers the dialogs a job opens as a user would: a timer on the test's thread (it ticks inside
+    /// the dialog's modal loop) finds each open dialog, notes a message box's text and presses
+    /// <see cref="Button"/>, or types <see cref="FileName"/> into a file dialog and presses Open or Save.
+    /// </summary>
+    sealed class UserAnswers : IDisposable
+    {
+        readonly Timer timer = new Timer { Interval = 100 };
+        public readonly List<string> Messages = new List<string>();
+        public string Button = "OK";
+        public string FileName;
+
+        public UserAnswers()
+        {
+            timer.Tick += Answer;
+            timer.Start();
+        }
+
+        void Answer(object sender, EventArgs e)
+        {
+            List<Form> open = new List<Form>();
+            foreach (Form form in Application.OpenForms)
+                open.Add(form);
+            foreach (Form form in open)
+            {
+                if (!form.Modal || !form.Visible)
+                    continue;
+                // Mono draws a message box's text itself and keeps it in this field
+                FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                if (text != null)
+                {
+                    Messages.Add((string)text.GetValue(form));
+                    Press(form, Button);
+                }
+                else if (FileName != null)
+                {
+                    foreach (Control c in form.Controls)
+                        if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox))
+                            c.Text = FileName;
+                    if (!Press(form, "Open"))
+                        Press(form, "Save");
+                }
+            }
+        }
+
+        static bool Press(Form form, string caption)
+        {
+            foreach (Control c in form.Controls)
+                if (c is Button && c.Text == caption)
+                {
+                    ((Button)c).PerformClick();
+                    return true;
+                }
+            return false;
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+    }
+}
