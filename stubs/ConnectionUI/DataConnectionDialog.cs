@@ -12,10 +12,10 @@ namespace Microsoft.Data.ConnectionUI
     public class DataConnectionDialog : Form
     {
         private readonly Collection<DataSource> dataSources = new Collection<DataSource>();
-        private readonly TextBox txtServer = new TextBox();
-        private readonly TextBox txtDatabase = new TextBox();
-        private readonly TextBox txtUser = new TextBox();
-        private readonly TextBox txtPassword = new TextBox();
+        private readonly TextBox txtServer = new TextBox { Name = "txtServer" };
+        private readonly TextBox txtDatabase = new TextBox { Name = "txtDatabase" };
+        private readonly TextBox txtUser = new TextBox { Name = "txtUser" };
+        private readonly TextBox txtPassword = new TextBox { Name = "txtPassword" };
 
         public DataConnectionDialog()
         {
@@ -40,8 +40,8 @@ namespace Microsoft.Data.ConnectionUI
         private void AddField(string caption, TextBox box, int top)
         {
             Controls.Add(new Label { Text = caption, Location = new Point(12, top + 3), AutoSize = true });
-            box.Location = new Point(112, top);
-            box.Width = 196;
+            box.Location = new Point(124, top);
+            box.Width = 184;
             Controls.Add(box);
         }
 
