@@ -327,12 +327,27 @@ namespace SqlServerStandIn
             return new SqlStmt { Kind = kind, Start = s, End = p };
         }
 
+        /// <summary>Skips a dotted name ([a].[b]..c, @table).</summary>
+        public int SkipName()
+        {
+            if (Cur.Kind == Tk.Var) { p++; return p; }
+            while (Cur.Kind == Tk.Ident || Cur.Kind == Tk.Quoted)
+            {
+                p++;
+                if (Cur.Kind != Tk.Dot) break;
+                while (Cur.Kind == Tk.Dot) p++;
+            }
+            return p;
+        }
+
+        public int SkipNameAt(int i) { p = i; return SkipName(); }
+
         SqlStmt ParseInsert()
         {
             int s = p;
             p++;
             if (Cur.Is("INTO")) p++;
-            while (Cur.Kind == Tk.Ident || Cur.Kind == Tk.Quoted || Cur.Kind == Tk.Dot || Cur.Kind == Tk.Var) p++;
+            SkipName();
             if (Cur.Kind == Tk.LParen) p = MatchParen(p) + 1;
             if (Cur.Is("VALUES"))
             {

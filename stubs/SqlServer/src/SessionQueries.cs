@@ -181,11 +181,9 @@ namespace SqlServerStandIn
             string verb = t[q.Start].Text.ToUpperInvariant();
             if (verb == "INSERT" && t[i].Is("INTO")) i++;
             var parts = new List<string>();
-            while (i < q.End && (t[i].Kind == Tk.Ident || t[i].Kind == Tk.Quoted || t[i].Kind == Tk.Dot))
-            {
+            int nameEnd = new Parser(t).SkipNameAt(i);
+            for (; i < nameEnd; i++)
                 if (t[i].Kind != Tk.Dot) parts.Add(t[i].Text); else if (t[i - 1].Kind == Tk.Dot) parts.Add("");
-                i++;
-            }
             if (parts.Count == 0) return;
             string table = parts[parts.Count - 1];
             string d = parts.Count >= 3 ? Server.FindDatabase(parts[0]) : F.Db;

@@ -177,7 +177,7 @@ namespace SqlServerStandIn
                 if (expect == Expect.From && k.Kind == Tk.LParen) expect = Expect.None;
                 switch (k.Kind)
                 {
-                    case Tk.Str: u.Add(new Unit(Literal(k.Text), U.Operand)); i++; continue;
+                    case Tk.Str: u.Add(new Unit(Literal(DateLiteral(i)), U.Operand)); i++; continue;
                     case Tk.Num:
                         if (k.Text.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
                             u.Add(new Unit(k.Text.Length == 2 ? "X''" : "X'" + (k.Text.Length % 2 == 1 ? "0" : "") + k.Text.Substring(2) + "'", U.Operand));
@@ -296,6 +296,28 @@ namespace SqlServerStandIn
             return u;
         }
 
+        static readonly System.Text.RegularExpressions.Regex DateRx =
+            new System.Text.RegularExpressions.Regex(@"^(\d{4})[-/]\d{1,2}[-/]\d{1,2}(T| |$)(\d{1,2}:\d{2}(:\d{2}(\.\d{1,7})?)?)?$");
+
+        /// <summary>A date literal compared with something is written as datetime values are stored, so that they compare right.</summary>
+        string DateLiteral(int i)
+        {
+            string s = t[i].Text;
+            if (s.Length < 8 || s.Length > 30 || !char.IsDigit(s[0])) return s;
+            var m = DateRx.Match(s);
+            if (!m.Success || int.Parse(m.Groups[1].Value) < 1753) return s;
+            bool compared = i > 0 && (t[i - 1].Kind == Tk.Op && t[i - 1].Text != "+" || t[i - 1].Is("BETWEEN") || t[i - 1].Is("AND") && InBetween(i - 1)) ||
+                            i + 1 < t.Count && t[i + 1].Kind == Tk.Op && t[i + 1].Text != "+";
+            if (!compared || !SqlType.TryParseDate(s, out var d)) return s;
+            return SqlType.FormatDate(d);
+        }
+
+        bool InBetween(int and)
+        {
+            for (int x = and - 1; x >= 0 && x > and - 8; x--) if (t[x].Is("BETWEEN")) return true;
+            return false;
+        }
+
         const string Now = "strftime('%Y-%m-%d %H:%M:%f','now','localtime')";
 
         string ColumnChain(List<string> parts)
@@ -392,6 +414,11 @@ namespace SqlServerStandIn
             if (parts != null && j == e && !(t[s].Kind == Tk.Ident && Keywords.IsKeyword(t[s].Text)))
             { h.Name = alias ?? parts[parts.Count - 1]; return; }
             h.Name = alias ?? "";
+            for (int x = s, depth = 0; x < e; x++)
+            {
+                if (t[x].Kind == Tk.LParen) depth++; else if (t[x].Kind == Tk.RParen) depth--;
+                else if (t[x].IsOp("+") && (t[x - 1].Kind == Tk.Str || t[x + 1].Kind == Tk.Str)) { h.Type = SqlType.NVarCharMax; break; }
+            }
             if (t[s].Kind == Tk.Var && e - s == 1)
             {
                 string v = t[s].Text.ToLowerInvariant();
