@@ -206,7 +206,8 @@ namespace SqlServerStandIn
             output = o;
             if (TranCount == 0)
             {
-                Exec("BEGIN");
+                // IMMEDIATE: the transaction takes the write lock at once, so that its first write never fails on another's commit
+                Exec("BEGIN IMMEDIATE");
                 tranDescriptor = BitConverter.GetBytes(++tranId);
                 o.Transaction(8, tranDescriptor);
             }
