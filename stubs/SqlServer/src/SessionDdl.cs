@@ -497,7 +497,7 @@ namespace SqlServerStandIn
                         foreach (var o in Objects(d))
                             if (want == null || o.Type == want)
                                 rows.Add("SELECT " + L(o.Name) + " AS name, " + ObjectId(d, o.Name) + " AS object_id, " + ObjectId(d, o.Name) + " AS id, " +
-                                         L(o.Type.PadRight(2)) + " AS type, " + L(o.Type.PadRight(2)) + " AS xtype, " + L(TypeDesc(o.Type)) + " AS type_desc, 1 AS schema_id, 1 AS uid");
+                                         L(o.Type) + " AS type, " + L(o.Type) + " AS xtype, " + L(TypeDesc(o.Type)) + " AS type_desc, 1 AS schema_id, 1 AS uid");
                         empty = "SELECT NULL AS name, NULL AS object_id, NULL AS id, NULL AS type, NULL AS xtype, NULL AS type_desc, NULL AS schema_id, NULL AS uid WHERE 0";
                         break;
                     }
