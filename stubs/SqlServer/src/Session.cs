@@ -71,7 +71,12 @@ namespace SqlServerStandIn
             raw.sqlite3_busy_timeout(db, 10000);
             Exec("PRAGMA foreign_keys=ON");
             Functions.Register(conn, this);
-            foreach (var d in server.Databases()) EnsureAttached(d);
+            // every database is attached under its name (SQLite allows a limited number: the rest are attached when named)
+            int limit = raw.sqlite3_limit(db, raw.SQLITE_LIMIT_ATTACHED, 125);
+            limit = raw.sqlite3_limit(db, raw.SQLITE_LIMIT_ATTACHED, -1);
+            if (Environment.GetEnvironmentVariable("SQLSTANDIN_TRACE") == "1") Console.Error.WriteLine("session on " + database + ": up to " + limit + " databases attached");
+            EnsureAttached(database);
+            foreach (var d in server.Databases()) if (attached.Count < limit) EnsureAttached(d);
         }
 
         public static string MetaTables(string schema) =>
