@@ -222,7 +222,8 @@ namespace SqlServerStandIn
                 identityCol = col; identityType = type;
                 return Translator.Quote(col) + " INTEGER PRIMARY KEY AUTOINCREMENT" + sb;
             }
-            return Translator.Quote(col) + " " + type + sb + (type.IsString ? " COLLATE NOCASE" : "");
+            // SQLite takes only numbers as a type's size: max is kept as -1
+            return Translator.Quote(col) + " " + type.ToString().Replace("(max)", "(-1)") + sb + (type.IsString ? " COLLATE NOCASE" : "");
         }
 
         List<(int, int)> Elements(int open, int close)
