@@ -8,14 +8,17 @@ namespace Tests
     /// <summary>
     /// Answers the dialogs a job opens as a user would: a timer on the test's thread (it ticks inside
     /// the dialog's modal loop) finds each open dialog, notes a message box's text and presses
-    /// <see cref="Button"/>, or types <see cref="FileName"/> into a file dialog and presses Open or Save.
+    /// <see cref="Button"/>, or types <see cref="FileName"/> into a file dialog and presses Open or Save,
+    /// or fills the boxes named in <see cref="Fields"/> in another dialog and presses OK.
     /// </summary>
     sealed class UserAnswers : IDisposable
     {
         readonly Timer timer = new Timer { Interval = 100 };
+        readonly List<Form> answered = new List<Form>();
         public readonly List<string> Messages = new List<string>();
         public string Button = "OK";
         public string FileName;
+        public readonly Dictionary<string, string> Fields = new Dictionary<string, string>();
 
         public UserAnswers()
         {
@@ -30,8 +33,9 @@ namespace Tests
                 open.Add(form);
             foreach (Form form in open)
             {
-                if (!form.Modal || !form.Visible)
+                if (!form.Modal || !form.Visible || answered.Contains(form))
                     continue;
+                answered.Add(form);
                 // Mono draws a message box's text itself and keeps it in this field
                 FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 if (text != null)
@@ -39,13 +43,15 @@ namespace Tests
                     Messages.Add((string)text.GetValue(form));
                     Press(form, Button);
                 }
-                else if (FileName != null)
+                else
                 {
                     foreach (Control c in form.Controls)
-                        if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox))
+                        if (FileName != null && c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
                             c.Text = FileName;
-                    if (!Press(form, "Open"))
-                        Press(form, "Save");
+                        else if (Fields.ContainsKey(c.Name))
+                            c.Text = Fields[c.Name];
+                    if (!Press(form, "Open") && !Press(form, "Save"))
+                        Press(form, "OK");
                 }
             }
         }
