@@ -391,6 +391,23 @@ namespace Communication
             // list, so a list taken earlier keeps its old contents.
             return _Records;
         }
+
+        /// <summary>
+        /// 获得指纹仪上传的记录
+        /// </summary>
+        /// <returns></returns>
+        public List<RecordModel> GetReader_Records()
+        {
+            return _Records;
+        }
+
+        /// <summary>
+        /// 错误消息
+        /// </summary>
+        public string ErrorMsg
+        {
+            get { return _ErrorMsg; }
+        }
         #endregion
         #region 其他操作
 
@@ -412,6 +429,15 @@ namespace Communication
             // L3000EF calls this once per record received and passes the total record count from
             // the header, not the running index.
             this.showProgress = showProgress;
+        }
+
+        /// <summary>
+        /// 显示进度
+        /// </summary>
+        public void ShowUploadRecordProcess(Action<int> _showProcess)
+        {
+            // The drivers and HIDService call a ShowProgress, so the action is wrapped in one.
+            showProgress = _showProcess == null ? null : new ShowProgress(_showProcess);
         }
         #endregion
     }

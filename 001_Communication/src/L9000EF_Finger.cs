@@ -1,4 +1,3 @@
-using Communication.Enum;
 using ICommunication;
 using Models;
 using System;
@@ -397,7 +396,7 @@ namespace Communication
                     strBa = "";
                     // When a place has no event list, up to the first 30 event numbers of the
                     // whole download are used instead. PadRight only lengthens a string and never
-                    // cuts it, so a list longer than 30 hex characters is sent in full.
+                    // cuts it, so a list longer than 60 hex characters is sent in full.
                     if (string.IsNullOrEmpty(Places[j].PlaceEventList))
                     {
                         ExactCount = Events.Count > 30 ? 30 : Events.Count;
@@ -405,10 +404,10 @@ namespace Communication
                         {
                             strBa += Events[k].EventNumber.ToString("X2");
                         }
-                        strBa = strBa.PadRight(15 * 2, '0');
+                        strBa = strBa.PadRight(30 * 2, '0');
                     }
                     else
-                        strBa = Places[j].PlaceEventList.PadRight(15 * 2, '0');
+                        strBa = Places[j].PlaceEventList.PadRight(30 * 2, '0');
 
                     // Each place record ends with the place number as 2 bytes and then two zero
                     // bytes.

@@ -180,7 +180,6 @@ namespace Communication
 		private bool read(byte[] buffer, uint Count, uint timeout)
 		{
 			uint bytesRead = 0;
-			uint chunkSize = 1000;
 			uint received = 0;
 			byte[] chunk = new byte[Count];
 			
@@ -191,7 +190,7 @@ namespace Communication
 				{
 					return false;
 				}
-				int status = SLABHIDTOUART.HidUart_Read(this._m_hidUart, chunk, chunkSize, ref bytesRead);
+				int status = SLABHIDTOUART.HidUart_Read(this._m_hidUart, chunk, Count - received, ref bytesRead);
 				// A timed-out read can still deliver some bytes, so those are kept too. Any other
 				// status just retries until the deadline passes.
 				if (status == HID_UART_SUCCESS || status == HID_UART_READ_TIMED_OUT)

@@ -457,6 +457,7 @@ namespace Communication
             string _NumberCar = "";
             string[] _Data = new string[65535];
             int _PatrolCount = 0;
+            int _CardType = 0;
 
             HIDService service = new HIDService();
             if (service.deviceByOne == 0)
@@ -492,7 +493,7 @@ namespace Communication
             _DeviceNumber = newContent2.Substring(newContent2.Length - 8);
             //不是的话读卡机编号
             service.open();
-            service.get_device(ref _DeviceNumber, ref _PatrolTime, ref _PatrolCount);
+            service.get_device(ref _DeviceNumber, ref _PatrolTime, ref _CardType);
             service.close();
 
             service.open();

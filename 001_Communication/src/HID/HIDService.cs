@@ -302,20 +302,23 @@ namespace Communication.HID
         /// Keeps the first listed HID path that contains this vendor/product pair as the device
         /// that open() will use. If none matches, it stores "" and returns 0.
         /// </summary>
-        public int get_deviceByOne()
+        public int deviceByOne
         {
-            usbHID.RefreshUSBHID();
-            List<string> list = usbHID.GetDeviceList();
-            foreach (var item in list)
+            get
             {
-                if (item.Contains("vid_6c64&pid_776c"))
+                usbHID.RefreshUSBHID();
+                List<string> list = usbHID.GetDeviceList();
+                foreach (var item in list)
                 {
-                    this.deviceName = item;
-                    return 1;
+                    if (item.Contains("vid_6c64&pid_776c"))
+                    {
+                        this.deviceName = item;
+                        return 1;
+                    }
                 }
+                this.deviceName = "";
+                return 0;
             }
-            this.deviceName = "";
-            return 0;
         }
 
         public List<string> get_device()

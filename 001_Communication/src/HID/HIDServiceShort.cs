@@ -405,20 +405,23 @@ namespace Communication.HID
         /// set_device(name_cn, card_type). When none match, deviceName becomes empty and 0 is
         /// returned.
         /// </summary>
-        public int get_deviceByOne()
+        public int deviceByOne
         {
-            usbHID.RefreshUSBHID();
-            List<string> deviceList = usbHID.GetDeviceList();
-            foreach (string str in deviceList)
+            get
             {
-                if (str.Contains("vid_6c64&pid_776c"))
+                usbHID.RefreshUSBHID();
+                List<string> deviceList = usbHID.GetDeviceList();
+                foreach (string str in deviceList)
                 {
-                    deviceName = str;
-                    return 1;
+                    if (str.Contains("vid_6c64&pid_776c"))
+                    {
+                        deviceName = str;
+                        return 1;
+                    }
                 }
+                deviceName = "";
+                return 0;
             }
-            deviceName = "";
-            return 0;
         }
 
         /// <summary>
@@ -762,7 +765,7 @@ namespace Communication.HID
         }
 
         /// <summary>
-        /// Opens the path chosen by get_deviceByOne. Returns 1 on success.
+        /// Opens the path chosen by deviceByOne. Returns 1 on success.
         /// </summary>
         public int open()
         {
@@ -856,7 +859,7 @@ namespace Communication.HID
         /// </summary>
         private void send(Head head, byte[] data)
         {
-            byte[] send_data = new byte[headmax + datamax + 1];
+            byte[] send_data = new byte[headmax + datamax + 2];
             head.device[0] = 0xFF;
             head.device[1] = 0xFF;
             head.device[2] = 0xFF;
@@ -924,7 +927,7 @@ namespace Communication.HID
 
         /// <summary>
         /// Writes device identity (command 0x05) using the id taken from deviceName. This needs at
-        /// least 8 hex characters there, so get_deviceByOne must have found a path. After a request
+        /// least 8 hex characters there, so deviceByOne must have found a path. After a request
         /// of count 1, the 256-byte record goes out: 0x01, 4 id bytes, 32 name bytes, card type,
         /// then 214 bytes of 0xFF. That is 1+4+32+1+214 = 252, and the last 4 bytes are whatever
         /// the buffer already holds.

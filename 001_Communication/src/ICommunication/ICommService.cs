@@ -62,6 +62,9 @@ namespace ICommunication
         /// </summary>
         string ErrorMsg { get; }
 
+        List<RecordModel> GetResult();
+        string GetError();
+
         /// <summary>
         /// 释放指纹仪
         /// </summary>

@@ -1,0 +1,9 @@
+namespace Communication.HID
+{
+    /// <summary>
+    /// The USB HID transport of HIDServiceShort: the same readers, reports and stream as USBHID.
+    /// </summary>
+    internal class USBHIDShort : USBHID
+    {
+    }
+}
