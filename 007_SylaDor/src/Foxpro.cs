@@ -29,7 +29,7 @@ namespace SylaDor
            objCmd.CommandText = strCmd;
            int result = objCmd.ExecuteNonQuery();
            OdbcCommand Cmd = new OdbcCommand(@"INDEX ON Row TO disk.idx UNIQUE", objCn);
-           result = objCmd.ExecuteNonQuery();
+           result = Cmd.ExecuteNonQuery();
            
            objCn.Close();
        }

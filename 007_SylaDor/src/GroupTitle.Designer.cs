@@ -57,7 +57,7 @@ namespace SylaDor {
             tlpTitle.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 77F));
             tlpTitle.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 114F));
             tlpTitle.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 188F));
-            tlpTitle.Controls.Add(txtDescription, 1, 0);
+            tlpTitle.Controls.Add(txtDescription, 2, 0);
             tlpTitle.Controls.Add(lblDescription, 1, 0);
             tlpTitle.Controls.Add(lblIssueDate, 5, 0);
             tlpTitle.Controls.Add(lblNumber, 3, 0);

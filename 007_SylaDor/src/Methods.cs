@@ -19,7 +19,7 @@ namespace SylaDor
     using FarsiLibrary.Utils;
     using GPBaseInformationManagementBll;
     using Stimulsoft.Report;
-    using GPClasses;
+    using CCollection = BaseInformationManagementBll.CCollection;
 
 
     /// <summary>
@@ -47,7 +47,7 @@ namespace SylaDor
         /// </summary>
         public static int tabIndex = 0;
         public static string CompanyName = "";
-        public static string ConnString = "";
+        public static string ConnString { get { return CBaseInformation.ConnectionString; } set { CBaseInformation.ConnectionString = value; } }
         public enum enumContextMenu { None, New, Delete, Update }
         public static enumContextMenu cntxtMnu;
         public enum FunctionState { New = 0, Edit = 1 };
@@ -1055,7 +1055,7 @@ namespace SylaDor
             cl.Text = rm.GetString(cl.Name);
             if (cl is GridEX)
             {
-                ((GridEX)cl).BuiltInTexts[GridEXBuiltInText.GroupByBoxInfoText] = rm.GetString("gridGroupBy");
+                ((GridEX)cl).BuiltInTexts[GridEXBuiltInText.GroupByBoxInfo] = rm.GetString("gridGroupBy");
                 foreach (GridEXTable gt in ((GridEX)cl).Tables)
                 {
                     // Grid column captions are keyed by column Key.
