@@ -1,10 +1,9 @@
 namespace PersonnelManagementBll.GroupStatement
 {
     using BaseInformationManagementBll;
-    using BaseTools;
+    using SylaDor;
     using System;
     using System.Data.SqlClient;
-    using PersonnelManagementBll.Records;
     using PersonnelManagementBll.Statement;
 
     /// <summary>

@@ -1,8 +1,7 @@
 namespace PersonnelManagementBll.GroupStatement
 {
-    using BaseTools;using System;
+    using SylaDor;using System;
     using System.Data;
-    using PersonnelManagementBll.Records;
     using System.Threading;
     using System.Data.SqlClient;
     using PersonnelManagementBll.Statement;

@@ -2,7 +2,7 @@ using System.Data;
 using System.Data.SqlTypes;
 using System.Data.SqlClient;
 using BaseInformationManagementBll;
-using BaseTools;
+using SylaDor;
 
 namespace PersonnelManagementBll.Medical
 {

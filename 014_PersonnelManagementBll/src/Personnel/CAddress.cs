@@ -1,6 +1,6 @@
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using BaseTools;
+using BaseTools = SylaDor;
 using BaseInformationManagementBll;
 
 namespace PersonnelManagementBll.Personnel

@@ -2,7 +2,7 @@ using System;
 using System.Data.SqlTypes;
 using System.Data.SqlClient;
 using BaseInformationManagementBll;
-using BaseTools;
+using SylaDor;
 
 namespace PersonnelManagementBll.Personnel
 {

@@ -1,10 +1,8 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using Base;
 using BaseInformationManagementBll;
-using BaseInformationManagementBll.BaseInformation;
-using BaseTools;
+using SylaDor;
 
 namespace PersonnelManagementBll.Personnel
 {

@@ -2,10 +2,8 @@ using System;
 using System.Data.SqlClient;
 using System.Data;
 using System.Windows.Forms;
-using BaseTools;
-using BaseTools.Forms;
+using BaseTools = SylaDor;
 using BaseInformationManagementBll;
-using BaseInformationManagementBll.Currency;
 namespace PersonnelManagementBll.Personnel
 {
     /// <summary>

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using BaseTools;
+using BaseTools = SylaDor;
 using BaseInformationManagementBll;
 namespace PersonnelManagementBll.Personnel
 {

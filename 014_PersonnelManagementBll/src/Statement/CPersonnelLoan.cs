@@ -1,4 +1,4 @@
-using BaseTools;
+using SylaDor;
 using System;
 using System.Data;
 using System.Data.SqlClient;

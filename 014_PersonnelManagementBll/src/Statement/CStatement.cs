@@ -1,5 +1,5 @@
 using BaseInformationManagementBll;
-using BaseTools;
+using SylaDor;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -6,8 +6,7 @@ namespace PersonnelManagementBll.Statement
     using System.Data.SqlClient;
     using System.Threading;
     using BaseInformationManagementBll;
-    using BaseTools;
-using BaseInformationManagementBll.TreeViews;
+    using SylaDor;
     #endregion استفاده از فضاهای نام
 
     #region عنوان احکام
@@ -634,8 +633,8 @@ using BaseInformationManagementBll.TreeViews;
         public bool Delete()
         {
             // Deletion uses its own connection string and not the shared connection. EditId is
-            // passed out again after the delete.
-            return SqlClient.DeleteMethod(PersonnelManagementDatabase.ConnectionString, "spGroupInsuranceDelete", new string[] { "@Criteria" }, new object[] { (object)this.EditId[0] }, out this.EditId);
+            // cleared after the delete.
+            return SqlClient.DeleteMethod(PersonnelManagementDatabase.ConnectionString, "spGroupInsuranceDelete", new string[] { "@Criteria" }, new object[] { (object)this.EditId[0] }, ref this.EditId);
         }
         #endregion Method
     }
@@ -746,9 +745,7 @@ namespace PersonnelManagementBll.GroupStatement
     using System.Data.SqlClient;
     using System.Data;
     using BaseInformationManagementBll;
-using BaseInformationManagementBll.TreeViews;
-    using BaseTools;
-    using BaseInformationManagementBll._Const;
+    using SylaDor;
     /// <summary>
     /// گروهی کدینگ محاسباتی
     /// </summary>
@@ -897,9 +894,8 @@ using BaseInformationManagementBll.TreeViews;
         /// </summary>
         public bool Delete()
         {
-            // Deletes through its own connection string. EditId is passed out again after the
-            // delete.
-            return SqlClient.DeleteMethod(PersonnelManagementDatabase.ConnectionString, "spGroupStatementDelete", new string[] { "@Criteria" }, new object[] { (object)this.EditId[0] }, out this.EditId);
+            // Deletes through its own connection string. EditId is cleared after the delete.
+            return SqlClient.DeleteMethod(PersonnelManagementDatabase.ConnectionString, "spGroupStatementDelete", new string[] { "@Criteria" }, new object[] { (object)this.EditId[0] }, ref this.EditId);
         }
         #endregion Methods
 }

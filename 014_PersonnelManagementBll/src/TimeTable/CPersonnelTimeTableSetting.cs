@@ -1,8 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using BaseInformationManagementBll;
-using PersonnelManagementBll.BaseInformation;
-using BaseTools;
+using SylaDor;
 
 namespace PersonnelManagementBll.TimeTable
 {

@@ -1,7 +1,7 @@
 using System;
 using BaseInformationManagementBll;
 using System.Data.SqlClient;
-using BaseTools;
+using SylaDor;
 
 
 namespace PersonnelManagementBll.TimeTable

@@ -1,5 +1,5 @@
 using BaseInformationManagementBll;
-using BaseTools;
+using SylaDor;
 using System;
 using System.Data.SqlClient;
 namespace PersonnelManagementBll.Training
@@ -195,7 +195,7 @@ namespace PersonnelManagementBll.Training
                     _Institute, _InstituteName, _InstituteAddress, 
                     _StartDate, Methods.setValue(_EndDate,null), _StartTime, _EndTime, 
                     _Teacher, Methods.setValue(_Diploma,null), Methods.setValue(_Tuition,0), _Contain, _Comment,
-                    EditId[0]}, out EditId);
+                    EditId[0]}, ref EditId);
         }
         #endregion
         #region Delete
@@ -205,7 +205,7 @@ namespace PersonnelManagementBll.Training
             // The call is to deleteMethod, with a lower-case d, not the DeleteMethod used by the
             // other classes. It deletes from tblTraining through the generic spDelete.
             return SqlClient.deleteMethod(PersonnelManagementDatabase.ConnectionString,
-            "spDelete", new String[] { "@TableName", "@Criteria" }, new object[] { "tblTraining", EditId[0] }, out EditId);
+            "spDelete", new String[] { "@TableName", "@Criteria" }, new object[] { "tblTraining", EditId[0] }, ref EditId);
         }
         #endregion
         #endregion

@@ -1,5 +1,5 @@
 using BaseInformationManagementBll;
-using BaseTools;
+using SylaDor;
 using System;
 using System.Data.SqlClient;
 namespace PersonnelManagementBll.Training
@@ -76,7 +76,7 @@ namespace PersonnelManagementBll.Training
             return SqlClient.UpdateMethod(
             SqlClient.sqlCon, "spTrainingNeedsUpdate",
             new String[] { "@Position", "@TrainingCourse", "@Criteria1", "@criteria2" },
-            new object[] { _Position, _TrainigCourse, EditId[0], EditId[1] }, out EditId);
+            new object[] { _Position, _TrainigCourse, EditId[0], EditId[1] }, ref EditId);
         }
         #endregion
         #region Delete
@@ -84,7 +84,7 @@ namespace PersonnelManagementBll.Training
         {
             // Runs on its own connection string, separate from sqlCon.
             return SqlClient.DeleteMethod(PersonnelManagementDatabase.ConnectionString,
-            "spTrainingNeedsDelete", new String[] { "@Criteria1", "@Criteria2" }, new object[] { EditId[0], EditId[1] }, out EditId);
+            "spTrainingNeedsDelete", new String[] { "@Criteria1", "@Criteria2" }, new object[] { EditId[0], EditId[1] }, ref EditId);
         }
         #endregion
         #endregion

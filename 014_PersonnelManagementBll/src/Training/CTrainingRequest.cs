@@ -1,5 +1,5 @@
 using BaseInformationManagementBll;
-using BaseTools;
+using SylaDor;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -202,7 +202,7 @@ namespace PersonnelManagementBll.Training
             // Names without "@" and a separate connection string. This delete is not part of the
             // transaction that Update uses.
             return SqlClient.DeleteMethod(PersonnelManagementDatabase.ConnectionString, "spTrainingRequestDelete", new String[] { "Criteria1", "Criteria2", "Criteria3" },
-            new object[] { EditId[0], EditId[1], EditId[2] }, out EditId);
+            new object[] { EditId[0], EditId[1], EditId[2] }, ref EditId);
         }
         #endregion 
         #endregion

@@ -1,5 +1,5 @@
 using BaseInformationManagementBll;
-using BaseTools;
+using SylaDor;
 using System;
 using System.Data.SqlClient;
 namespace PersonnelManagementBll.Training
@@ -172,7 +172,7 @@ namespace PersonnelManagementBll.Training
                     Methods.setValue(_GraduationDate,null), 
                     Methods.setValue(_Tuition,0), Methods.setValue(_MissionValue,0), 
                     Methods.setValue(_TransportValue,0), _Report,
-                    EditId[0],EditId[1]}, out EditId);
+                    EditId[0],EditId[1]}, ref EditId);
         }
 
         #endregion
@@ -184,7 +184,7 @@ namespace PersonnelManagementBll.Training
             // any transaction open on sqlCon.
             return SqlClient.DeleteMethod(PersonnelManagementDatabase.ConnectionString,
             "spPersonnelTrainingDelete", new String[] { "@Criteria1", "Criteria2" },
-            new object[] { EditId[0], EditId[1] }, out EditId);
+            new object[] { EditId[0], EditId[1] }, ref EditId);
         }
         #endregion
         #endregion
