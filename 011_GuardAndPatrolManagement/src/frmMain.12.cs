@@ -4,17 +4,13 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using Communication;
-using GPBaseInformationManagement.BS;
 using DM = DatabaseManager;
 using LayoutDesigner;
 using LicenseManager;
 using Janus.Windows.UI.StatusBar;
 using Janus.Windows.UI.Dock;
 using Janus.Windows.GridEX;
-using PC = Communication.Communication;
-using RC = LayoutDesigner.ResourceControl;
 
-using GuardAndPatrolInOutControl;
 using FarsiLibrary.Win;
 using System.Data;
 using Models;
@@ -25,7 +21,6 @@ using Stimulsoft.Report.Preview;
 using Stimulsoft.Report.Dialogs;
 using Stimulsoft.Report.Components;
 using Janus.Windows.GridEX.EditControls;
-using DAL = DataLayer;
 
 namespace GuardAndPatrolManagement
 {

@@ -16,10 +16,6 @@ using Janus.Windows.GridEX.EditControls;
 using Janus.Windows.GridEX;
 using System.IO.Ports;
 using System.Diagnostics;
-using GuardAndPatrolDataLayer.Helper;
-using GuardAndPatrolDataLayer;
-using General.Helper;
-using Models.ExcelModels;
 using Janus.Windows.GridEX.Export;
 using Stimulsoft.Report;
 

@@ -9,20 +9,17 @@ using System.Threading;
 using System.Windows.Forms;
 using DatabaseManager;
 using FarsiLibrary.Win;
-using GPBaseInformationManagementBll;
 using Janus.Windows.GridEX;
 using LayoutDesigner;
 using LicenseManager;
 using System.IO.Ports;
 
 using ICommunication;
-using GuardAndPatrolInOutControlHelper;
 
 using System.Diagnostics;
+using Models;
 using Janus.Windows.UI.Dock;
 using Janus.Windows.UI.Tab;
-using GuardAndPatrolBusinessLayer;
-using GuardAndPatrolDataLayer;
 using System.Linq;
 
 

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using UserAuthentication;
 using Stimulsoft.Report.Dictionary;
 using FarsiLibrary.Win;
 using System;

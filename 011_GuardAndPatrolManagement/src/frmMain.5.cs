@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 using System.Diagnostics;
+using Models;
 using System.Windows.Forms;
 using System.Reflection;
 using System.IO.Ports;
@@ -14,7 +15,6 @@ using System.Resources;
 using Janus.Windows.GridEX;
 using System.Collections;
 using System.Security.Cryptography.X509Certificates;
-using CalviTroControls.PhotoBox;
 using System.Drawing.Imaging;
 using System.Security.Cryptography;
 

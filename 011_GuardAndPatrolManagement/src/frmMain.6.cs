@@ -14,6 +14,7 @@ using System.Text;
 
 using System.Xml.Serialization;
 using System.Diagnostics;
+using Models;
 using FarsiLibrary.Utils;
 using LayoutDesigner;
 using General;

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using System.Diagnostics;
+using Models;
 using System.IO.Ports;
 
 using System.Resources;
@@ -15,9 +16,7 @@ using System.Windows.Forms;
 
 using DatabaseManager;
 
-using General.BaseTools;
 
-using GuardAndPatrolDataLayer;
 
 using Janus.Windows.GridEX;
 using DataTable = System.Data.DataTable;

@@ -5,14 +5,11 @@ using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using LayoutDesigner;
 using System.Text;
-using GuardAndPatrolInOutControlHelper;
 using System.Resources;
 using System.Reflection;
 using System.Transactions;
 using Janus.Windows.GridEX.EditControls;
 using System.Diagnostics;
-using GPBaseInformationManagementBll;
-using GPBaseInformationManagementBll.DSTableAdapters;
 namespace GuardAndPatrolManagement
 {
     public partial class frmMain : System.Windows.Forms.Form, IFormLayoutContainer, IApplicationClass, IMainNavigatorTabContainer, IMainWorkspaceTabContainer, IMainMenuContainer, IMainToolBarContainer, IMainStatusBarContainer, LicenseManager.ILicenseData, DatabaseManager.IDatabaseConnection, IApplicationAccessLevel

@@ -20,7 +20,7 @@ namespace GuardAndPatrolManagement
             this.tabEvents = new Janus.Windows.UI.Tab.UITabPage();
             this.pnlMainEvents = new System.Windows.Forms.Panel();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-            this.toolStripEvent = new CalvitroControls.ToolStrip();
+            this.toolStripEvent = new SylaDor.ToolStrip();
             this.uiGroupBox5 = new Janus.Windows.EditControls.UIGroupBox();
             this.contextmnuEvent = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.mnuExitEvent = new System.Windows.Forms.ToolStripMenuItem();
@@ -301,7 +301,7 @@ namespace GuardAndPatrolManagement
             this.txtWorkGroupName = new System.Windows.Forms.TextBox();
             this.txtWorkGroupCode = new System.Windows.Forms.TextBox();
             this.txtWorkingGroupPeriod = new System.Windows.Forms.MaskedTextBox();
-            this.toolStripWorlGroup = new CalvitroControls.ToolStrip();
+            this.toolStripWorlGroup = new SylaDor.ToolStrip();
             this.tabMultiDayPlan = new Janus.Windows.UI.Tab.UITabPage();
             this.pnlMutiDayplan = new System.Windows.Forms.Panel();
             this.tbleyoutMultiDayPlan = new System.Windows.Forms.TableLayoutPanel();

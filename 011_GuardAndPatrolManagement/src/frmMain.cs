@@ -1,4 +1,3 @@
-using GuardAndPatrolDataLayer;
 using Janus.Windows.GridEX;
 using General;
 using LayoutDesigner;
@@ -8,10 +7,7 @@ using System;
 using System.IO;
 using System.IO.Ports;
 using System.Windows.Forms;
-using EDM.Helper;
 using System.Data;
-using GuardAndPatrolBusinessLayer.Gis;
-using CommunicationWin32;
 
 namespace GuardAndPatrolManagement
 {
