@@ -52,13 +52,11 @@ namespace GuardAndPatrolManagement
             // 
             // explorerBar1
             // 
-            expConfigurationGroup.Expanded = true;
-            expConfigurationGroup.Items.AddRange(new Janus.Windows.ExplorerBar.ExplorerBarItem[] {
-            expPatrolMansItem,
-            expDeviceItem,
-            expCheckpointsItem,
-            expEventItem,
-            expSystemSetupItem});
+            expConfigurationGroup.Items.Add(expPatrolMansItem);
+            expConfigurationGroup.Items.Add(expDeviceItem);
+            expConfigurationGroup.Items.Add(expCheckpointsItem);
+            expConfigurationGroup.Items.Add(expEventItem);
+            expConfigurationGroup.Items.Add(expSystemSetupItem);
             expPatrolMansItem.Key = "expPatrolMans";
             expPatrolMansItem.Text = "Patrolmans";
             expDeviceItem.Key = "expDevice";
@@ -71,14 +69,12 @@ namespace GuardAndPatrolManagement
             expSystemSetupItem.Text = "System Setup";
             expConfigurationGroup.Key = "expConfiguration";
             expConfigurationGroup.Text = "Configuration";
-            expFunctionSetupGroup.Expanded = true;
-            expFunctionSetupGroup.Items.AddRange(new Janus.Windows.ExplorerBar.ExplorerBarItem[] {
-            expCalendarItem,
-            expRouteItem,
-            expRouteMultiDayItem,
-            expRouteAndStartTimeItem,
-            expRouteInOrderItem,
-            expWorkingGroupItem});
+            expFunctionSetupGroup.Items.Add(expCalendarItem);
+            expFunctionSetupGroup.Items.Add(expRouteItem);
+            expFunctionSetupGroup.Items.Add(expRouteMultiDayItem);
+            expFunctionSetupGroup.Items.Add(expRouteAndStartTimeItem);
+            expFunctionSetupGroup.Items.Add(expRouteInOrderItem);
+            expFunctionSetupGroup.Items.Add(expWorkingGroupItem);
             expCalendarItem.Key = "expCalendar";
             expCalendarItem.Text = "Calendar";
             expRouteItem.Key = "expRoute";
@@ -93,25 +89,21 @@ namespace GuardAndPatrolManagement
             expWorkingGroupItem.Text = "Work Groups";
             expFunctionSetupGroup.Key = "expFunctionSetup";
             expFunctionSetupGroup.Text = "Function Setup";
-            expDataDownLoadGroup.Expanded = true;
-            expDataDownLoadGroup.Items.AddRange(new Janus.Windows.ExplorerBar.ExplorerBarItem[] {
-            expDataCollectItem,
-            expCorrectDataItem});
+            expDataDownLoadGroup.Items.Add(expDataCollectItem);
+            expDataDownLoadGroup.Items.Add(expCorrectDataItem);
             expDataCollectItem.Key = "expDataCollect";
             expDataCollectItem.Text = "Data Gathering";
             expCorrectDataItem.Key = "expCorrectData";
             expCorrectDataItem.Text = "Correct Data";
             expDataDownLoadGroup.Key = "expDataDownLoad";
             expDataDownLoadGroup.Text = "Data Download";
-            expReportGroup.Expanded = true;
-            expReportGroup.Items.AddRange(new Janus.Windows.ExplorerBar.ExplorerBarItem[] {
-            expReportingItem,
-            expReportRouteDateItem,
-            expReportRouteOrderTimeItem,
-            expReportRouteInOrderTimeItem,
-            expReportDevicesItem,
-            expReportDailyItem,
-            expReportPostsItem});
+            expReportGroup.Items.Add(expReportingItem);
+            expReportGroup.Items.Add(expReportRouteDateItem);
+            expReportGroup.Items.Add(expReportRouteOrderTimeItem);
+            expReportGroup.Items.Add(expReportRouteInOrderTimeItem);
+            expReportGroup.Items.Add(expReportDevicesItem);
+            expReportGroup.Items.Add(expReportDailyItem);
+            expReportGroup.Items.Add(expReportPostsItem);
             expReportingItem.Key = "expReporting";
             expReportingItem.Text = "Reports";
             expReportRouteDateItem.Key = "expReportRouteDate";
@@ -128,19 +120,16 @@ namespace GuardAndPatrolManagement
             expReportPostsItem.Text = "Posts";
             expReportGroup.Key = "expReport";
             expReportGroup.Text = "Report";
-            expHelpGroup.Expanded = true;
-            expHelpGroup.Items.AddRange(new Janus.Windows.ExplorerBar.ExplorerBarItem[] {
-            expHelpingItem});
+            expHelpGroup.Items.Add(expHelpingItem);
             expHelpingItem.Key = "expHelping";
             expHelpingItem.Text = "Help";
             expHelpGroup.Key = "expHelp";
             expHelpGroup.Text = "Help";
-            this.explorerBar1.Groups.AddRange(new Janus.Windows.ExplorerBar.ExplorerBarGroup[] {
-            expConfigurationGroup,
-            expFunctionSetupGroup,
-            expDataDownLoadGroup,
-            expReportGroup,
-            expHelpGroup});
+            this.explorerBar1.Groups.Add(expConfigurationGroup);
+            this.explorerBar1.Groups.Add(expFunctionSetupGroup);
+            this.explorerBar1.Groups.Add(expDataDownLoadGroup);
+            this.explorerBar1.Groups.Add(expReportGroup);
+            this.explorerBar1.Groups.Add(expHelpGroup);
             this.explorerBar1.Location = new System.Drawing.Point(0, 0);
             this.explorerBar1.Name = "explorerBar1";
             this.explorerBar1.Size = new System.Drawing.Size(226, 637);
