@@ -1,7 +1,8 @@
 namespace Models
 {
     /// <summary>
-    /// One record read from a patrol reader or an import file (006 and 011).
+    /// One patrol event read from a reader, in text form: the reader's code, the guard, the event,
+    /// the tag, the date (short date) and the time ("HH:mm").
     /// </summary>
     public class DeviceData
     {
