@@ -23,7 +23,7 @@ namespace GuardAndPatrolManagement.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
-        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=127.0.0.1,1433;Initial Catalog=dbGuardAndPatrol;User ID=sa;Password=sa;Pooling=false")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=127.0.0.1,1433;Initial Catalog=dbGuardAndPatrol;User ID=sa;Password=x;Pooling=false;Enlist=false")]
         public string dbGuardAndPatrolConnectionString {
             get {
                 return ((string)(this["dbGuardAndPatrolConnectionString"]));
