@@ -20,87 +20,107 @@ namespace GuardAndPatrolManagement
 
         /// <summary>
         /// Reloads every grid and combo of the screens from the database (after each save or
-        /// delete, and when the module loads). A screen whose table can't be read is logged and the
-        /// others still load.
+        /// delete, and when the module loads).
         /// </summary>
         internal void fetch()
         {
-            try
+            FetchGrid(delegate
             {
                 EventsAdapter.Connection.ConnectionString = conString;
+                DS.tblEventsDataTable table = new DS.tblEventsDataTable();
+                EventsAdapter.Fill(table);
+                gridEvents.DataSource = table;
+            });
+            FetchGrid(delegate
+            {
                 DeviceAdapter.Connection.ConnectionString = conString;
+                DS.tblDeviceDataTable table = new DS.tblDeviceDataTable();
+                DeviceAdapter.Fill(table);
+                gridDevice.DataSource = table;
+            });
+            FetchGrid(delegate
+            {
                 CheckpointsAdapter.Connection.ConnectionString = conString;
+                DS.tblCheckpointsDataTable table = new DS.tblCheckpointsDataTable();
+                CheckpointsAdapter.Fill(table);
+                gridCheckpoints.DataSource = table;
+            });
+            FetchGrid(delegate
+            {
                 GroupsAdapter.Connection.ConnectionString = conString;
+                DS.tblGroupsDataTable table = new DS.tblGroupsDataTable();
+                GroupsAdapter.Fill(table);
+                gridGroups.DataSource = table;
+            });
+            FetchGrid(delegate
+            {
                 PatrolMansAdapter.Connection.ConnectionString = conString;
+                DS.tblPatrolMansDataTable table = new DS.tblPatrolMansDataTable();
+                PatrolMansAdapter.Fill(table);
+                gridGuards.DataSource = table;
+            });
+            FetchGrid(delegate
+            {
                 WorkingGroupAdapter.Connection.ConnectionString = conString;
-                vw_RouteDateTableAdapter.Connection.ConnectionString = conString;
-                vw_RouteTimeTableAdapter.Connection.ConnectionString = conString;
-                vw_RouteInOrderTableAdapter.Connection.ConnectionString = conString;
-
-                DS.tblEventsDataTable tblEvents = new DS.tblEventsDataTable();
-                EventsAdapter.Fill(tblEvents);
-                gridEvents.DataSource = tblEvents;
-
-                DS.tblDeviceDataTable tblDevice = new DS.tblDeviceDataTable();
-                DeviceAdapter.Fill(tblDevice);
-                gridDevice.DataSource = tblDevice;
-
-                DS.tblCheckpointsDataTable tblCheckpoints = new DS.tblCheckpointsDataTable();
-                CheckpointsAdapter.Fill(tblCheckpoints);
-                gridCheckpoints.DataSource = tblCheckpoints;
-
-                DS.tblGroupsDataTable tblGroups = new DS.tblGroupsDataTable();
-                GroupsAdapter.Fill(tblGroups);
-                gridGroups.DataSource = tblGroups;
-
-                DS.tblPatrolMansDataTable tblPatrolMans = new DS.tblPatrolMansDataTable();
-                PatrolMansAdapter.Fill(tblPatrolMans);
-                gridGuards.DataSource = tblPatrolMans;
-
-                DS.tblWorkingGroupDataTable tblWorkingGroup = new DS.tblWorkingGroupDataTable();
-                WorkingGroupAdapter.Fill(tblWorkingGroup);
-                gridWorkGroup.DataSource = tblWorkingGroup;
-
+                DS.tblWorkingGroupDataTable table = new DS.tblWorkingGroupDataTable();
+                WorkingGroupAdapter.Fill(table);
+                gridWorkGroup.DataSource = table;
+            });
+            FetchGrid(delegate
+            {
                 DSTableAdapters.tblRouteTableAdapter tblRouteTableAdapter = new DSTableAdapters.tblRouteTableAdapter();
                 tblRouteTableAdapter.Connection.ConnectionString = conString;
-                DS.tblRouteDataTable tblRoute = new DS.tblRouteDataTable();
-                tblRouteTableAdapter.Fill(tblRoute);
-                gridRoute.DataSource = tblRoute;
-
-                DS.vw_RouteDateDataTable vw_RouteDate = new DS.vw_RouteDateDataTable();
-                vw_RouteDateTableAdapter.Fill(vw_RouteDate);
-                gridMultiDayPlan.DataSource = vw_RouteDate;
-
-                DS.vw_RouteTimeDataTable vw_RouteTime = new DS.vw_RouteTimeDataTable();
-                vw_RouteTimeTableAdapter.Fill(vw_RouteTime);
-                gridRoutesAndStartTimes.DataSource = vw_RouteTime;
-
-                DS.vw_RouteInOrderDataTable vw_RouteInOrder = new DS.vw_RouteInOrderDataTable();
-                vw_RouteInOrderTableAdapter.Fill(vw_RouteInOrder);
-                gridInOrderPlan.DataSource = vw_RouteInOrder;
-            }
-            catch (Exception ex)
+                DS.tblRouteDataTable table = new DS.tblRouteDataTable();
+                tblRouteTableAdapter.Fill(table);
+                gridRoute.DataSource = table;
+            });
+            FetchGrid(delegate
             {
-                EventLogHandler.WriteLog(ex.Message, EventLogEntryType.Error, _LogError + "." + MethodBase.GetCurrentMethod().Name);
-            }
+                vw_RouteDateTableAdapter.Connection.ConnectionString = conString;
+                DS.vw_RouteDateDataTable table = new DS.vw_RouteDateDataTable();
+                vw_RouteDateTableAdapter.Fill(table);
+                gridMultiDayPlan.DataSource = table;
+            });
+            FetchGrid(delegate
+            {
+                vw_RouteTimeTableAdapter.Connection.ConnectionString = conString;
+                DS.vw_RouteTimeDataTable table = new DS.vw_RouteTimeDataTable();
+                vw_RouteTimeTableAdapter.Fill(table);
+                gridRoutesAndStartTimes.DataSource = table;
+            });
+            FetchGrid(delegate
+            {
+                vw_RouteInOrderTableAdapter.Connection.ConnectionString = conString;
+                DS.vw_RouteInOrderDataTable table = new DS.vw_RouteInOrderDataTable();
+                vw_RouteInOrderTableAdapter.Fill(table);
+                gridInOrderPlan.DataSource = table;
+            });
             FillComboRoute();
             FillComboPersonnel();
             FillComboCalendar();
-            try
-            {
-                // FillCmbCheckPoint empties checkboxlistCheckpoint, so the list is filled after it.
-                FillCmbCheckPoint();
-            }
-            catch (Exception ex)
-            {
-                EventLogHandler.WriteLog(ex.Message, EventLogEntryType.Error, _LogError + "." + MethodBase.GetCurrentMethod().Name);
-            }
+            // FillCmbCheckPoint empties checkboxlistCheckpoint, so the list is filled after it.
+            FetchGrid(FillCmbCheckPoint);
             FillCheckBoxList();
             // The fixed lists are filled once, so a reload keeps what the user chose in them.
             if (cmbStatrusOrdertime.Items.Count == 0) FillCmbStatus();
             if (cmbMiladiYear.Items.Count == 0) FillCmbMiladiYear();
             if (cmbMonth.Items.Count == 0) FillComboMonth();
             if (cmbComPorts.Items.Count == 0) FillComportCombo();
+        }
+
+        /// <summary>
+        /// Runs one screen's reload; a table that can't be read is logged and the next one loads.
+        /// </summary>
+        private void FetchGrid(MethodInvoker fill)
+        {
+            try
+            {
+                fill();
+            }
+            catch (Exception ex)
+            {
+                EventLogHandler.WriteLog(ex.Message, EventLogEntryType.Error, _LogError + ".fetch");
+            }
         }
 
         #endregion
@@ -257,12 +277,19 @@ namespace GuardAndPatrolManagement
 
         private void gridEvents_SelectionChanged(object sender, EventArgs e)
         {
-            if (gridEvents.RowCount == 0 || gridEvents.CurrentRow == null) return;
-            txtEventCode.Text = gridEvents.CurrentRow.Cells["EventCode"].Text;
-            txtEventName.Text = gridEvents.CurrentRow.Cells["EventName"].Text;
-            int importance;
-            if (int.TryParse(gridEvents.CurrentRow.Cells["Importance"].Text, out importance) && importance < comboImportance.Items.Count)
-                comboImportance.SelectedIndex = importance;
+            try
+            {
+                if (gridEvents.RowCount == 0 || gridEvents.CurrentRow == null) return;
+                txtEventCode.Text = gridEvents.CurrentRow.Cells["EventCode"].Text;
+                txtEventName.Text = gridEvents.CurrentRow.Cells["EventName"].Text;
+                int importance;
+                if (int.TryParse(gridEvents.CurrentRow.Cells["Importance"].Text, out importance) && importance < comboImportance.Items.Count)
+                    comboImportance.SelectedIndex = importance;
+            }
+            catch (Exception ex)
+            {
+                EventLogHandler.WriteLog(ex.Message, EventLogEntryType.Error, _LogError + "." + MethodBase.GetCurrentMethod().Name);
+            }
         }
 
         private void txtEventCode_TextChanged(object sender, EventArgs e) { }
@@ -283,9 +310,16 @@ namespace GuardAndPatrolManagement
 
         private void gridDevice_SelectionChanged(object sender, EventArgs e)
         {
-            if (gridDevice.RowCount == 0 || gridDevice.CurrentRow == null) return;
-            txtDeviceCode1.Text = gridDevice.CurrentRow.Cells["DeviceCode"].Text;
-            txtDeviceName.Text = gridDevice.CurrentRow.Cells["DeviceName"].Text;
+            try
+            {
+                if (gridDevice.RowCount == 0 || gridDevice.CurrentRow == null) return;
+                txtDeviceCode1.Text = gridDevice.CurrentRow.Cells["DeviceCode"].Text;
+                txtDeviceName.Text = gridDevice.CurrentRow.Cells["DeviceName"].Text;
+            }
+            catch (Exception ex)
+            {
+                EventLogHandler.WriteLog(ex.Message, EventLogEntryType.Error, _LogError + "." + MethodBase.GetCurrentMethod().Name);
+            }
         }
 
         private void btnGetFromDeviceD_Click(object sender, EventArgs e) { DumpMarkerMan6339(); }
@@ -309,9 +343,16 @@ namespace GuardAndPatrolManagement
 
         private void gridCheckpoints_SelectionChanged(object sender, EventArgs e)
         {
-            if (gridCheckpoints.RowCount == 0 || gridCheckpoints.CurrentRow == null) return;
-            txtTag.Text = gridCheckpoints.CurrentRow.Cells["CheckpointTag"].Text;
-            txtCheckpointName.Text = gridCheckpoints.CurrentRow.Cells["CheckpointName"].Text;
+            try
+            {
+                if (gridCheckpoints.RowCount == 0 || gridCheckpoints.CurrentRow == null) return;
+                txtTag.Text = gridCheckpoints.CurrentRow.Cells["CheckpointTag"].Text;
+                txtCheckpointName.Text = gridCheckpoints.CurrentRow.Cells["CheckpointName"].Text;
+            }
+            catch (Exception ex)
+            {
+                EventLogHandler.WriteLog(ex.Message, EventLogEntryType.Error, _LogError + "." + MethodBase.GetCurrentMethod().Name);
+            }
         }
 
         private void btnCheckPointsGetFromDevice_Click(object sender, EventArgs e)
@@ -383,10 +424,17 @@ namespace GuardAndPatrolManagement
 
         private void gridGuards_SelectionChanged(object sender, EventArgs e)
         {
-            if (gridGuards.RowCount == 0 || gridGuards.CurrentRow == null) return;
-            txtID.Text = gridGuards.CurrentRow.Cells["ID"].Text;
-            txtFirstName.Text = gridGuards.CurrentRow.Cells["FirstName"].Text;
-            txtLastName.Text = gridGuards.CurrentRow.Cells["LastName"].Text;
+            try
+            {
+                if (gridGuards.RowCount == 0 || gridGuards.CurrentRow == null) return;
+                txtID.Text = gridGuards.CurrentRow.Cells["ID"].Text;
+                txtFirstName.Text = gridGuards.CurrentRow.Cells["FirstName"].Text;
+                txtLastName.Text = gridGuards.CurrentRow.Cells["LastName"].Text;
+            }
+            catch (Exception ex)
+            {
+                EventLogHandler.WriteLog(ex.Message, EventLogEntryType.Error, _LogError + "." + MethodBase.GetCurrentMethod().Name);
+            }
         }
 
         private void picGuard_Click(object sender, EventArgs e)
@@ -515,11 +563,18 @@ namespace GuardAndPatrolManagement
         /// </summary>
         private void gridWorkGroup_SelectionChanged(object sender, EventArgs e)
         {
-            if (gridWorkGroup.RowCount == 0 || gridWorkGroup.CurrentRow == null) return;
-            positionWorkGroup = gridWorkGroup.Row;
-            int workGroupCode;
-            if (int.TryParse(gridWorkGroup.CurrentRow.Cells["WorkGroupCode"].Text, out workGroupCode))
-                FillGridSelected(workGroupCode);
+            try
+            {
+                if (gridWorkGroup.RowCount == 0 || gridWorkGroup.CurrentRow == null) return;
+                positionWorkGroup = gridWorkGroup.Row;
+                int workGroupCode;
+                if (int.TryParse(gridWorkGroup.CurrentRow.Cells["WorkGroupCode"].Text, out workGroupCode))
+                    FillGridSelected(workGroupCode);
+            }
+            catch (Exception ex)
+            {
+                EventLogHandler.WriteLog(ex.Message, EventLogEntryType.Error, _LogError + "." + MethodBase.GetCurrentMethod().Name);
+            }
         }
 
         private void faDatePickerWorkGroup_Leave(object sender, EventArgs e) { AddDay(); }
