@@ -58,12 +58,12 @@ namespace CalviTro
             if (Thread.CurrentThread.CurrentCulture.TextInfo.IsRightToLeft)
             {
                 Methods.setCombo(cmbOperator, cmbOperator.SelectedIndex, ds.Tables[1], "Id", "FarsiDescription");
-                Methods.setCombo(cmbSort, cmbOperator.SelectedIndex, ds.Tables[2], "Id", "FarsiDescription");
+                Methods.setCombo(cmbSort, cmbSort.SelectedIndex, ds.Tables[2], "Id", "FarsiDescription");
             }
             else
             {
                 Methods.setCombo(cmbOperator, cmbOperator.SelectedIndex, ds.Tables[1], "Id", "Description");
-                Methods.setCombo(cmbSort, cmbOperator.SelectedIndex, ds.Tables[2], "Id", "Description");
+                Methods.setCombo(cmbSort, cmbSort.SelectedIndex, ds.Tables[2], "Id", "Description");
             }
             Methods.setCombo(cmbCondition, cmbCondition.SelectedIndex, ds.Tables[3], "Id", "Description");
         }
@@ -179,7 +179,7 @@ namespace CalviTro
                 if (Thread.CurrentThread.CurrentCulture.TextInfo.IsRightToLeft)
                 {
                     Methods.setCombo(cmbOperator, cmbOperator.SelectedIndex, ds.Tables[1], "Id", "FarsiDescription");
-                    Methods.setCombo(cmbSort, cmbOperator.SelectedIndex, ds.Tables[2], "Id", "FarsiDescription");
+                    Methods.setCombo(cmbSort, cmbSort.SelectedIndex, ds.Tables[2], "Id", "FarsiDescription");
                 }
                 else
                 {
@@ -273,9 +273,9 @@ namespace CalviTro
                 // one.
                 SqlClient.OpenConnection(connectionString);
                 if (Thread.CurrentThread.CurrentCulture.TextInfo.IsRightToLeft && hasFarsiField == 1)
-                    Methods.setCombo(cmbFilterValue, -1, "(Select Id,FarsiDescription From " + Convert.ToString(dr[0]["TableName"]) + ") as table1", "Id", "FarsiDescription");
+                    Methods.setCombo(cmbFilterValue, -1, "(Select Id,FarsiDescription From " + Convert.ToString(dr[0]["TableName"]) + ") as table1", new string[] { "Id", "FarsiDescription" });
                 else
-                    Methods.setCombo(cmbFilterValue, -1, "(Select Id,Description From " + Convert.ToString(dr[0]["TableName"]) + ") as table1", "Id", "Description");
+                    Methods.setCombo(cmbFilterValue, -1, "(Select Id,Description From " + Convert.ToString(dr[0]["TableName"]) + ") as table1", new string[] { "Id", "Description" });
                 SqlClient.CloseConnection();
 
             }
@@ -375,17 +375,17 @@ namespace CalviTro
                 if (gRow.Cells["SortId"].Text == "1")
                 {
                     strOrder += Convert.ToString(gRow.Cells["MainField"].Text) + " ASC,";
-                    // The field and its direction are stored at [o,o] and [o,o+1] of the 4x4
+                    // The field and its direction are stored at [o,0] and [o,1] of the 4x4
                     // array.
-                    strRvOrder[o, o] = gRow.Cells["MainField"].Text;
-                    strRvOrder[o, o + 1] = "ASC";
+                    strRvOrder[o, 0] = gRow.Cells["MainField"].Text;
+                    strRvOrder[o, 1] = "ASC";
                     o += 1;
                 }
                 else if (gRow.Cells["SortId"].Text == "2")
                 {
                     strOrder += Convert.ToString(gRow.Cells["MainField"].Text) + " DESC,";
-                    strRvOrder[o, o] = Convert.ToString(gRow.Cells["MainField"].Text);
-                    strRvOrder[o, o + 1] = "DESC";
+                    strRvOrder[o, 0] = Convert.ToString(gRow.Cells["MainField"].Text);
+                    strRvOrder[o, 1] = "DESC";
                     o += 1;
                 }
                 // This is readable filter text made from the display cells.
@@ -407,10 +407,10 @@ namespace CalviTro
             }
             if (strWhere != "")
             {
-                // Every filter row ends in " And " or " Or ", so cutting the last four characters
-                // drops the final joiner. For "(A='x' And " this leaves "(A='x' " with a trailing
-                // space; for "A='x' Or " it leaves "A='x' ".
-                strWhere = " Where " + strWhere.Substring(0, strWhere.Length - 4);
+                // Every filter row ends in its joiner, And or Or with spaces around it, so cutting
+                // back to the space before the last word drops the final joiner. For
+                // "(A='x')  And  " this leaves "(A='x') " with a trailing space.
+                strWhere = " Where " + strWhere.Substring(0, strWhere.TrimEnd().LastIndexOf(' '));
                 objRvSelect[2] = " Select * From " + tableName + " " + strWhere;
                 // This overwrites the readable text gathered in slot 1 during the loop, so slot 1
                 // keeps that text only when no row produced a filter.
@@ -447,7 +447,7 @@ namespace CalviTro
             else if (filterIndex == 2)
                 Excel.CreateExcelFile(title, filePath, grdReportFilter, dr);
             else
-                Foxpro.CreateFoxPro(filePath, grdReportFilter);
+                SylaDor.Foxpro.CreateFoxPro(filePath, grdReportFilter);
         }
         /// <summary>
         /// Delete clears the selection of any combo that uses this handler.
@@ -485,9 +485,9 @@ namespace CalviTro
                     faDateFilterValue.Visible = false;
                     SqlClient.OpenConnection(connectionString);
                     if (Thread.CurrentThread.CurrentCulture.TextInfo.IsRightToLeft && Convert.ToBoolean(grdFilter.CurrentRow.Cells["HasFarsiField"].Value))
-                        Methods.setCombo(cmbFilterValue, -1, "(Select Id,FarsiDescription From " + grdFilter.CurrentRow.Cells["Select"].Value + ") as table1", "Id", "FarsiDescription");
+                        Methods.setCombo(cmbFilterValue, -1, "(Select Id,FarsiDescription From " + grdFilter.CurrentRow.Cells["Select"].Value + ") as table1", new string[] { "Id", "FarsiDescription" });
                     else
-                        Methods.setCombo(cmbFilterValue, -1, "(Select Id,Description From " + grdFilter.CurrentRow.Cells["Select"].Value + ") as table1", "Id", "Description");
+                        Methods.setCombo(cmbFilterValue, -1, "(Select Id,Description From " + grdFilter.CurrentRow.Cells["Select"].Value + ") as table1", new string[] { "Id", "Description" });
                     SqlClient.CloseConnection();
                     // The lookup item is picked by its display text.
                     cmbFilterValue.Text = grdReportFilter.CurrentRow.Cells["FilterValue"].Value.ToString();
@@ -552,6 +552,7 @@ namespace CalviTro
                     grdReportFilter.SetValue("Sum", chkSum.Checked);
                     grdReportFilter.SetValue("Size", txtSize.Text.Trim());
                     grdReportFilter.SetValue("Prefix", txtPrefix.Text);
+                    grdReportFilter.SetValue("HasFarsiField", dr[0]["HasFarsiField"]);
                     grdReportFilter.UpdateData();
 
                     txtStart.Text = "";

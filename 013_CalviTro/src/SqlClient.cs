@@ -379,7 +379,7 @@ namespace CalviTro
                 return null;
             }
         }
-        public static DataSet setData(string connectionString, string[] tableName)
+        public static DataSet setData(string connectionString, params string[] tableName)
         {
             try
             {

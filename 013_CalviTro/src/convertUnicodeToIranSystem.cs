@@ -79,9 +79,9 @@ namespace CalviTro
             if (uni == 1662 && (middleFormSensetive || endFormSensetive))
                 return 149;
             if (uni == 1578 && (beginFormSensetive || (isolatedFormSensetive)))
-                return 92;
+                return 150;
             if (uni == 1578 && (middleFormSensetive || endFormSensetive))
-                return 159;
+                return 151;
             if (uni == 1579 && (beginFormSensetive || (isolatedFormSensetive)))
                 return 152;
 
