@@ -663,7 +663,7 @@ namespace CalviTro
             this.tableLayout1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10.95462F));
             this.tableLayout1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 19.33613F));
             this.tableLayout1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 136F));
-            this.tableLayout1.Controls.Add(this.txtListDescription, 1, 0);
+            this.tableLayout1.Controls.Add(this.txtListDescription, 2, 0);
             this.tableLayout1.Controls.Add(this.lblListDescription, 1, 0);
             this.tableLayout1.Controls.Add(this.lblListNumber, 5, 0);
             this.tableLayout1.Controls.Add(this.txtListNumber, 6, 0);
