@@ -40,8 +40,8 @@ namespace CalviTro
                     if (Convert.ToBoolean(gr.Cells["Show"].Text))
                     {
                         header[j2] = gr.Cells["Field"].Text;
-                        // A Size of 0 falls back to a width of 20.
-                        size[j2] = (Convert.ToInt16(gr.Cells["Size"].Text) == 0) ? Convert.ToInt16(20) : Convert.ToInt16(gr.Cells["Size"].Text);
+                        // An empty Size (the editor clears it after each row) or 0 falls back to a width of 20.
+                        size[j2] = (gr.Cells["Size"].Text == "" || Convert.ToInt16(gr.Cells["Size"].Text) == 0) ? Convert.ToInt16(20) : Convert.ToInt16(gr.Cells["Size"].Text);
                         // Only FieldType 4 is marked as a number. The other types stay General.
                         if (Convert.ToInt16(gr.Cells["FieldType"].Text) == 4) type[j2] = "Number";
                         else type[j2] = "General";
