@@ -100,17 +100,17 @@ namespace Tests.CalviTro
                     selection.FillField(1, "Id");
                     AddRow(selection, cs, "Last name", "Like", "Kar", "Or", "Descending", start: "(");
                     AddRow(selection, cs, "City", "=", "Tehran", sort: "Ascending", end: ")");
-                    AddRow(selection, cs, "Salary", ">", "50000", "And");
+                    AddRow(selection, cs, "Salary", ">", "50000", "And", "Descending");
                     Assert.Equal(3, selection.grdFilter.RowCount);
 
                     object[] select = selection.CreateSelect("dbCalviTroExample.dbo.tblEmployee", "Id");
                     string where = " Where (LastName Like N'%Kar%'  Or  City='1') And Salary>N'50000' ";
                     Assert.Equal(" Select Id,LastName,(Select Description From dbCalviTroExample.dbo.tblCity Where  Id=City) as City,Salary" +
-                        " From dbCalviTroExample.dbo.tblEmployee " + where + "  Order by LastName DESC,City ASC", select[0]);
+                        " From dbCalviTroExample.dbo.tblEmployee " + where + "  Order by LastName DESC,City ASC,Salary DESC", select[0]);
                     Assert.Equal(where, select[1]);
                     Assert.Equal(" Select * From dbCalviTroExample.dbo.tblEmployee " + where, select[2]);
                     string[,] order = (string[,])select[3];
-                    Assert.Equal(new[] { "LastName", "DESC", "City", "ASC" }, new[] { order[0, 0], order[0, 1], order[1, 0], order[1, 1] });
+                    Assert.Equal(new[] { "LastName", "DESC", "City", "ASC", "Salary", "DESC" }, new[] { order[0, 0], order[0, 1], order[1, 0], order[1, 1], order[2, 0], order[2, 1] });
                 });
             }
         }
