@@ -1,5 +1,5 @@
 using System;
-using Helper;
+using DatabaseManager;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Data;
@@ -386,11 +386,9 @@ namespace InOutControl.Base.DataLayer
             }
             try
             {
-                // The adapter is built with its own default connection settings, not
-                // strConnectionString. This query can therefore reach a different database from
-                // the rest of the class.
                 tblBaseEngineSelectInOutInRangeTableAdapter pPertsInOut =
                     new tblBaseEngineSelectInOutInRangeTableAdapter();
+                pPertsInOut.Connection = new SqlConnection(strConnectionString);
                     // Only the date parts of start and end are sent. Time-of-day filtering travels
                     // separately in startTime and endTime.
                     pPertsInOut.Fill(dsData.tblBaseEngineSelectInOutInRange, inOutCard, start.Date, end.Date, startTime, endTime);

@@ -13,10 +13,7 @@ namespace InOutControl.Base.DataLayer {
         /// <summary>
         ///Represents strongly named DataRow class.
         ///</summary>
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class tblBaseEngineSelectWorkGroupEssentialDataRow : global::System.Data.DataRow {
-            
-            private tblBaseEngineSelectWorkGroupEssentialDataDataTable tabletblBaseEngineSelectWorkGroupEssentialData;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsWorkGroupHasExtraPropertyNull() {

@@ -15,7 +15,6 @@ namespace InOutControl.Base.DataLayer {
     [global::System.Serializable()]
     public partial class DSBaseModifyInOut : System.Data.DataSet {
         
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class tblWorkGroupWorkingPeriodJunktionRow : global::System.Data.DataRow {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -331,14 +331,6 @@ namespace InOutControl.Base.DataLayer {
             
             private global::System.Data.DataColumn columnMinimumThursDayOverTime;
             
-            public event tblWorkGroupDataRowChangeEventHandler tblWorkGroupDataRowChanging;
-            
-            public event tblWorkGroupDataRowChangeEventHandler tblWorkGroupDataRowChanged;
-            
-            public event tblWorkGroupDataRowChangeEventHandler tblWorkGroupDataRowDeleting;
-            
-            public event tblWorkGroupDataRowChangeEventHandler tblWorkGroupDataRowDeleted;
-            
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public tblWorkGroupDataDataTable() {
                 this.TableName = "tblWorkGroupData";

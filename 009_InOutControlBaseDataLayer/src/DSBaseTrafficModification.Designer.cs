@@ -476,13 +476,13 @@ namespace InOutControl.Base.DataLayer {
             
             private global::System.Data.DataColumn columnInOutHasExtraProperty;
             
-            private tblInOutRowChangeEventHandler tblInOutRowChanging;
+            private tblInOutRowChangeEventHandler nl;
             
-            private tblInOutRowChangeEventHandler tblInOutRowChanged;
+            private tblInOutRowChangeEventHandler nm;
             
-            private tblInOutRowChangeEventHandler tblInOutRowDeleting;
+            private tblInOutRowChangeEventHandler nn;
             
-            private tblInOutRowChangeEventHandler tblInOutRowDeleted;
+            private tblInOutRowChangeEventHandler no;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public tblInOutDataTable() {
