@@ -67,6 +67,14 @@ namespace InOutControl.Base.DataLayer {
             
             private void InitClass() {
             }
+            
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
+                return new tblPersonnelsPreviewRow(builder);
+            }
+            
+            protected override global::System.Type GetRowType() {
+                return typeof(tblPersonnelsPreviewRow);
+            }
         }
         
         /// <summary>
@@ -81,6 +89,14 @@ namespace InOutControl.Base.DataLayer {
             }
             
             private void InitClass() {
+            }
+            
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
+                return new tblSelectedPersonnelsForGeneralizationRow(builder);
+            }
+            
+            protected override global::System.Type GetRowType() {
+                return typeof(tblSelectedPersonnelsForGeneralizationRow);
             }
         }
         
@@ -97,6 +113,14 @@ namespace InOutControl.Base.DataLayer {
             
             private void InitClass() {
             }
+            
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
+                return new tblWorkGroupsRow(builder);
+            }
+            
+            protected override global::System.Type GetRowType() {
+                return typeof(tblWorkGroupsRow);
+            }
         }
         
         /// <summary>
@@ -111,6 +135,14 @@ namespace InOutControl.Base.DataLayer {
             }
             
             private void InitClass() {
+            }
+            
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
+                return new tblWorkingPlaceRow(builder);
+            }
+            
+            protected override global::System.Type GetRowType() {
+                return typeof(tblWorkingPlaceRow);
             }
         }
         
