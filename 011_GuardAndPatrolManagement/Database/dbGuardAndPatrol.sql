@@ -115,11 +115,12 @@ CREATE TABLE [dbo].[tblDeviceData] (
 GO
 
 -- Routes and their checkpoints; MinInterval/MaxInterval are minutes after the previous checkpoint, Order the place
--- of the checkpoint in the route.
+-- of the checkpoint in the route. The route screen saves names only: a route starts at 00:00 (the work-group screen
+-- times its rotation from StartTime).
 CREATE TABLE [dbo].[tblRoute] (
     [RouteID] int IDENTITY(1,1) NOT NULL,
     [RouteName] nvarchar(100) NOT NULL,
-    [StartTime] nvarchar(10) NULL,
+    [StartTime] nvarchar(10) NULL DEFAULT '00:00',
     CONSTRAINT [PK_tblRoute] PRIMARY KEY ([RouteID])
 )
 GO
