@@ -1,3 +1,6 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -13,6 +16,8 @@ namespace Tests
         // month nibble, tag little-endian, a spare byte) and the terminator of eight FF bytes.
         const string Ack = "aa ", Header = "12 34 00 00 78 56 34 12 00 ", Terminator = "ff ff ff ff ff ff ff ff 00 ";
         const string Records = "05 07 15 03 44 33 22 11 00 " + "30 08 15 03 dd cc bb aa 00 ";
+
+        const string Schema = "011_GuardAndPatrolManagement/Database/dbGuardAndPatrol.sql";
 
         static object Call(Form1 form, string method, params object[] args)
         {
@@ -38,6 +43,49 @@ namespace Tests
                 Assert.Equal(reply.Length, written.Length);
                 for (int i = 0; i < reply.Length; i++)
                     Assert.NotEqual(reply[i], written[i]);
+            }
+        }
+
+        [Fact]
+        public void HiddenImportInsertsADumpsRecordsIntoTblDeviceData()
+        {
+            // records of the first day of this month: a guard's tag, then a checkpoint's, whose month byte's
+            // high nibble (3) the import keeps as its event
+            DateTime day = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
+            string month = DateTime.Now.Month.ToString("x");
+            string dump = Ack + Header + "05 07 01 0" + month + " 78 56 34 12 00 " + "30 08 01 3" + month + " 44 33 22 11 00 " + Terminator;
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".txt");
+            File.WriteAllText(path, dump);
+            using (SqlServerStandIn sql = SqlServerStandIn.Start(Schema))
+            using (Form1 form = new Form1())
+            using (UserAnswers user = new UserAnswers())
+            {
+                string cs = sql.ConnectionString("dbGuardAndPatrol");
+                Execute(cs, "insert into tblPatrolMans (DeviceCode, ID) values ('1234', '12345678')");
+                // the user sets the connection with the hidden connection button, then imports the file
+                user.Fields["txtServer"] = "127.0.0.1," + sql.Port;
+                user.Fields["txtDatabase"] = "dbGuardAndPatrol";
+                user.Fields["txtUser"] = "sa";
+                user.Fields["txtPassword"] = "x";
+                Call(form, "button3_Click", form, EventArgs.Empty);
+                user.FileName = path;
+                Call(form, "button2_Click", form, EventArgs.Empty);
+                File.Delete(path);
+
+                DataTable rows = new DataTable();
+                new SqlDataAdapter("select DeviceCode, PatrolManId, TagCode, [Date], [Time], [Event] from tblDeviceData order by [Time]", cs).Fill(rows);
+                Assert.Equal(2, rows.Rows.Count);
+                Assert.Equal(new object[] { "1234", "12345678", "12345678", day, "07:05", "0" }, rows.Rows[0].ItemArray);
+                Assert.Equal(new object[] { "1234", "11223344", "11223344", day, "08:30", "3" }, rows.Rows[1].ItemArray);
+            }
+        }
+
+        static void Execute(string connectionString, string text)
+        {
+            using (SqlConnection connection = new SqlConnection(connectionString))
+            {
+                connection.Open();
+                new SqlCommand(text, connection).ExecuteNonQuery();
             }
         }
     }
