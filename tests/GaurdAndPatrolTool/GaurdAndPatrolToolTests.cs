@@ -47,6 +47,22 @@ namespace Tests
         }
 
         [Fact]
+        public void UsbDumpWithoutAReaderShowsTheDriversErrorAndWritesNoFile()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".txt");
+            using (Form1 form = new Form1())
+            using (UserAnswers user = new UserAnswers { Button = "No", FileName = path })
+            {
+                ((RadioButton)typeof(Form1).GetField("uxUsbRadio", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Checked = true;
+                Call(form, "button1_Click", form, EventArgs.Empty);
+
+                // "erase the reader?" answered No, the file chosen, then 001's LHID finds no reader
+                Assert.Equal("دریافت اطلاعات با خطا مواجه شد\r\nError22", user.Messages[1]);
+                Assert.False(File.Exists(path));
+            }
+        }
+
+        [Fact]
         public void HiddenImportInsertsADumpsRecordsIntoTblDeviceData()
         {
             // records of the first day of this month: a guard's tag, then a checkpoint's, whose month byte's

@@ -8,7 +8,7 @@ namespace Tests
     /// <summary>
     /// Answers the dialogs a job opens as a user would: a timer on the test's thread (it ticks inside
     /// the dialog's modal loop) finds each open dialog, notes a message box's text and presses
-    /// <see cref="Button"/>, or types <see cref="FileName"/> into a file dialog and presses Open or Save,
+    /// <see cref="Button"/> (OK where it has none), or types <see cref="FileName"/> into a file dialog and presses Open or Save,
     /// or fills the boxes named in <see cref="Fields"/> in another dialog and presses OK.
     /// </summary>
     sealed class UserAnswers : IDisposable
@@ -41,7 +41,8 @@ namespace Tests
                 if (text != null)
                 {
                     Messages.Add((string)text.GetValue(form));
-                    Press(form, Button);
+                    if (!Press(form, Button))
+                        Press(form, "OK");
                 }
                 else
                 {
