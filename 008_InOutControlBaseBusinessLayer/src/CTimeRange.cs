@@ -1158,12 +1158,11 @@ namespace InOutControl.Base.BusinessLayer
 					{
 						case EnumOverlap.InLeft:
 						case EnumOverlap.InRight:
-							// Pieces from CompareWithRange have type Unknown, so the result pieces
-							// carry Unknown, not this span's type.
+							// The pieces keep this span's type, as a span left whole does.
 							arSubtractedRanges.Add(new CTimeRange(
 								((CTimeRange)noneOverlapParts[i]).Start,
 								((CTimeRange)noneOverlapParts[i]).End,
-								((CTimeRange)noneOverlapParts[i]).TimeRangeType));
+								this.enType));
 							break;
 					}
 				}

@@ -6,7 +6,7 @@ using Janus.Windows.GridEX;
 using Janus.Windows.EditControls;
 using InOutControl.Base.BusinessLayer;
 using System.Windows.Forms;
-using Helper;
+using DatabaseManager;
 using System.Data.SqlClient;
 
 namespace InOutControl.Base.BusinessLayer

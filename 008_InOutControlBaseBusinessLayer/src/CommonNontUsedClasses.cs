@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using InOutControl.Base.DataLayer;
 using System.Data;
-using Helper;
+using DatabaseManager;
 using System.Data.SqlClient;
 
 namespace InOutControl.Base.BusinessLayer
