@@ -515,12 +515,14 @@ namespace GuardAndPatrolManagement
         /// </summary>
         private void cmbRoute_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (cmbRoute.SelectedIndex < 0 || cmbRoute.SelectedValue == null) return;
+            // While the combo is being bound its value is not yet a RouteID.
+            int routeID;
+            if (cmbRoute.SelectedValue == null || !int.TryParse(cmbRoute.SelectedValue.ToString(), out routeID)) return;
             try
             {
                 DSTableAdapters.vw_RouteCheckPointTableAdapter vw_RouteCheckPointTableAdapter = new DSTableAdapters.vw_RouteCheckPointTableAdapter();
                 vw_RouteCheckPointTableAdapter.Connection.ConnectionString = conString;
-                gridRouteCheckpoints.DataSource = vw_RouteCheckPointTableAdapter.GetByRouteID(int.Parse(cmbRoute.SelectedValue.ToString()));
+                gridRouteCheckpoints.DataSource = vw_RouteCheckPointTableAdapter.GetByRouteID(routeID);
             }
             catch (Exception ex)
             {
