@@ -20,7 +20,7 @@ namespace GPBaseInformationManagementBll.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
-        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=127.0.0.1;Initial Catalog=dbGuardAndPatrol;User ID=sa;Password=sa")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=127.0.0.1,1433;Initial Catalog=dbGuardAndPatrol;User ID=sa;Password=x")]
         public string dbGuardAndPatrolConnectionString {
             get {
                 return ((string)(this["dbGuardAndPatrolConnectionString"]));
