@@ -26,8 +26,8 @@ namespace PersonnelManagementBll.Training
         #region Properties
 
         /// <summary>
-        /// The two criteria values used by Update and Delete. The helpers pass back the new values
-        /// through their out argument and overwrite this array.
+        /// The two criteria values used by Update and Delete. The helpers take it by ref and clear
+        /// it after a successful call.
         /// </summary>
         public object[] EditId = new object[] { "", "" };
 
@@ -159,7 +159,7 @@ namespace PersonnelManagementBll.Training
         public Boolean Update()
         {
             // Only the course and detail fields can change. The key pair goes in as @Criteria1 and
-            // @Criteria2, and EditId is replaced through the out argument.
+            // @Criteria2, and EditId is cleared through the ref argument.
             return SqlClient.UpdateMethod(
             SqlClient.sqlCon, "spPersonnelTrainingUpdate",
             new String[] { "@Training", 

@@ -160,7 +160,8 @@ namespace SqlServerStandIn
                     else if (v is string s)
                     {
                         s = s.Trim();
-                        if (Name == "bit" && (s.Equals("true", StringComparison.OrdinalIgnoreCase))) r = 1;
+                        if (s.Length == 0) r = 0; // SQL Server converts '' to 0
+                        else if (Name == "bit" && (s.Equals("true", StringComparison.OrdinalIgnoreCase))) r = 1;
                         else if (Name == "bit" && (s.Equals("false", StringComparison.OrdinalIgnoreCase))) r = 0;
                         else if (!long.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out r))
                         {
