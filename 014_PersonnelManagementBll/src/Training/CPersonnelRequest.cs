@@ -68,9 +68,8 @@ namespace PersonnelManagementBll.Training
                                             + "LEFT OUTER JOIN  tblPersonnel ON ps.PersonnelId = dbo.tblPersonnel.Id "
                                             + "Where mps.Department=@Department", sqlCon);
             Com.Parameters.AddWithValue("@Department", EditId[0]);
-            // The date is passed as a short date string, so the time of day is dropped. The server
-            // then has to parse that text in its own date format.
-            Com.Parameters.AddWithValue("@RequestDate", Convert.ToDateTime(EditId[1]).ToShortDateString());
+            // The date is passed as a date without its time of day.
+            Com.Parameters.AddWithValue("@RequestDate", Convert.ToDateTime(EditId[1]).Date);
             Com.Parameters.AddWithValue("@TrainingCourse", EditId[2]);
             SqlDataReader Reader = Com.ExecuteReader();
             CCollection Collection = new CCollection();
