@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using BaseInformationManagementBll;
+using CCollection = BaseInformationManagementBll.CCollection;
 using GPBaseInformationManagementBll;
 using SylaDor;
 
