@@ -22,7 +22,7 @@ namespace Tests.CalviTro
     {
         static SqlServerStandIn StartDatabase()
         {
-            return SqlServerStandIn.Start("013_CalviTro/Database/dbGeneralData.sql", "013_CalviTro/Database/dbCalviTro.sql",
+            return SqlServerStandIn.Start("014_PersonnelManagementBll/Database/dbGeneralData.sql", "013_CalviTro/Database/dbCalviTro.sql",
                 "examples/CalviTro/dbCalviTroExample.sql");
         }
 
