@@ -1,10 +1,24 @@
--- The general data tables that 013 Selection.FillCombo reads as dbGeneralData.dbo.<table>: the operators that join
--- filter rows, the sort directions and the conditions. The code reads the ids: operator 1 is And, sort 1 ascending
--- and 2 descending; a condition's Description is the SQL operator it puts between field and value.
+-- General data (base information) that the personnel database reads: the medical-history checklist and the
+-- lookups its views show beside the codes they store.
 CREATE DATABASE dbGeneralData
 GO
 USE dbGeneralData
 GO
+CREATE TABLE tblMedicalHistory (Id int NOT NULL PRIMARY KEY, Description nvarchar(100) NOT NULL)
+GO
+CREATE TABLE tblWorkshop (Id int NOT NULL PRIMARY KEY, Description nvarchar(50) NOT NULL, Company int NULL)
+GO
+CREATE TABLE tblDepartment (Id int NOT NULL PRIMARY KEY, Description nvarchar(50) NOT NULL, Workshop int NULL)
+GO
+CREATE TABLE tblBankBranch (Id int NOT NULL PRIMARY KEY, Description nvarchar(50) NOT NULL, Bank int NULL)
+GO
+CREATE TABLE tblTrainingCourse (Id int NOT NULL PRIMARY KEY, Description nvarchar(100) NOT NULL)
+GO
+CREATE TABLE tblPayItem (Id int NOT NULL PRIMARY KEY, Description nvarchar(50) NOT NULL)
+GO
+-- Read by 013 Selection.FillCombo as dbGeneralData.dbo.<table>: the operators that join filter rows, the sort
+-- directions and the conditions (operator 1 is And, sort 1 ascending and 2 descending; a condition's Description is
+-- the SQL operator it puts between field and value).
 CREATE TABLE tblOperator (
     Id int NOT NULL PRIMARY KEY,
     Description nvarchar(50) NOT NULL,
