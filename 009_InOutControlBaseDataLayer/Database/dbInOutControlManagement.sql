@@ -524,3 +524,17 @@ CREATE PROCEDURE dbo.pr_DeletePersonnelLeaveCeilByPersonnelCode @Original_Person
 AS
     DELETE FROM tblPersonnelLeaves WHERE PersonnelCode = @Original_PersonnelCode AND LeaveCode = @Original_LeaveCode
 GO
+
+-- Business layer (008): the personnel that use a work group (CDataOperationManager.CanDoCommand)
+CREATE PROCEDURE pr_BaseSelectCountPersonelUseWorkGroup @WorkGroupCode int
+AS
+    SELECT COUNT(*) FROM tblPersonalData WHERE WorkGroupCode = @WorkGroupCode
+GO
+-- Business layer (008): a person's calculated items in a range of days (CShiftType.FillShiftTypeTable). Day by day,
+-- the items the others of the day are read against come first: 40 (the rounded count) and 54 (the off-day type).
+CREATE PROCEDURE pr_BaseSelectPersonelCalculatedDataInRange @PersonnelCode int, @StartDate smalldatetime, @EndDate smalldatetime
+AS
+    SELECT CalculationDate, CalculatedItemCode, CalculatedValue FROM tblCalculationResult
+    WHERE PersonnelCode = @PersonnelCode AND CalculationDate >= @StartDate AND CalculationDate <= @EndDate
+    ORDER BY CalculationDate, CASE WHEN CalculatedItemCode IN (40, 54) THEN 0 ELSE 1 END, CalculatedItemCode
+GO

@@ -19,8 +19,10 @@ namespace Tests.InOutControlBusinessLayer
 {
     /// <summary>
     /// The business layer of the attendance engine (008): its time-range algebra, month ranges and access rights in
-    /// memory, the work-group check and the shift-type report row against the SQL Server stand-in.
+    /// memory, the work-group check and the shift-type report row against the SQL Server stand-in. It shares 009's
+    /// connection-string setting with the data layer's tests, so the two do not run at once.
     /// </summary>
+    [Collection("CostumSettings.ConnectionString")]
     public class InOutControlBusinessLayerTests
     {
         private const string Db = "dbInOutControlManagement";

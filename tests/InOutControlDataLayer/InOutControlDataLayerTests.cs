@@ -15,6 +15,7 @@ namespace Tests.InOutControlDataLayer
     /// The data layer of the attendance engine (009) against the SQL Server stand-in: each test puts
     /// its rows in a fresh dbInOutControlManagement and reads them back through the part's own code.
     /// </summary>
+    [Collection("CostumSettings.ConnectionString")]
     public class InOutControlDataLayerTests
     {
         private const string Db = "dbInOutControlManagement";
