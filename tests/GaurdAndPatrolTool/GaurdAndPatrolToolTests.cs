@@ -9,6 +9,7 @@ using Xunit;
 
 namespace Tests
 {
+    [Collection("frmMain")]
     public class GaurdAndPatrolToolTests
     {
         // A reader's reply as port_DataReceived leaves it in MasterString: the byte answering 0x55, then
@@ -93,6 +94,42 @@ namespace Tests
                 Assert.Equal(2, rows.Rows.Count);
                 Assert.Equal(new object[] { "1234", "12345678", "12345678", day, "07:05", "0" }, rows.Rows[0].ItemArray);
                 Assert.Equal(new object[] { "1234", "11223344", "11223344", day, "08:30", "3" }, rows.Rows[1].ItemArray);
+            }
+        }
+
+        [Fact]
+        public void DumpFileIsReadBackBy011sImportIntoTblDeviceData()
+        {
+            // a guard's tag, then a checkpoint's visit of the first day of this month
+            DateTime day = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
+            string month = DateTime.Now.Month.ToString("x");
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".txt");
+            string conString = GuardAndPatrolManagement.frmMain.conString;
+            using (SqlServerStandIn sql = SqlServerStandIn.Start(Schema))
+            using (Form1 tool = new Form1())
+            using (GuardAndPatrolManagement.frmMain main = new GuardAndPatrolManagement.frmMain())
+            using (UserAnswers user = new UserAnswers { FileName = path })
+            {
+                string cs = sql.ConnectionString("dbGuardAndPatrol");
+                Execute(cs, "insert into tblPatrolMans (DeviceCode, ID) values ('1234', '12345678')");
+                tool.MasterString = Ack + Header + "05 07 01 0" + month + " 78 56 34 12 00 " + "30 08 01 0" + month + " 44 33 22 11 00 " + Terminator;
+                Call(tool, "WriteDumpFile", new SaveFileDialog { FileName = path });
+                try
+                {
+                    GuardAndPatrolManagement.frmMain.conString = cs;
+                    typeof(GuardAndPatrolManagement.frmMain).GetMethod("toolStripButton18_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { main, EventArgs.Empty });
+                }
+                finally
+                {
+                    GuardAndPatrolManagement.frmMain.conString = conString;
+                    File.Delete(path);
+                }
+
+                Assert.Equal(new[] { "  تعداد رکورد ها = 2", "تعداد 1 رکورد ذخیره شد" }, user.Messages);
+                DataTable rows = new DataTable();
+                new SqlDataAdapter("select DeviceCode, TagCode, [Time], PatrolManId, [Date] from tblDeviceData", cs).Fill(rows);
+                Assert.Equal(1, rows.Rows.Count);
+                Assert.Equal(new object[] { "1234", "11223344", "08:30", "12345678", day }, rows.Rows[0].ItemArray);
             }
         }
 
