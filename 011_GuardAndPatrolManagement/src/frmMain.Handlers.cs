@@ -396,7 +396,12 @@ namespace GuardAndPatrolManagement
         /// <summary>
         /// The checkpoint list below the groups follows the selected group.
         /// </summary>
-        private void gridGroups_SelectionChanged(object sender, EventArgs e) { CancelG(); }
+        private void gridGroups_SelectionChanged(object sender, EventArgs e)
+        {
+            // CancelG reads the current row whenever the grid has rows; while the grid rebinds
+            // (its page first shown) it has rows but no current row for a moment.
+            if (gridGroups.RowCount == 0 || gridGroups.CurrentRow != null) CancelG();
+        }
 
         private void btnNewG_EnabledChanged(object sender, EventArgs e) { }
         private void txtGroupName_TextChanged(object sender, EventArgs e) { }
