@@ -75,9 +75,15 @@ namespace Tests
 
         public void Dispose()
         {
-            foreach (frmMain form in started)
-                form.Dispose();
-            Sql.Dispose();
+            try
+            {
+                foreach (frmMain form in started)
+                    form.Dispose();
+            }
+            finally
+            {
+                Sql.Dispose();
+            }
         }
     }
 }
