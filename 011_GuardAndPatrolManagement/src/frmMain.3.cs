@@ -113,13 +113,13 @@ namespace GuardAndPatrolManagement
 
 
 
-                            // The form is reset only after a successful insert. A failed save
-                            // leaves the entered values in place so they can be corrected.
+                            // The form is reset only after a successful insert (the start date once
+                            // the schedule below has read it). A failed save leaves the entered
+                            // values in place so they can be corrected.
                             if (result == 1)
                             {
                                 toolStripWorlGroup.tlbNew.Enabled = true;
                                 cmbCalendar.SelectedIndex = -1;
-                                faDatePickerWorkGroup.SelectedDateTime = DateTime.Now.Date;
 
                             }
                         }
@@ -261,6 +261,7 @@ namespace GuardAndPatrolManagement
                 {
                     // fetch reloads the grids. The previous selection index is then restored, and
                     // the rotation for that work group is reloaded.
+                    if (NewW) faDatePickerWorkGroup.SelectedDateTime = DateTime.Now.Date;
                     fetch();
                     gridWorkGroup.Row = positionWorkGroup;
                     FillGridSelected(int.Parse(gridWorkGroup.CurrentRow.Cells["WorkGroupCode"].Text));
@@ -860,6 +861,11 @@ namespace GuardAndPatrolManagement
                         try
                         {
                             WorkingGroupAdapter.Delete(int.Parse(gridWorkGroup.CurrentRow.Cells[0].Value.ToString()));
+                            // Its rotation and dated routes go with it, or its routes would stay in use.
+                            WorkingGroupJunctionAdapter.Connection.ConnectionString = conString;
+                            WorkGroupDateRouteTableAdapter.Connection.ConnectionString = conString;
+                            WorkingGroupJunctionAdapter.Delete(int.Parse(gridWorkGroup.CurrentRow.Cells[0].Value.ToString()));
+                            WorkGroupDateRouteTableAdapter.DeleteByWorkGroup(int.Parse(gridWorkGroup.CurrentRow.Cells[0].Value.ToString()));
                             fetch();
 
                         }

@@ -339,8 +339,8 @@ namespace GuardAndPatrolManagement
         /// fastest (sum of MinInterval) and at its slowest (sum of MaxInterval), counted from
         /// StartTime. Only the first two collected rows are compared. It returns true when the
         /// first route's fastest finish falls before the second's and its slowest finish is not
-        /// later than the second's. With fewer than two rows, Rows[1] throws and the catch returns
-        /// false, as it does for any parse or database error.
+        /// later than the second's. A rotation of one day passes; with no row, Rows[0] throws and
+        /// the catch returns false, as it does for any parse or database error.
         /// </summary>
         private bool CheckOverlapRoute()
         {
@@ -410,7 +410,8 @@ namespace GuardAndPatrolManagement
                 DateTime MaxTime=DateTime.Now;
 
                 DateTime dt;
-              
+                if (dttemp.Rows.Count == 1)
+                    return true;
                 dt = Convert.ToDateTime(dttemp.Rows[0]["StartDate"].ToString());
                 // Finish moment = the row's date plus the time of day as minutes. For example, 2nd
                 // at 00:00 plus 08:25 becomes 2nd 08:25.

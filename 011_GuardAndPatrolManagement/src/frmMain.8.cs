@@ -90,9 +90,7 @@ namespace GuardAndPatrolManagement
                 tblRouteTableAdapter.Fill(tblRouteDataTable);
 
                 // All five route combos share one DataTable instance, so they share its data; only
-                // cmbRoute starts with no selection, while the others select the first row.
-                // Setting SelectedIndex = 0 throws when the table is empty, and the catch then
-                // leaves the later combos unbound.
+                // cmbRoute starts with no selection, while the others select the first row, if any.
                 cmbRoute.DataSource = tblRouteDataTable;
                 cmbRoute.DisplayMember = "RouteName";
                 cmbRoute.ValueMember = "RouteID";
@@ -101,22 +99,22 @@ namespace GuardAndPatrolManagement
                 cmbRouteMultiDay.DataSource = tblRouteDataTable;
                 cmbRouteMultiDay.DisplayMember = "RouteName";
                 cmbRouteMultiDay.ValueMember = "RouteID";
-                cmbRouteMultiDay.SelectedIndex = 0;
+                cmbRouteMultiDay.SelectedIndex = tblRouteDataTable.Rows.Count > 0 ? 0 : -1;
 
                 cmbRouteTime.DataSource = tblRouteDataTable;
                 cmbRouteTime.DisplayMember = "RouteName";
                 cmbRouteTime.ValueMember = "RouteID";
-                cmbRouteTime.SelectedIndex = 0;
+                cmbRouteTime.SelectedIndex = tblRouteDataTable.Rows.Count > 0 ? 0 : -1;
 
                 cmbInOrderRoute.DataSource = tblRouteDataTable;
                 cmbInOrderRoute.DisplayMember = "RouteName";
                 cmbInOrderRoute.ValueMember = "RouteID";
-                cmbInOrderRoute.SelectedIndex = 0;
+                cmbInOrderRoute.SelectedIndex = tblRouteDataTable.Rows.Count > 0 ? 0 : -1;
 
                 cmbInorderTimeRoute.DataSource = tblRouteDataTable;
                 cmbInorderTimeRoute.DisplayMember = "RouteName";
                 cmbInorderTimeRoute.ValueMember = "RouteID";
-                cmbInorderTimeRoute.SelectedIndex = 0;
+                cmbInorderTimeRoute.SelectedIndex = tblRouteDataTable.Rows.Count > 0 ? 0 : -1;
             }
             catch (Exception err)
             {
@@ -229,11 +227,9 @@ namespace GuardAndPatrolManagement
                         }
                     }
                     vw_RouteCheckPointTableAdapter.Connection.ConnectionString = conString;
-                    // The cast to string throws if SelectedValue is a boxed int; the outer catch
-                    // then logs it and the grid is not reloaded.
                     if (cmbRoute.SelectedValue != null)
 
-                        if ((string)cmbRoute.SelectedValue != "")
+                        if (cmbRoute.SelectedValue.ToString() != "")
                             gridRouteCheckpoints.DataSource = vw_RouteCheckPointTableAdapter.GetByRouteID(int.Parse(cmbRoute.SelectedValue.ToString()));
 
                 }
@@ -321,10 +317,7 @@ namespace GuardAndPatrolManagement
 
             tblCheckpointsTableAdapter.Connection.ConnectionString = conString;
             DS.tblCheckpointsDataTable tblCheckpointsDataTable = new DS.tblCheckpointsDataTable();
-            // This clears checkboxlistCheckpoint even though only the inorder-time combo is bound
-            // here, so calling it after FillCheckBoxList empties the checkpoint list. There is no
-            // try/catch, so a database failure reaches the caller.
-            checkboxlistCheckpoint.Items.Clear();
+            // There is no try/catch, so a database failure reaches the caller.
             tblCheckpointsTableAdapter.Fill(tblCheckpointsDataTable);
 
             cmbInorderTimeCheckPoint.DataSource = tblCheckpointsDataTable;
@@ -507,7 +500,7 @@ namespace GuardAndPatrolManagement
 
                 if (cmbRoute.SelectedValue != null)
 
-                    if ((string)cmbRoute.SelectedValue != "")
+                    if (cmbRoute.SelectedValue.ToString() != "")
                         gridRouteCheckpoints.DataSource = vw_RouteCheckPointTableAdapter.GetByRouteID(int.Parse(cmbRoute.SelectedValue.ToString()));
             }
             catch (Exception err)
@@ -530,7 +523,7 @@ namespace GuardAndPatrolManagement
 
                 if (cmbRoute.SelectedValue != null)
 
-                    if ((string)cmbRoute.SelectedValue != "")
+                    if (cmbRoute.SelectedValue.ToString() != "")
                     {
                         vw_RouteCheckPointDataTable = vw_RouteCheckPointTableAdapter.GetByRouteID(int.Parse(cmbRoute.SelectedValue.ToString()));
                     }

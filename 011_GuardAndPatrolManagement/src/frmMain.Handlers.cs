@@ -98,7 +98,6 @@ namespace GuardAndPatrolManagement
             FillComboRoute();
             FillComboPersonnel();
             FillComboCalendar();
-            // FillCmbCheckPoint empties checkboxlistCheckpoint, so the list is filled after it.
             FetchGrid(FillCmbCheckPoint);
             FillCheckBoxList();
             // The fixed lists are filled once, so a reload keeps what the user chose in them.
@@ -566,7 +565,7 @@ namespace GuardAndPatrolManagement
         }
 
         /// <summary>
-        /// Shows the rotation of the selected work group.
+        /// Shows the selected work group in the fields that Edit saves, and its rotation.
         /// </summary>
         private void gridWorkGroup_SelectionChanged(object sender, EventArgs e)
         {
@@ -576,7 +575,15 @@ namespace GuardAndPatrolManagement
                 positionWorkGroup = gridWorkGroup.Row;
                 int workGroupCode;
                 if (int.TryParse(gridWorkGroup.CurrentRow.Cells["WorkGroupCode"].Text, out workGroupCode))
+                {
+                    GridEXRow row = gridWorkGroup.CurrentRow;
+                    txtWorkGroupCode.Text = workGroupCode.ToString();
+                    txtWorkGroupName.Text = row.Cells["WorkGroupName"].Text;
+                    txtWorkingGroupPeriod.Text = row.Cells["WorkGroupPeriod"].Text;
+                    faDatePickerWorkGroup.SelectedDateTime = Convert.ToDateTime(row.Cells["WorkGroupStartDate"].Value);
+                    cmbCalendar.SelectedValue = row.Cells["CalendarCode"].Value;
                     FillGridSelected(workGroupCode);
+                }
             }
             catch (Exception ex)
             {
