@@ -64,6 +64,10 @@ namespace GuardAndPatrolManagement
                 WorkingGroupAdapter.Connection.ConnectionString = conString;
                 DS.tblWorkingGroupDataTable table = new DS.tblWorkingGroupDataTable();
                 WorkingGroupAdapter.Fill(table);
+                // The Persian start date the grid shows is not part of the table.
+                table.Columns.Add("PersianStartDate");
+                foreach (DataRow row in table.Rows)
+                    row["PersianStartDate"] = ConvertToShamsiDate((DateTime)row["WorkGroupStartDate"]);
                 gridWorkGroup.DataSource = table;
             });
             FetchGrid(delegate
@@ -79,6 +83,14 @@ namespace GuardAndPatrolManagement
                 vw_RouteDateTableAdapter.Connection.ConnectionString = conString;
                 DS.vw_RouteDateDataTable table = new DS.vw_RouteDateDataTable();
                 vw_RouteDateTableAdapter.Fill(table);
+                // So are the Persian dates of the plans.
+                table.Columns.Add("PersianStartDate");
+                table.Columns.Add("PersianEndDate");
+                foreach (DataRow row in table.Rows)
+                {
+                    row["PersianStartDate"] = ConvertToShamsiDate((DateTime)row["StartDate"]);
+                    row["PersianEndDate"] = ConvertToShamsiDate((DateTime)row["EndDate"]);
+                }
                 gridMultiDayPlan.DataSource = table;
             });
             FetchGrid(delegate

@@ -120,6 +120,7 @@ namespace Tests
             int year = persian.GetYear(DateTime.Now);
             DataTable plan = db.Query("SELECT RouteID, StartDate, EndDate FROM tblRouteDate");
             Assert.Equal(new object[] { Route("South"), persian.ToDateTime(year, 2, 3, 0, 0, 0, 0), persian.ToDateTime(year, 2, 9, 0, 0, 0, 0) }, plan.Rows[0].ItemArray);
+            Assert.Equal(year + "/02/03", Field<GridEX>("gridMultiDayPlan").GetRow(0).Cells["PersianStartDate"].Value);
 
             DeletePlan("gridMultiDayPlan", "btnMultiDayDelete_Click", "tblRouteDate");
         }
