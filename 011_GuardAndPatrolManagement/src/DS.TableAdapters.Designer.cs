@@ -182,6 +182,10 @@ namespace GuardAndPatrolManagement.DSTableAdapters {
             return this.ExecuteNonQuery("INSERT INTO [dbo].[tblGroups] ([DeviceCode], [GroupName]) VALUES (@DeviceCode, @GroupName)", Text("@DeviceCode", DeviceCode), Text("@GroupName", GroupName));
         }
         
+        public virtual int Update(string GroupName, string Original_DeviceCode) {
+            return this.ExecuteNonQuery("UPDATE [dbo].[tblGroups] SET [GroupName] = @GroupName WHERE ([DeviceCode] = @Original_DeviceCode)", Text("@GroupName", GroupName), Text("@Original_DeviceCode", Original_DeviceCode));
+        }
+        
         public virtual int Delete(string Original_DeviceCode) {
             return this.ExecuteNonQuery("DELETE FROM [dbo].[tblGroups] WHERE ([DeviceCode] = @Original_DeviceCode)", Text("@Original_DeviceCode", Original_DeviceCode));
         }

@@ -410,11 +410,16 @@ namespace GuardAndPatrolManagement
 
                 else
                 {
-                    // In edit mode no group or junction row is written here. This branch only
-                    // clears the form and reloads the list for the selected grid row.
+                    // In edit mode the group's name and its checkpoints are written over the saved
+                    // ones; then the form is cleared and the list reloaded for the selected grid row.
                     try
                     {
-
+                        GroupsAdapter.Update(txtGroupName.Text, txtDeviceCode.Text);
+                        JunctionsAdapter.Delete(txtDeviceCode.Text);
+                        foreach (DataRow row in tableCheckpointGroup.Rows)
+                        {
+                            JunctionsAdapter.Insert(txtDeviceCode.Text, row[0].ToString());
+                        }
 
                         btnNewG.Enabled = true;
                         tableCheckpointGroup.Rows.Clear();
@@ -506,6 +511,8 @@ namespace GuardAndPatrolManagement
 
 
                                     System.IO.MemoryStream stream = new System.IO.MemoryStream();
+                                    // As on edit, a guard without a picture gets the default portrait.
+                                    if (picGuard.Image == null) picGuard.Image = GuardAndPatrolManagement.Properties.Resources.photo_portrait;
                                     picGuard.Image.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
 
 
@@ -602,9 +609,9 @@ namespace GuardAndPatrolManagement
                             if (picGuard.Image == null) picGuard.Image = GuardAndPatrolManagement.Properties.Resources.photo_portrait;
 
                             picGuard.Image.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
-                            // The update is given a length of 0 here, while the image bytes
-                            // themselves go through the separate picture adapter.
-                            int picLength = 0;
+                            // The guard keeps its work group; the image bytes go through the
+                            // separate picture adapter.
+                            int? workGroupCode = gridGuards.CurrentRow.Cells["WorkGroupCode"].Value as int?;
 
 
                             PatrolMansAdapter.Connection.ConnectionString = conString;
@@ -614,7 +621,7 @@ namespace GuardAndPatrolManagement
                             // comes from the picture update alone, because result is overwritten.
                             result = PatrolMansAdapter.Update(
                                 Device_Code.Replace(" ", ""), txtID.Text, txtFirstName.Text, txtLastName.Text, int.Parse(txtPersonnelCode.Text),
-                                picLength, cmbGroupName.Text.Trim() == "" ? null : cmbGroupName.Text.Trim(), gridGuards.CurrentRow.Cells[5].Value.ToString(),
+                                workGroupCode, cmbGroupName.Text.Trim() == "" ? null : cmbGroupName.Text.Trim(), gridGuards.CurrentRow.Cells[5].Value.ToString(),
                                 gridGuards.CurrentRow.Cells[3].Value.ToString());
 
                             result = PatrolMansPicAdapter.Update(stream.ToArray(), Device_Code.Replace(" ", ""), txtID.Text);

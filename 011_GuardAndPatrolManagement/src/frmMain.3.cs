@@ -638,10 +638,9 @@ namespace GuardAndPatrolManagement
                 {
                     DS.tblJunctionsDataTable tblJunctionsTable = new DS.tblJunctionsDataTable();
                     JunctionsAdapter.Fill(tblJunctionsTable);
-                    // The junction check uses the tag text box, while the route check and the
-                    // delete itself use the grid's selected row. These stay in step only while the
-                    // text box shows the selected checkpoint.
-                    if (tblJunctionsTable.Select("CheckpointTag='" + txtTag.Text + "'").Length == 0)
+                    // The junction check, the route check and the delete all use the grid's
+                    // selected row.
+                    if (tblJunctionsTable.Select("CheckpointTag='" + gridCheckpoints.CurrentRow.Cells[0].Value.ToString().ToUpper() + "'").Length == 0)
                     {
                         try
                         {

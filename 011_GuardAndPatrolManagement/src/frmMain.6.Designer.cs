@@ -285,6 +285,30 @@ namespace GuardAndPatrolManagement
             this.printPreviewDialog1.Name = "printPreviewDialog1";
             this.printPreviewDialog1.Visible = false;
             // 
+            // comboImportance: SaveE stores the chosen index, the events read from a reader get 0
+            // 
+            this.comboImportance.Items.AddRange(new object[] {
+            "Low",
+            "Normal",
+            "High"});
+            // 
+            // btnNewC
+            // 
+            this.btnNewC.ToolTipText = "New";
+            this.btnNewC.Click += new System.EventHandler(this.btnNewC_Click);
+            // 
+            // btnNewP
+            // 
+            this.btnNewP = new System.Windows.Forms.ToolStripButton();
+            this.toolStripGuard.Items.Insert(2, this.btnNewP);
+            this.btnNewP.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.btnNewP.Image = this.btnNewC.Image;
+            this.btnNewP.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnNewP.Name = "btnNewP";
+            this.btnNewP.Size = new System.Drawing.Size(23, 22);
+            this.btnNewP.ToolTipText = "New";
+            this.btnNewP.Click += new System.EventHandler(this.btnNewP_Click);
+            // 
             // table adapters
             // 
             this.EventsAdapter.ClearBeforeFill = true;
@@ -769,6 +793,7 @@ namespace GuardAndPatrolManagement
         private System.Windows.Forms.ToolStripButton btnPatrolManGetFromDevice;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.ToolStripButton btnEditP;
+        private System.Windows.Forms.ToolStripButton btnNewP;
         private System.Windows.Forms.ToolStripButton btnDeleteP;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator8;
         private System.Windows.Forms.ToolStripButton btnSaveP;

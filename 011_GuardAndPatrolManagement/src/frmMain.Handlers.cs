@@ -44,6 +44,11 @@ namespace GuardAndPatrolManagement
                 DS.tblCheckpointsDataTable table = new DS.tblCheckpointsDataTable();
                 CheckpointsAdapter.Fill(table);
                 gridCheckpoints.DataSource = table;
+                // The group screen's Add takes the chosen tag (value) and name (text); a copy of
+                // the table, so that choosing in the combo does not move the grid.
+                comboCheckpoints.DisplayMember = "CheckpointName";
+                comboCheckpoints.ValueMember = "CheckpointTag";
+                comboCheckpoints.DataSource = table.Copy();
             });
             FetchGrid(delegate
             {
@@ -329,9 +334,21 @@ namespace GuardAndPatrolManagement
 
         #region Check point information
 
-        private void btnEditC_Click(object sender, EventArgs e)
+        private void btnNewC_Click(object sender, EventArgs e) { EditC(true); }
+        private void btnEditC_Click(object sender, EventArgs e) { EditC(false); }
+
+        /// <summary>
+        /// Opens the checkpoint fields: a new checkpoint gets an empty, enabled tag box (insert
+        /// mode for SaveC); on edit the tag box stays disabled and SaveC renames that tag.
+        /// </summary>
+        private void EditC(bool newRecord)
         {
-            // The tag box stays disabled: SaveC then updates the name of that tag.
+            if (newRecord)
+            {
+                txtTag.Text = string.Empty;
+                txtCheckpointName.Text = string.Empty;
+            }
+            txtTag.Enabled = newRecord;
             txtCheckpointName.Enabled = true;
             gridCheckpoints.Enabled = false;
             btnNewC.Enabled = false;
@@ -410,9 +427,25 @@ namespace GuardAndPatrolManagement
 
         #region Guard information
 
-        private void btnEditP_Click(object sender, EventArgs e)
+        private void btnNewP_Click(object sender, EventArgs e) { EditP(true); }
+        private void btnEditP_Click(object sender, EventArgs e) { EditP(false); }
+
+        /// <summary>
+        /// Opens the guard fields: a new guard gets empty fields and an enabled ID box (insert
+        /// mode for SaveP); on edit the ID box stays disabled and SaveP updates the guard with that ID.
+        /// </summary>
+        private void EditP(bool newRecord)
         {
-            // The ID box stays disabled: SaveP then updates the guard with that ID.
+            if (newRecord)
+            {
+                txtID.Text = string.Empty;
+                txtFirstName.Text = string.Empty;
+                txtLastName.Text = string.Empty;
+                txtPersonnelCode.Text = string.Empty;
+                cmbGroupName.Text = string.Empty;
+                picGuard.Image = null;
+            }
+            txtID.Enabled = newRecord;
             txtFirstName.Enabled = true;
             txtLastName.Enabled = true;
             txtPersonnelCode.Enabled = true;
@@ -435,6 +468,11 @@ namespace GuardAndPatrolManagement
                 txtID.Text = gridGuards.CurrentRow.Cells["ID"].Text;
                 txtFirstName.Text = gridGuards.CurrentRow.Cells["FirstName"].Text;
                 txtLastName.Text = gridGuards.CurrentRow.Cells["LastName"].Text;
+                txtPersonnelCode.Text = gridGuards.CurrentRow.Cells["PersonnelCode"].Text;
+                cmbGroupName.Text = gridGuards.CurrentRow.Cells["GroupName"].Text;
+                // The photo is shown, so that an edit saves it again rather than the placeholder.
+                byte[] picture = gridGuards.CurrentRow.Cells["Picture"].Value as byte[];
+                picGuard.Image = picture == null || picture.Length == 0 ? null : Image.FromStream(new System.IO.MemoryStream(picture));
             }
             catch (Exception ex)
             {

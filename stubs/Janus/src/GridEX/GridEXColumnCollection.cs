@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Janus.Windows.GridEX
 {
@@ -66,9 +67,15 @@ namespace Janus.Windows.GridEX
             columns.Clear();
         }
 
-        /// <summary>Puts the given columns first, in their order; the others follow in their own.</summary>
+        /// <summary>
+        /// Puts the given (bound) columns first, in their order; the others follow in their own. A
+        /// layout's columns keep the layout's order ahead of them, as the code reads cells by position.
+        /// </summary>
         internal void MoveToFront(List<GridEXColumn> first)
         {
+            List<GridEXColumn> layout = columns.FindAll(c => c.FromLayout);
+            if (layout.Count > 0)
+                first = layout.Concat(first.Where(c => !c.FromLayout)).ToList();
             columns.RemoveAll(first.Contains);
             columns.InsertRange(0, first);
         }
