@@ -45,7 +45,10 @@ namespace GuardAndPatrolManagement
                 CheckpointsAdapter.Fill(table);
                 gridCheckpoints.DataSource = table;
                 // The group screen's Add takes the chosen tag (value) and name (text); a copy of
-                // the table, so that choosing in the combo does not move the grid.
+                // the table, so that choosing in the combo does not move the grid. Mono lists a
+                // bound combo's rows only if it has a binding context when bound, and the group
+                // page is out of tabMain until it is shown.
+                comboCheckpoints.BindingContext = BindingContext;
                 comboCheckpoints.DisplayMember = "CheckpointName";
                 comboCheckpoints.ValueMember = "CheckpointTag";
                 comboCheckpoints.DataSource = table.Copy();

@@ -92,5 +92,106 @@ namespace Tests
                     "Warning: Do you want to delete the selected item?" }, boxes.Texts);
             }
         }
+
+        [Fact]
+        public void CheckpointsAreAddedUpperCasedEditedAndDeletedUnlessAGroupOrARouteUsesThem()
+        {
+            db.Execute("DELETE FROM tblCheckpoints; DELETE FROM tblJunctions; DELETE FROM tblRouteCheckpoint");
+            frmMain form = db.StartProgram();
+            using (UserAnswers answers = new UserAnswers { Button = "Yes" })
+            {
+                Click(form, "btnNewC_Click");
+                SetText(form, "txtTag", "c100");
+                SetText(form, "txtCheckpointName", "Gate");
+                Click(form, "btnSaveC_Click");
+                Click(form, "btnNewC_Click");
+                SetText(form, "txtTag", "C200");
+                SetText(form, "txtCheckpointName", "Gate");
+                Click(form, "btnSaveC_Click");                                  // refused: the name is taken
+                SetText(form, "txtCheckpointName", "");
+                Click(form, "btnSaveC_Click");                                  // refused: no name
+                Assert.NotEqual("", Field<ErrorProvider>(form, "err").GetError(Field<Control>(form, "txtCheckpointName")));
+                SetText(form, "txtCheckpointName", "Yard");
+                Click(form, "btnSaveC_Click");
+                Assert.Equal("C100,Gate | C200,Yard", Rows("SELECT CheckpointTag, CheckpointName FROM tblCheckpoints ORDER BY 1"));
+
+                Select(form, "gridCheckpoints", "CheckpointTag", "C100");
+                Click(form, "btnEditC_Click");
+                SetText(form, "txtCheckpointName", "Main gate");
+                Click(form, "btnSaveC_Click");
+                Click(form, "btnEditC_Click");
+                SetText(form, "txtCheckpointName", "Not saved");
+                Click(form, "btnCancelC_Click_1");
+                Click(form, "btnNewC_Click");
+                SetText(form, "txtTag", "C9");
+                Click(form, "btnCancelC_Click_1");
+                Assert.Equal("C100,Main gate | C200,Yard", Rows("SELECT CheckpointTag, CheckpointName FROM tblCheckpoints ORDER BY 1"));
+
+                db.Execute("INSERT INTO tblJunctions VALUES ('D7', 'C100'); INSERT INTO tblRouteCheckpoint (RouteID, CheckpointTag) VALUES (1, 'C200')");
+                Click(form, "btnDeleteC_Click");                                // C100, in a group (the tag box still says C9)
+                Select(form, "gridCheckpoints", "CheckpointTag", "C200");
+                Click(form, "btnDeleteC_Click");                                // in a route
+                db.Execute("DELETE FROM tblRouteCheckpoint");
+                Select(form, "gridCheckpoints", "CheckpointTag", "C200");
+                Click(form, "btnDeleteC_Click");
+                Assert.Equal("C100,Main gate", Rows("SELECT CheckpointTag, CheckpointName FROM tblCheckpoints"));
+                string assigned = "This checkpoint is assigned to a group or a route and cannot be deleted.", sure = "Do you want to delete the selected item?";
+                Assert.Equal(new[] { "This name already exists.", sure, assigned, sure, assigned, sure }, answers.Messages);
+            }
+        }
+
+        [Fact]
+        public void GroupsAreSavedWithTheirCheckpointsEditedAndNotDeletedWhileAGuardUsesTheDeviceCode()
+        {
+            db.Execute("DELETE FROM tblCheckpoints; DELETE FROM tblGroups; DELETE FROM tblJunctions; DELETE FROM tblPatrolMans;" +
+                " INSERT INTO tblCheckpoints (CheckpointTag, CheckpointName) VALUES ('C100', 'Gate'); INSERT INTO tblCheckpoints (CheckpointTag, CheckpointName) VALUES ('C200', 'Yard')");
+            frmMain form = db.StartProgram();
+            Click(form, "mnuGroups_Click");
+            ComboBox checkpoints = Field<ComboBox>(form, "comboCheckpoints");
+            GridEX list = Field<GridEX>(form, "gridGroupsCheckpoints");
+            string junctions = "SELECT DeviceCode, CheckpointTag FROM tblJunctions ORDER BY 2";
+            using (UserAnswers answers = new UserAnswers { Button = "Yes" })
+            {
+                Click(form, "btnNewG_Click");
+                SetText(form, "txtGroupName", "North");
+                Click(form, "btnSaveG_Click");                                  // refused: no device code
+                SetText(form, "txtDeviceCode", "D7");
+                foreach (string tag in new[] { "C100", "C200", "C200" })        // the second C200 is refused
+                {
+                    checkpoints.SelectedValue = tag;
+                    Click(form, "btnAdd_Click");
+                }
+                Click(form, "btnSaveG_Click");
+                Assert.Equal("D7,North", Rows("SELECT * FROM tblGroups"));
+                Assert.Equal("D7,C100 | D7,C200", Rows(junctions));
+
+                Select(form, "gridGroups", "DeviceCode", "D7");
+                Assert.Equal(2, list.RowCount);
+                Click(form, "btnEditG_Click");
+                SetText(form, "txtGroupName", "North gate");
+                Select(form, "gridGroupsCheckpoints", "CheckpointTag", "C100");
+                Click(form, "btnRemove_Click");
+                Click(form, "btnSaveG_Click");
+                Assert.Equal("D7,North gate", Rows("SELECT * FROM tblGroups"));
+                Assert.Equal("D7,C200", Rows(junctions));
+
+                Click(form, "btnNewG_Click");
+                SetText(form, "txtDeviceCode", "D7");
+                SetText(form, "txtGroupName", "South");
+                Click(form, "btnSaveG_Click");                                  // refused: D7 has a group
+                Click(form, "btnCancelG_Click");
+                Assert.Equal(1, list.RowCount);
+                Assert.Equal("C200", list.GetRow(0).Cells["CheckpointTag"].Value);
+
+                db.Execute("INSERT INTO tblPatrolMans (DeviceCode, ID, FirstName) VALUES ('D7', 'A1', 'Ali')");
+                Click(form, "btnDeleteG_Click");                                // refused: a guard uses D7
+                db.Execute("DELETE FROM tblPatrolMans");
+                Click(form, "btnDeleteG_Click");
+                Assert.Equal("", Rows("SELECT * FROM tblGroups") + Rows(junctions));
+                string sure = "Do you want to delete the selected item?";
+                Assert.Equal(new[] { "This name already exists.", "This name already exists.", sure,
+                    "This group is assigned to a patrolman and cannot be deleted.", sure }, answers.Messages);
+            }
+        }
     }
 }
