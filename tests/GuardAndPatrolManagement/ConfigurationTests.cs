@@ -193,5 +193,59 @@ namespace Tests
                     "This group is assigned to a patrolman and cannot be deleted.", sure }, answers.Messages);
             }
         }
+
+        [Fact]
+        public void GuardsAreSavedWithTheChosenPhotoOrThePlaceholderAndEditKeepsTheWorkGroup()
+        {
+            db.Execute("DELETE FROM tblPatrolMans; INSERT INTO tblPatrolMans (DeviceCode, ID, FirstName, LastName, PersonnelCode, WorkGroupCode) VALUES ('D7', 'A1', 'Ali', 'Rad', 10, 5)");
+            // the photo alone in its folder: Mono's file dialog, closed while it makes the thumbnails of
+            // many images, waits for itself
+            string folder = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+            string photo = System.IO.Path.Combine(folder, "photo.bmp");
+            new System.Drawing.Bitmap(3, 2).Save(photo, System.Drawing.Imaging.ImageFormat.Bmp);
+            frmMain form = db.StartProgram();
+            Func<string, System.Drawing.Size> pictureOf = id =>
+                System.Drawing.Image.FromStream(new System.IO.MemoryStream((byte[])db.Query("SELECT Picture FROM tblPatrolMans WHERE ID = @p0", id).Rows[0][0])).Size;
+            using (UserAnswers answers = new UserAnswers { Button = "Yes", FileName = photo })
+            {
+                Click(form, "btnNewP_Click");
+                SetText(form, "txtID", "B2");
+                SetText(form, "txtFirstName", "Ali");
+                SetText(form, "txtLastName", "Rad");
+                SetText(form, "txtPersonnelCode", "12");
+                SetText(form, "cmbGroupName", "North");
+                Click(form, "btnSaveP_Click");                                  // refused: Ali Rad is there
+                SetText(form, "txtFirstName", "");
+                Click(form, "btnSaveP_Click");                                  // refused: no first name
+                SetText(form, "txtFirstName", "Sara");
+                Click(form, "btnSaveP_Click");
+                Assert.Equal(",B2,Sara,Rad,12,,North", Rows("SELECT DeviceCode, ID, FirstName, LastName, PersonnelCode, WorkGroupCode, GroupName FROM tblPatrolMans WHERE ID = 'B2'"));
+                System.Drawing.Size placeholder = ((System.Drawing.Image)typeof(frmMain).Assembly.GetType("GuardAndPatrolManagement.Properties.Resources")
+                    .GetProperty("photo_portrait", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Size;
+                Assert.Equal(placeholder, pictureOf("B2"));
+
+                Select(form, "gridGuards", "ID", "A1");
+                Click(form, "btnEditP_Click");
+                SetText(form, "txtFirstName", "Reza");
+                Call(form, "picGuard_Click", null, EventArgs.Empty);           // linklblSelectPic, the file dialog answered
+                Click(form, "btnSaveP_Click");
+                Assert.Equal("D7,A1,Reza,Rad,10,5", Rows("SELECT DeviceCode, ID, FirstName, LastName, PersonnelCode, WorkGroupCode FROM tblPatrolMans WHERE ID = 'A1'"));
+                Assert.Equal(new System.Drawing.Size(3, 2), pictureOf("A1"));
+                Select(form, "gridGuards", "ID", "A1");
+                Click(form, "btnEditP_Click");
+                Call(form, "linklblDeletePic_LinkClicked", null, null);
+                Click(form, "btnSaveP_Click");
+                Assert.Equal(placeholder, pictureOf("A1"));
+                Click(form, "btnEditP_Click");
+                SetText(form, "txtLastName", "Not saved");
+                Click(form, "btnCancelP_Click_1");
+
+                Select(form, "gridGuards", "ID", "B2");
+                Click(form, "btnDeleteP_Click");
+                Assert.Equal("A1,Reza,Rad", Rows("SELECT ID, FirstName, LastName FROM tblPatrolMans"));
+                Assert.Equal(new[] { "This name already exists.", "Do you want to delete the selected item?" }, answers.Messages);
+            }
+            System.IO.Directory.Delete(folder, true);
+        }
     }
 }
