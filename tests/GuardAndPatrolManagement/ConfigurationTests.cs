@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Janus.Windows.GridEX;
 using Xunit;
 using frmMain = GuardAndPatrolManagement.frmMain;
@@ -246,6 +247,80 @@ namespace Tests
                 Assert.Equal(new[] { "This name already exists.", "Do you want to delete the selected item?" }, answers.Messages);
             }
             System.IO.Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void DeviceNamesAreSavedOnlyUnderALicenceAndDevicesAreDeleted()
+        {
+            db.Execute("DELETE FROM tblDevice; INSERT INTO tblDevice VALUES ('D7', 'Gate reader'); INSERT INTO tblDevice VALUES ('D8', 'Old reader')");
+            frmMain form = db.StartProgram();
+            string devices = "SELECT * FROM tblDevice ORDER BY 1";
+            using (UserAnswers answers = new UserAnswers { Button = "Yes" })
+            {
+                Select(form, "gridDevice", "DeviceCode", "D7");
+                Click(form, "btnEditD_Click");
+                SetText(form, "txtDeviceName", "Main gate");
+                Click(form, "btnSaveD_Click");                                  // refused: no licence
+                Assert.Equal("D7,Gate reader | D8,Old reader", Rows(devices));
+
+                typeof(frmMain).GetField("nLimitationCount", Private).SetValue(form, -1);   // what a licence sets
+                Select(form, "gridDevice", "DeviceCode", "D8");                 // the refusal emptied the code box
+                Select(form, "gridDevice", "DeviceCode", "D7");
+                Click(form, "btnEditD_Click");
+                SetText(form, "txtDeviceName", "");
+                Click(form, "btnSaveD_Click");                                  // refused: no name
+                SetText(form, "txtDeviceName", "Main gate");
+                Click(form, "btnSaveD_Click");
+                Click(form, "btnEditD_Click");
+                SetText(form, "txtDeviceName", "Not saved");
+                Click(form, "btnCancelD_Click");
+                Assert.False(Field<Control>(form, "txtDeviceName").Enabled);
+                Assert.Equal("D7,Main gate | D8,Old reader", Rows(devices));
+
+                Select(form, "gridDevice", "DeviceCode", "D8");
+                Click(form, "btnDeleteD_Click");
+                Assert.Equal("D7,Main gate", Rows(devices));
+                Assert.Equal(new[] { "You cant insert new Device : Access is denied", "Do you want to delete the selected item?" }, answers.Messages);
+            }
+        }
+
+        [Fact]
+        public void SystemSetupIsSavedToTheUserSettingsAndShownAtTheNextStart()
+        {
+            System.Configuration.ApplicationSettingsBase settings = (System.Configuration.ApplicationSettingsBase)typeof(frmMain).Assembly
+                .GetType("GuardAndPatrolManagement.Properties.Settings").GetProperty("Default").GetValue(null);
+            // the file the settings were last saved to, under the user's local application data
+            Func<string, string> saved = name => XDocument.Load(System.IO.Directory.GetFiles(Environment.GetFolderPath(
+                    Environment.SpecialFolder.LocalApplicationData), "user.config", System.IO.SearchOption.AllDirectories).OrderBy(System.IO.File.GetLastWriteTimeUtc).Last())
+                .Descendants("GuardAndPatrolManagement.Properties.Settings").Elements("setting").Single(e => (string)e.Attribute("name") == name).Element("value").Value;
+            string[] ports = System.IO.Ports.SerialPort.GetPortNames().Where(p => p != "COM1").ToArray();
+            try
+            {
+                frmMain form = db.StartProgram();
+                Assert.Equal(ports, Field<ComboBox>(form, "cmbComPorts").Items.Cast<string>());
+                Field<CheckBox>(form, "uxSerialPortCheckbox").Checked = true;
+                Field<ComboBox>(form, "cmbMiladiYear").SelectedItem = "2015";
+                SetText(form, "txtCompanyName", "Acme");
+                SetText(form, "txtDevice", "AB 12");
+                Click(form, "toolStripButton12_Click");
+                Assert.Equal(new[] { "True", ports.FirstOrDefault() ?? "", "2015", "Acme", "AB12" },
+                    new[] { "IsSerialDevice", "PortName", "MiladiYear", "CompanyName", "Device_Code" }.Select(saved));
+
+                settings.Reload();                                              // the next start reads the file
+                form = db.StartProgram();
+                Assert.True(Field<CheckBox>(form, "uxSerialPortCheckbox").Checked);
+                Assert.Equal(ports.FirstOrDefault() ?? "", Field<ComboBox>(form, "cmbComPorts").Text);
+                Assert.Equal("2015", Field<ComboBox>(form, "cmbMiladiYear").Text);
+                Assert.Equal("Acme", Field<Control>(form, "txtCompanyName").Text);
+                Assert.Equal("AB12", Field<Control>(form, "txtDevice").Text);
+                Field<CheckBox>(form, "uxSerialPortCheckbox").Checked = false;  // a USB reader
+                Click(form, "toolStripButton12_Click");
+                Assert.Equal("False", saved("IsSerialDevice"));
+            }
+            finally
+            {
+                settings.Reset();
+            }
         }
     }
 }
