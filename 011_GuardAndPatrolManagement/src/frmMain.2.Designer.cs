@@ -505,7 +505,7 @@ namespace GuardAndPatrolManagement
             this.btnNewC.Name = "btnNewC";
             this.btnNewC.Size = new System.Drawing.Size(23, 22);
             this.btnNewC.Text = "toolStripButton1";
-            this.btnNewC.Visible = true;
+            this.btnNewC.Visible = false;
             // 
             // btnEditC
             // 

@@ -297,7 +297,7 @@ namespace GuardAndPatrolManagement
             this.btnNewC.ToolTipText = "New";
             this.btnNewC.Click += new System.EventHandler(this.btnNewC_Click);
             // 
-            // btnNewP
+            // btnNewP: the guards' New, as the checkpoints' btnNewC (hidden as that one is)
             // 
             this.btnNewP = new System.Windows.Forms.ToolStripButton();
             this.toolStripGuard.Items.Insert(2, this.btnNewP);
@@ -307,6 +307,7 @@ namespace GuardAndPatrolManagement
             this.btnNewP.Name = "btnNewP";
             this.btnNewP.Size = new System.Drawing.Size(23, 22);
             this.btnNewP.ToolTipText = "New";
+            this.btnNewP.Visible = false;
             this.btnNewP.Click += new System.EventHandler(this.btnNewP_Click);
             // 
             // table adapters
