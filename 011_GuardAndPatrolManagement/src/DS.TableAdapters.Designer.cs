@@ -281,6 +281,24 @@ namespace GuardAndPatrolManagement.DSTableAdapters {
         public virtual object GetLastPatrolManIByDeviceCode(string DeviceCode) {
             return this.ExecuteScalar("SELECT TOP 1 [PatrolManId] FROM [dbo].[tblDeviceData] WHERE ([DeviceCode] = @DeviceCode) ORDER BY [Date] DESC, [Time] DESC", Text("@DeviceCode", DeviceCode));
         }
+        
+        private const string VisitCondition = " WHERE ([DeviceCode] = @Original_DeviceCode) AND ([TagCode] = @Original_TagCode) AND ([PatrolManId] = @Original_PatrolManId) AND ([Date] = @Original_Date) AND ([Time] = @Original_Time)";
+        
+        private static global::System.Data.SqlClient.SqlParameter[] Visit(string DeviceCode, string TagCode, string PatrolManId, global::System.DateTime Date, string Time) {
+            return new global::System.Data.SqlClient.SqlParameter[] { Text("@Original_DeviceCode", DeviceCode), Text("@Original_TagCode", TagCode), Text("@Original_PatrolManId", PatrolManId), DateValue("@Original_Date", Date), Text("@Original_Time", Time) };
+        }
+        
+        /// <summary>Deletes the records of the visit with these values.</summary>
+        public virtual int DeleteVisit(string Original_DeviceCode, string Original_TagCode, string Original_PatrolManId, global::System.DateTime Original_Date, string Original_Time) {
+            return this.ExecuteNonQuery("DELETE FROM [dbo].[tblDeviceData]" + VisitCondition, Visit(Original_DeviceCode, Original_TagCode, Original_PatrolManId, Original_Date, Original_Time));
+        }
+        
+        /// <summary>Writes a visit's corrected checkpoint, guard, date and time over the record of its original values.</summary>
+        public virtual int UpdateVisit(string TagCode, string PatrolManId, global::System.DateTime Date, string Time, string Original_DeviceCode, string Original_TagCode, string Original_PatrolManId, global::System.DateTime Original_Date, string Original_Time) {
+            global::System.Collections.Generic.List<global::System.Data.SqlClient.SqlParameter> parameters = new global::System.Collections.Generic.List<global::System.Data.SqlClient.SqlParameter>(Visit(Original_DeviceCode, Original_TagCode, Original_PatrolManId, Original_Date, Original_Time));
+            parameters.AddRange(new global::System.Data.SqlClient.SqlParameter[] { Text("@TagCode", TagCode), Text("@PatrolManId", PatrolManId), DateValue("@Date", Date), Text("@Time", Time) });
+            return this.ExecuteNonQuery("UPDATE [dbo].[tblDeviceData] SET [TagCode] = @TagCode, [PatrolManId] = @PatrolManId, [Date] = @Date, [Time] = @Time" + VisitCondition, parameters.ToArray());
+        }
     }
     
     public partial class tblWorkingGroupTableAdapter : DSTableAdapter {

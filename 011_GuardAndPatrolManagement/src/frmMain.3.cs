@@ -942,7 +942,8 @@ namespace GuardAndPatrolManagement
 
         #region DeviceData
         /// <summary>
-        /// After confirmation, the device data table is loaded and the grids are refreshed.
+        /// After confirmation, the received visit selected in the data-gathering grid is deleted
+        /// and the grids are refreshed.
         /// </summary>
         private void DeleteDG()
         {
@@ -959,6 +960,12 @@ namespace GuardAndPatrolManagement
                     DS.tblDeviceDataDataTable tblDeviceData = new DS.tblDeviceDataDataTable();
                     DeviceDataAdapter.Connection.ConnectionString = conString;
                     DeviceDataAdapter.Fill(tblDeviceData);
+                    DataRowView visit = dataGridView1.CurrentRow == null ? null : dataGridView1.CurrentRow.DataBoundItem as DataRowView;
+                    if (visit != null)
+                    {
+                        DeviceDataAdapter.DeleteVisit(visit["DeviceCode"].ToString(), visit["TagCode"].ToString(), visit["PatrolManId"].ToString(), (DateTime)visit["Date"], visit["Time"].ToString());
+                        visit.Delete();
+                    }
                     fetch();
                 }
             }

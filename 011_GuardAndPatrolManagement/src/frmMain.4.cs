@@ -505,7 +505,8 @@ namespace GuardAndPatrolManagement
         /// <summary>
         /// One write per Set: the event is reset right after waking, so several Sets before the
         /// write wakes the loop only once and sends the current data_tx. A null data_tx sends
-        /// nothing. Any port exception is logged and ends the thread for good.
+        /// nothing. A port exception is logged and ends the call; the send loop started by the
+        /// constructor then calls it again.
         /// </summary>
         public void thread_process_tx()
         {
@@ -678,7 +679,7 @@ namespace GuardAndPatrolManagement
                                     // branch is reached only by a later "00", which can be an
                                     // appended hour of "00" when day and month follow it. Such a
                                     // value is sent as a plain byte.
-                                    if (i <= arrCommand.Count - 2)
+                                    if (i <= arrCommand.Count - 3)
                                     {
                                         if (arrCommand[i + 1].ToString() == myday && arrCommand[i + 2].ToString() == mymonth)
                                         {

@@ -122,10 +122,10 @@ namespace GuardAndPatrolManagement
                                     if (System.DateTime.Now.Day < 10)
                                         strDay = "0" + strDay;
 
-                                    // With only "55 04 00" queued, i is 2 and Count - 2 is 1, so
+                                    // With only "55 04 00" queued, i is 2 and Count - 3 is 0, so
                                     // the first dump always takes the else branch below. This
                                     // branch is reached only when more entries follow a "00".
-                                    if (i <= arrCommand.Count - 2)
+                                    if (i <= arrCommand.Count - 3)
                                     {
                                         // Month and day are zero-padded to two digits so that they
                                         // compare equal to the queued strings. For example, March
@@ -565,7 +565,7 @@ namespace GuardAndPatrolManagement
 
                                     // With only three queued bytes this test fails on the first
                                     // pass, so the else branch with the empty-reply check runs.
-                                    if (i <= arrCommand.Count - 2)
+                                    if (i <= arrCommand.Count - 3)
                                     {
                                         if (arrCommand[i + 1].ToString() == strDay && arrCommand[i + 2].ToString() == strMonth)
                                         {

@@ -140,7 +140,7 @@ namespace GuardAndPatrolManagement
                                     // With the initial three commands, "00" is the last entry (i =
                                     // 2, Count = 3). That case skips this branch and runs the
                                     // polling loop below.
-                                    if (i <= arrCommand.Count - 2)
+                                    if (i <= arrCommand.Count - 3)
                                     {
                                         if (arrCommand[i + 1].ToString() == day && arrCommand[i + 2].ToString() == month)
                                         {
@@ -679,8 +679,8 @@ namespace GuardAndPatrolManagement
                         reverseDate = sDate[i] + reverseDate;
                     }
 
-                    // An unknown header guard falls back to the device's last stored guard, or to
-                    // empty if there is none.
+                    // A known header guard is the current guard; an unknown one falls back to the
+                    // device's last stored guard, or to empty if there is none.
                     if (dtPatrolMan.Select("Id='" + reverseDate + "'").Length < 1)
                     {
                         object obj = DeviceDataAdapter.GetLastPatrolManIByDeviceCode(Device_Code.Replace(" ", ""));
@@ -691,6 +691,8 @@ namespace GuardAndPatrolManagement
                         else
                             sDate = "";
                     }
+                    else
+                        sDate = reverseDate;
 
                     // Skips the header at index 0 and the last entry, which is the FF terminator.
                     for (int i = 1; i < arr.Count - 1; i++)

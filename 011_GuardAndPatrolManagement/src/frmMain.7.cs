@@ -154,7 +154,7 @@ namespace GuardAndPatrolManagement
                                     // The look-ahead at i+1 and i+2 runs only when two more
                                     // entries follow. With the initial three entries "00" is last,
                                     // so the else branch below handles it.
-                                    if (!(i > (arrCommand.Count - 2)))
+                                    if (!(i > (arrCommand.Count - 3)))
                                     {
                                         // This matches when the two entries after "00" are today's
                                         // day and month, which is the shape the clear step appends
@@ -323,186 +323,7 @@ namespace GuardAndPatrolManagement
                                 }
                             }
 
-                            int y = 3;
-                            string temp;
-
-                            temp = "";
-
-                            // Records sit in MasterString as spaced hex text. Each record is 24
-                            // characters (8 bytes as "XX " triplets without the last space), and
-                            // records are 27 characters apart, starting at offset 3. So record k
-                            // starts at 3 + 27·k. Reading stops at the record that holds the
-                            // eight-FF run, and that record is still added to arr.
-                            while (!temp.ToUpper().Contains("FF FF FF FF FF FF FF FF"))
-                            {
-                                arr.Add(MasterString.Substring(y, 24));
-                                temp = MasterString.Substring(y, 24);
-                                y = y + 27;
-                            }
-
-                            PatrolMansAdapter.Connection.ConnectionString = conString;
-                            PatrolMansAdapter.Fill(ds1);
-                            EventsAdapter.Connection.ConnectionString = conString;
-                            EventsAdapter.Fill(ds2);
-                            DeviceDataAdapter.Connection.ConnectionString = conString;
-                            DeviceDataAdapter.Fill(ds3);
-
-                            // The device code is the first five characters of the first record.
-                            // Spaces are stripped wherever it is stored.
-                            Device_Code = arr[0].ToString().Substring(0, 5);
-                            string PersonnelID = "";
-                            string EventTag = "";
-                            string CPTag = "";
-                            string LastEventTag = "";
-
-                            ds3.Clear();
-
-
-                            // Characters 12–22 of a record hold four hex bytes, such as "12 34 56
-                            // 78". With the spaces removed this becomes "12345678".
-                            string PatrolManID = arr[0].ToString().Substring(12, 11).Replace(" ", "");
-                            string p_id = "";
-
-
-                            // Reverses the byte order two characters at a time. For example,
-                            // "12345678" becomes "78563412". With an odd length the last character
-                            // is dropped.
-                            for (int z = 0; z < PatrolManID.Length - 1; z += 2)
-                            {
-                                p_id = PatrolManID[z + 1] + p_id;
-                                p_id = PatrolManID[z] + p_id;
-                            }
-
-                            // If the first record does not name a known patrolman, the last
-                            // patrolman stored for this device is used. With no such patrolman the
-                            // ID stays empty.
-                            if (ds1.Select("Id='" + p_id + "'").Length < 1)
-                            {
-                                object res = DeviceDataAdapter.GetLastPatrolManIByDeviceCode(Device_Code.Replace(" ", ""));
-
-                                if (res != null)
-                                {
-                                    PatrolManID = res.ToString();
-                                }
-                                else
-                                {
-                                    PatrolManID = "";
-                                }
-                            }
-                            else
-                            {
-                                PatrolManID = p_id;
-                            }
-                            // Record 0 is the header and the last record is the FF end marker, so
-                            // both are skipped.
-                            for (int x = 1; x < arr.Count - 1; x++)
-                            {
-                                // LastEventTag keeps the event that came before this record, so a
-                                // visit row carries the event tag scanned just ahead of it.
-                                LastEventTag = EventTag;
-                                PersonnelID = arr[x].ToString().Substring(12, 11);
-
-                                ArrayList myAL = new ArrayList();
-
-                                myAL.Add(PersonnelID.Substring(0, 2));
-                                myAL.Add(PersonnelID.Substring(3, 2));
-                                myAL.Add(PersonnelID.Substring(6, 2));
-                                myAL.Add(PersonnelID.Substring(9, 2));
-
-                                // The same byte reversal as above, done on the four two-character
-                                // groups.
-                                PersonnelID = myAL[3].ToString() + myAL[2].ToString() + myAL[1].ToString() + myAL[0].ToString();
-                                CPTag = myAL[3].ToString() + myAL[2].ToString() + myAL[1].ToString() + myAL[0].ToString();
-
-
-                                // A tag that matches a patrolman switches the current patrolman
-                                // and clears the pending event. A tag that matches an event code
-                                // only sets the pending event. Only tags that match neither are
-                                // stored as checkpoint visits.
-                                if (ds1.Select("Id='" + PersonnelID + "'").Length != 0)
-                                {
-                                    PatrolManID = PersonnelID;
-                                    EventTag = "";
-                                }
-                                else if (ds2.Select("EventCode='" + CPTag + "'").Length != 0)
-                                {
-
-                                    EventTag = CPTag;
-                                }
-                                else
-                                {
-                                    EventTag = "";
-
-                                    DataRow d = ds3.NewRow();
-
-                                    string month1 = arr[x].ToString().Substring(10, 1);
-
-                                    // The month is a single hex digit. A, B and C map to 10, 11
-                                    // and 12, and digits 1–9 are used as they are.
-                                    switch (arr[x].ToString().Substring(10, 1).ToUpper())
-                                    {
-                                        case "A":
-                                            month1 = Convert.ToString(10);
-                                            break;
-                                        case "B":
-                                            month1 = Convert.ToString(11);
-                                            break;
-                                        case "C":
-                                            month1 = Convert.ToString(12);
-                                            break;
-                                    }
-
-                                    #region Convert to Miladi DateTime
-
-                                    try
-                                    {
-                                        DateTime myDate = DateTime.Now;
-
-                                        if (!string.IsNullOrEmpty(cmbMiladiYear.Text))
-                                            myDate = new DateTime(Int32.Parse(cmbMiladiYear.Text), Int32.Parse(month1), Int32.Parse(arr[x].ToString().Substring(6, 2)));
-                                        else
-                                            myDate = new DateTime(DateTime.Now.Year, Int32.Parse(month1), Int32.Parse(arr[x].ToString().Substring(6, 2)));
-
-                                        myDate = new DateTime(DateTime.Now.Year, Int32.Parse(month1), Int32.Parse(arr[x].ToString().Substring(6, 2)));
-
-                                        /// یعنی تاریخ انتخاب شده در گزارش بزرگتر از تاریخ جاری می باشد پس باید تاریخ را یک سال به عقب ببریم
-                                        if (myDate > DateTime.Now)
-                                        {
-                                            myDate = myDate.AddYears(-1);
-                                        }
-
-                                        d[0] = Device_Code.Replace(" ", "");
-
-                                        d[1] = CPTag;
-
-                                        // The time is built as hour:minute from characters 3–4 and
-                                        // 0–1 of the record, so the record holds the minute before
-                                        // the hour.
-                                        d[2] = arr[x].ToString().Substring(3, 2) + ":" + arr[x].ToString().Substring(0, 2);
-
-                                        d[3] = PatrolManID;
-
-                                        d[4] = LastEventTag;
-
-                                        d[5] = myDate.ToShortDateString();
-
-                                    }
-                                    catch
-                                    {
-                                    }
-                                    #endregion
-
-                                    try
-                                    {
-                                        ds3.Rows.Add(d);
-                                    }
-                                    catch
-                                    {
-                                    }
-
-
-                                }
-                            }
+                            ReadDumpRecords(ds1, ds2, ds3);
                             // This pause comes before the port is closed.
                             Thread.Sleep(2500);
                             comport.Close();
@@ -602,47 +423,7 @@ namespace GuardAndPatrolManagement
 
                 }
 
-                if (ds3.Rows.Count > 0)
-                {
-
-                    try
-                    {
-                        // The bounds are reset before the loop, so mindate and maxdate come only
-                        // from this dump.
-                        clean_data_bound();
-                        for (int i = 0; i < ds3.Rows.Count; i++)
-                        {
-                            // Dates in the future are moved back one year for the bounds. The same
-                            // rows are left out of the insert below.
-                            if (Convert.ToDateTime(ds3.Rows[i][5].ToString().Trim()) > DateTime.Now)
-                                calculate_data_bounds(Device_Code.Replace(" ", ""), ds3.Rows[i][1].ToString().Trim(), ds3.Rows[i][2].ToString().Trim(),
-                              ds3.Rows[i][3].ToString().Trim(), ds3.Rows[i][4].ToString().Trim(), Convert.ToDateTime(ds3.Rows[i][5].ToString().Trim()).AddYears(-1));
-                            else
-                                calculate_data_bounds(Device_Code.Replace(" ", ""), ds3.Rows[i][1].ToString().Trim(), ds3.Rows[i][2].ToString().Trim(),
-                             ds3.Rows[i][3].ToString().Trim(), ds3.Rows[i][4].ToString().Trim(), Convert.ToDateTime(ds3.Rows[i][5].ToString().Trim()));
-
-                        }
-
-                        for (int o = 0; o < ds3.Rows.Count; o++)
-                        {
-                            try
-                            {
-                                // Only rows dated no later than now are inserted. A row whose
-                                // insert throws is skipped, and the rest are still written.
-                                if (Convert.ToDateTime(ds3.Rows[o][5].ToString().Trim()) <= DateTime.Now)
-                                    this.DeviceDataAdapter.Insert1(Device_Code.Replace(" ", ""), ds3.Rows[o][1].ToString().Trim(), ds3.Rows[o][2].ToString().Trim(),
-                               ds3.Rows[o][3].ToString().Trim(), ds3.Rows[o][4].ToString().Trim(), Convert.ToDateTime(ds3.Rows[o][5].ToString().Trim()));
-                            }
-                            catch
-                            {
-                            }
-                        }
-                    }
-                    catch (Exception ex)
-                    {
-                        MessageBox.Show(ex.Message);
-                    }
-                }
+                SaveGatheredData(ds3);
 
             }
             catch (Exception ex)
@@ -658,6 +439,244 @@ namespace GuardAndPatrolManagement
                 }
 
 
+            }
+        }
+
+        /// <summary>
+        /// Splits the reader's reply (MasterString) into its 9-byte records and turns them into rows
+        /// of ds3: a tag in ds1 (guards) makes that guard current, a tag in ds2 (events) is held as
+        /// the pending event, any other tag is a visit of the current guard with that event.
+        /// </summary>
+        private void ReadDumpRecords(DS.tblPatrolMansDataTable ds1, DS.tblEventsDataTable ds2, DS.tblDeviceDataDataTable ds3)
+        {
+            int y = 3;
+            string temp;
+
+            temp = "";
+
+            // Records sit in MasterString as spaced hex text. Each record is 24
+            // characters (8 bytes as "XX " triplets without the last space), and
+            // records are 27 characters apart, starting at offset 3. So record k
+            // starts at 3 + 27·k. Reading stops at the record that holds the
+            // eight-FF run, and that record is still added to arr.
+            while (!temp.ToUpper().Contains("FF FF FF FF FF FF FF FF"))
+            {
+                arr.Add(MasterString.Substring(y, 24));
+                temp = MasterString.Substring(y, 24);
+                y = y + 27;
+            }
+
+            PatrolMansAdapter.Connection.ConnectionString = conString;
+            PatrolMansAdapter.Fill(ds1);
+            EventsAdapter.Connection.ConnectionString = conString;
+            EventsAdapter.Fill(ds2);
+            DeviceDataAdapter.Connection.ConnectionString = conString;
+            DeviceDataAdapter.Fill(ds3);
+
+            // The device code is the first five characters of the first record.
+            // Spaces are stripped wherever it is stored.
+            Device_Code = arr[0].ToString().Substring(0, 5);
+            string PersonnelID = "";
+            string EventTag = "";
+            string CPTag = "";
+            string LastEventTag = "";
+
+            ds3.Clear();
+
+
+            // Characters 12–22 of a record hold four hex bytes, such as "12 34 56
+            // 78". With the spaces removed this becomes "12345678".
+            string PatrolManID = arr[0].ToString().Substring(12, 11).Replace(" ", "");
+            string p_id = "";
+
+
+            // Reverses the byte order two characters at a time. For example,
+            // "12345678" becomes "78563412". With an odd length the last character
+            // is dropped.
+            for (int z = 0; z < PatrolManID.Length - 1; z += 2)
+            {
+                p_id = PatrolManID[z + 1] + p_id;
+                p_id = PatrolManID[z] + p_id;
+            }
+
+            // If the first record does not name a known patrolman, the last
+            // patrolman stored for this device is used. With no such patrolman the
+            // ID stays empty.
+            if (ds1.Select("Id='" + p_id + "'").Length < 1)
+            {
+                object res = DeviceDataAdapter.GetLastPatrolManIByDeviceCode(Device_Code.Replace(" ", ""));
+
+                if (res != null)
+                {
+                    PatrolManID = res.ToString();
+                }
+                else
+                {
+                    PatrolManID = "";
+                }
+            }
+            else
+            {
+                PatrolManID = p_id;
+            }
+            // Record 0 is the header and the last record is the FF end marker, so
+            // both are skipped.
+            for (int x = 1; x < arr.Count - 1; x++)
+            {
+                // LastEventTag keeps the event that came before this record, so a
+                // visit row carries the event tag scanned just ahead of it.
+                LastEventTag = EventTag;
+                PersonnelID = arr[x].ToString().Substring(12, 11);
+
+                ArrayList myAL = new ArrayList();
+
+                myAL.Add(PersonnelID.Substring(0, 2));
+                myAL.Add(PersonnelID.Substring(3, 2));
+                myAL.Add(PersonnelID.Substring(6, 2));
+                myAL.Add(PersonnelID.Substring(9, 2));
+
+                // The same byte reversal as above, done on the four two-character
+                // groups.
+                PersonnelID = myAL[3].ToString() + myAL[2].ToString() + myAL[1].ToString() + myAL[0].ToString();
+                CPTag = myAL[3].ToString() + myAL[2].ToString() + myAL[1].ToString() + myAL[0].ToString();
+
+
+                // A tag that matches a patrolman switches the current patrolman
+                // and clears the pending event. A tag that matches an event code
+                // only sets the pending event. Only tags that match neither are
+                // stored as checkpoint visits.
+                if (ds1.Select("Id='" + PersonnelID + "'").Length != 0)
+                {
+                    PatrolManID = PersonnelID;
+                    EventTag = "";
+                }
+                else if (ds2.Select("EventCode='" + CPTag + "'").Length != 0)
+                {
+
+                    EventTag = CPTag;
+                }
+                else
+                {
+                    EventTag = "";
+
+                    DataRow d = ds3.NewRow();
+
+                    string month1 = arr[x].ToString().Substring(10, 1);
+
+                    // The month is a single hex digit. A, B and C map to 10, 11
+                    // and 12, and digits 1–9 are used as they are.
+                    switch (arr[x].ToString().Substring(10, 1).ToUpper())
+                    {
+                        case "A":
+                            month1 = Convert.ToString(10);
+                            break;
+                        case "B":
+                            month1 = Convert.ToString(11);
+                            break;
+                        case "C":
+                            month1 = Convert.ToString(12);
+                            break;
+                    }
+
+                    #region Convert to Miladi DateTime
+
+                    try
+                    {
+                        DateTime myDate = DateTime.Now;
+
+                        if (!string.IsNullOrEmpty(cmbMiladiYear.Text))
+                            myDate = new DateTime(Int32.Parse(cmbMiladiYear.Text), Int32.Parse(month1), Int32.Parse(arr[x].ToString().Substring(6, 2)));
+                        else
+                            myDate = new DateTime(DateTime.Now.Year, Int32.Parse(month1), Int32.Parse(arr[x].ToString().Substring(6, 2)));
+
+                        myDate = new DateTime(DateTime.Now.Year, Int32.Parse(month1), Int32.Parse(arr[x].ToString().Substring(6, 2)));
+
+                        /// یعنی تاریخ انتخاب شده در گزارش بزرگتر از تاریخ جاری می باشد پس باید تاریخ را یک سال به عقب ببریم
+                        if (myDate > DateTime.Now)
+                        {
+                            myDate = myDate.AddYears(-1);
+                        }
+
+                        d[0] = Device_Code.Replace(" ", "");
+
+                        d[1] = CPTag;
+
+                        // The time is built as hour:minute from characters 3–4 and
+                        // 0–1 of the record, so the record holds the minute before
+                        // the hour.
+                        d[2] = arr[x].ToString().Substring(3, 2) + ":" + arr[x].ToString().Substring(0, 2);
+
+                        d[3] = PatrolManID;
+
+                        d[4] = LastEventTag;
+
+                        d[5] = myDate.ToShortDateString();
+
+                    }
+                    catch
+                    {
+                    }
+                    #endregion
+
+                    try
+                    {
+                        ds3.Rows.Add(d);
+                    }
+                    catch
+                    {
+                    }
+
+
+                }
+            }
+        }
+
+        /// <summary>
+        /// Sets the report bounds from the gathered rows and inserts those dated no later than now
+        /// into tblDeviceData.
+        /// </summary>
+        private void SaveGatheredData(DS.tblDeviceDataDataTable ds3)
+        {
+            if (ds3.Rows.Count > 0)
+            {
+
+                try
+                {
+                    // The bounds are reset before the loop, so mindate and maxdate come only
+                    // from this dump.
+                    clean_data_bound();
+                    for (int i = 0; i < ds3.Rows.Count; i++)
+                    {
+                        // Dates in the future are moved back one year for the bounds. The same
+                        // rows are left out of the insert below.
+                        if (Convert.ToDateTime(ds3.Rows[i][5].ToString().Trim()) > DateTime.Now)
+                            calculate_data_bounds(Device_Code.Replace(" ", ""), ds3.Rows[i][1].ToString().Trim(), ds3.Rows[i][2].ToString().Trim(),
+                          ds3.Rows[i][3].ToString().Trim(), ds3.Rows[i][4].ToString().Trim(), Convert.ToDateTime(ds3.Rows[i][5].ToString().Trim()).AddYears(-1));
+                        else
+                            calculate_data_bounds(Device_Code.Replace(" ", ""), ds3.Rows[i][1].ToString().Trim(), ds3.Rows[i][2].ToString().Trim(),
+                         ds3.Rows[i][3].ToString().Trim(), ds3.Rows[i][4].ToString().Trim(), Convert.ToDateTime(ds3.Rows[i][5].ToString().Trim()));
+
+                    }
+
+                    for (int o = 0; o < ds3.Rows.Count; o++)
+                    {
+                        try
+                        {
+                            // Only rows dated no later than now are inserted. A row whose
+                            // insert throws is skipped, and the rest are still written.
+                            if (Convert.ToDateTime(ds3.Rows[o][5].ToString().Trim()) <= DateTime.Now)
+                                this.DeviceDataAdapter.Insert1(Device_Code.Replace(" ", ""), ds3.Rows[o][1].ToString().Trim(), ds3.Rows[o][2].ToString().Trim(),
+                           ds3.Rows[o][3].ToString().Trim(), ds3.Rows[o][4].ToString().Trim(), Convert.ToDateTime(ds3.Rows[o][5].ToString().Trim()));
+                        }
+                        catch
+                        {
+                        }
+                    }
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
             }
         }
 
@@ -790,8 +809,8 @@ namespace GuardAndPatrolManagement
             maxdate = DateTime.MinValue;
             PatrolManName = "";
             data_counter = 0;
-            // Puts the route report selector back on its first entry.
-            cmbRouteReport.SelectedIndex = 0;
+            // Puts the route report selector back on its first entry, when it has one.
+            if (cmbRouteReport.Items.Count > 0) cmbRouteReport.SelectedIndex = 0;
         }
 
         /// <summary>
@@ -876,6 +895,8 @@ namespace GuardAndPatrolManagement
             var resMan = new ResourceManager("GuardAndPatrolManagement.Properties.GuardAndPatrolManagement",
                 System.Reflection.Assembly.GetExecutingAssembly());
             int cnt = 0;
+            // The grid may still show the received data (ViewDataGathering) bound to it.
+            dataGridView1.DataSource = null;
             dataGridView1.Rows.Clear();
             string RouteName = "";
             string group = cmbGroup.Text;
@@ -1023,7 +1044,8 @@ namespace GuardAndPatrolManagement
 
         /// <summary>
         /// Walks the correction grid and warns on each row that lacks a checkpoint tag or a
-        /// patrolman ID, then reloads through fetch.
+        /// patrolman ID; the other rows' guard, date and time are saved. Then reloads through
+        /// fetch.
         /// </summary>
         private void SaveCorrectedDate()
         {
@@ -1054,6 +1076,10 @@ namespace GuardAndPatrolManagement
                         continue;
                     }
 
+                    // The visit's record is found by the values it was read with.
+                    DataRow visit = ((DataRowView)gridCorrectData.CurrentRow.DataRow).Row;
+                    DeviceDataAdapter.UpdateVisit(Original(visit, "TagCode"), PersonnelID, Convert.ToDateTime(visit["Date"]), visit["Time"].ToString().Trim(),
+                        Original(visit, "DeviceCode"), Original(visit, "TagCode"), Original(visit, "PatrolManId"), (DateTime)visit["Date", DataRowVersion.Original], Original(visit, "Time"));
                 }
 
                 fetch();
@@ -1111,14 +1137,37 @@ namespace GuardAndPatrolManagement
         }
 
 
+        /// <summary>
+        /// The value a column of a correction-grid row was read with.
+        /// </summary>
+        private static string Original(DataRow visit, string column)
+        {
+            return visit[column, DataRowVersion.Original].ToString().Trim();
+        }
+
         private void FillDropDownGridCheckPoint()
         {
         }
 
+        /// <summary>
+        /// Saves the checkpoint chosen for each visit of the correction grid (after
+        /// SaveCorrectedDate has saved its guard, date and time); the rows then hold what the
+        /// database holds.
+        /// </summary>
         private void SaveCorrectedCheckpoint()
         {
             try
             {
+                DeviceDataAdapter.Connection.ConnectionString = conString;
+                for (int i = 0; i < gridCorrectData.RowCount; i++)
+                {
+                    DataRow visit = ((DataRowView)gridCorrectData.GetRow(i).DataRow).Row;
+                    string checkpointTag = visit["CheckpointTag"].ToString().Trim();
+                    if (visit.RowState != DataRowState.Added && checkpointTag != "" && checkpointTag != Original(visit, "TagCode"))
+                        DeviceDataAdapter.UpdateVisit(checkpointTag, visit["PatrolManId"].ToString().Trim(), Convert.ToDateTime(visit["Date"]), visit["Time"].ToString().Trim(),
+                            Original(visit, "DeviceCode"), Original(visit, "TagCode"), visit["PatrolManId"].ToString().Trim(), Convert.ToDateTime(visit["Date"]), visit["Time"].ToString().Trim());
+                    visit.AcceptChanges();
+                }
             }
             catch (Exception ex)
             {

@@ -126,13 +126,14 @@ namespace GuardAndPatrolManagement
 
 
                 DS.vw_DataRecievedDataTable dtDataRecieved = new DS.vw_DataRecievedDataTable();
-                 // The received data is loaded and converted here but bound to no grid.
+                 // The received data between the dates, with its Persian date, in the screen's grid.
                  vw_DataRecievedAdapter.FillBy(dtDataRecieved, faDateDataStartDate.SelectedDateTime.Date,faDateDataEndDate.SelectedDateTime.Date);
                 dtDataRecieved.Columns.Add("PersianDate");
                 foreach (DataRow dr in dtDataRecieved)
                 {
                     dr["PersianDate"] = ConvertToShamsiDate(Convert.ToDateTime(dr["Date"].ToString())).Trim();
                 }
+                dataGridView1.DataSource = dtDataRecieved;
 
             }
                           

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.ComponentModel;
 using System.Data;
 using System.IO.Ports;
 using System.Threading;
@@ -30,7 +31,8 @@ namespace GuardAndPatrolManagement
 
         // Reader line: the port, the send buffer the tx thread writes, the receive FIFO.
         SerialPort comport = new SerialPort();
-        ICommunication.ICommService prvComm;
+        // The USB reader, as 006 makes it.
+        ICommunication.ICommService prvComm = new Communication.LHID();
         const int max_size_tx_data = 1000;
         byte[] data_tx = new byte[max_size_tx_data];
         int size_data_tx = 0;
@@ -74,6 +76,12 @@ namespace GuardAndPatrolManagement
         {
             InitializeComponent();
             InitializeComponentPart8();
+            // The serial reader: received bytes go to MasterString, the send thread writes data_tx
+            // whenever evh1_temp is set.
+            comport.DataReceived += new SerialDataReceivedEventHandler(port_DataReceived);
+            BackgroundWorker bg_tx = new BackgroundWorker();
+            bg_tx.DoWork += delegate { while (true) thread_process_tx(); };
+            bg_tx.RunWorkerAsync();
         }
 
         #region IMainMenuContainer Members

@@ -492,7 +492,11 @@ namespace GuardAndPatrolManagement
 
         private void btnCorrectOK_Click(object sender, EventArgs e) { ViewDataCorrect(); }
         private void gridCorrectData_UpdatingCell(object sender, UpdatingCellEventArgs e) { }
-        private void gridCorrectData_UpdatingRecord(object sender, CancelEventArgs e) { SaveCorrectedDate(); }
+        private void gridCorrectData_UpdatingRecord(object sender, CancelEventArgs e)
+        {
+            SaveCorrectedDate();
+            SaveCorrectedCheckpoint();
+        }
         private void btnPrintCorrectData_Click(object sender, EventArgs e) { PrintGrid(gridCorrectData); }
 
         private void btnViewReport_Click(object sender, EventArgs e) { ViewPatrolManAndRoute(); }
