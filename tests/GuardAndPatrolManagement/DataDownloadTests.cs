@@ -130,5 +130,93 @@ namespace Tests
             }
             AssertVisits(Gathered);
         }
+
+        void PutVisits(params object[] visits)
+        {
+            for (int i = 0; i < visits.Length; i += 3)
+                db.Execute("insert into tblDeviceData (DeviceCode, TagCode, [Time], PatrolManId, [Event], [Date]) values ('1234', @p0, @p1, '12345678', '', @p2)", visits[i], visits[i + 1], visits[i + 2]);
+        }
+
+        /// <summary>
+        /// A visit's date, time and checkpoint corrected in the grid are saved when the row is left; a visit of a tag
+        /// that is no checkpoint can't be corrected.
+        /// </summary>
+        [Fact]
+        public void CorrectionSavesAVisitsDateTimeAndCheckpoint()
+        {
+            db.Execute("insert into tblCheckpoints (CheckpointTag, CheckpointName) values ('CP1', 'Gate'), ('CP2', 'Roof')");
+            PutVisits("CP1", "08:00", Day, "ffff0000", "09:00", Day);
+            frmMain form = db.StartProgram();
+            Field<FADatePicker>(form, "faDateCorrectStartDate").SelectedDateTime = Day;
+            Field<FADatePicker>(form, "faDateCorrectEndDate").SelectedDateTime = Day;
+            Call(form, "btnCorrectOK_Click", form, EventArgs.Empty);
+            GridEX grid = Field<GridEX>(form, "gridCorrectData");
+            Assert.Equal(2, grid.RowCount);
+            grid.Row = 0;
+            grid.CurrentRow.Cells["Date"].Value = Day.AddDays(1);
+            grid.CurrentRow.Cells["Time"].Value = "08:05";
+            grid.CurrentRow.Cells["CheckpointTag"].Value = "CP2";
+            using (MessageBoxAnswer boxes = new MessageBoxAnswer("OK"))
+            {
+                Call(form, "gridCorrectData_UpdatingRecord", grid, new CancelEventArgs());
+                Assert.Equal(new[] { "Warning: This item can not be edited." }, boxes.Texts);
+            }
+            AssertVisits(new[]
+            {
+                new object[] { "1234", "CP2", "08:05", "12345678", "", Day.AddDays(1) },
+                new object[] { "1234", "ffff0000", "09:00", "12345678", "", Day },
+            });
+        }
+
+        /// <summary>The route of a guard's work group on a day, corrected in the grid of guards' routes and saved.</summary>
+        [Fact]
+        public void CorrectionSavesTheRouteOfAWorkGroupsDay()
+        {
+            db.Execute("delete from tbl_WorkGroupDateRoute; delete from tblRoute where RouteName like 'DL %'; delete from tblWorkingGroup where WorkGroupName = 'DL night'");
+            db.Execute("insert into tblRoute (RouteName) values ('DL north'), ('DL south')");
+            db.Execute("insert into tblWorkingGroup (WorkGroupName, WorkGroupStartDate, WorkGroupPeriod) values ('DL night', @p0, 1)", Day);
+            db.Execute("update tblPatrolMans set WorkGroupCode = (select WorkGroupCode from tblWorkingGroup where WorkGroupName = 'DL night') where ID = '12345678'");
+            db.Execute("insert into tbl_WorkGroupDateRoute select w.WorkGroupCode, d.Day, r.RouteID from tblWorkingGroup w, tblRoute r, (select @p0 as Day union select @p1) d where w.WorkGroupName = 'DL night' and r.RouteName = 'DL north'", Day, Day.AddDays(1));
+            frmMain form = db.StartProgram();
+            Field<FADatePicker>(form, "faDatePickerSDate").SelectedDateTime = Day;
+            Field<FADatePicker>(form, "faDatePickerEDate").SelectedDateTime = Day.AddDays(1);
+            Field<CheckBox>(form, "chkSelectAllPersonnel").Checked = true;
+            Call(form, "btnViewReport_Click", form, EventArgs.Empty);
+            GridEX grid = Field<GridEX>(form, "gridCorrectedRoute");
+            Assert.Equal(2, grid.RowCount);
+            grid.Row = 0;
+            grid.CurrentRow.Cells["RouteID"].Value = db.Query("select RouteID from tblRoute where RouteName = 'DL south'").Rows[0][0];
+            Call(form, "btnCorrectedRouteSave_Click", form, EventArgs.Empty);
+            DataTable routes = db.Query("select r.RouteName from tbl_WorkGroupDateRoute d join tblRoute r on r.RouteID = d.RouteID order by d.RouteDate");
+            Assert.Equal(new object[] { "DL south", "DL north" }, new[] { routes.Rows[0][0], routes.Rows[1][0] });
+        }
+
+        /// <summary>The received data between two dates in the gathering screen's grid; the selected visit, then all, deleted.</summary>
+        [Fact]
+        public void ReceivedDataIsShownBetweenDatesAndDeleted()
+        {
+            PutVisits("CP1", "08:00", Day, "CP2", "09:00", Day.AddDays(1), "CP3", "10:00", Day.AddDays(5));
+            frmMain form = db.StartProgram();
+            Field<FADatePicker>(form, "faDateDataStartDate").SelectedDateTime = Day;
+            Field<FADatePicker>(form, "faDateDataEndDate").SelectedDateTime = Day.AddDays(1);
+            Call(form, "btnDataOK_Click", form, EventArgs.Empty);
+            DataGridView grid = Field<DataGridView>(form, "dataGridView1");
+            DataTable shown = (DataTable)grid.DataSource;
+            Assert.Equal(new[] { "CP1", "CP2" }, new[] { shown.Rows[0]["TagCode"], shown.Rows[1]["TagCode"] });
+            grid.CurrentCell = grid.Rows[1].Cells[0];
+            using (MessageBoxAnswer boxes = new MessageBoxAnswer("Yes"))
+            {
+                Call(form, "btnDGDelete_Click", form, EventArgs.Empty);
+                Assert.Single(shown.Select());
+                AssertVisits(new[]
+                {
+                    new object[] { "1234", "CP1", "08:00", "12345678", "", Day },
+                    new object[] { "1234", "CP3", "10:00", "12345678", "", Day.AddDays(5) },
+                });
+                Call(form, "btnDGDeleteAll_Click", form, EventArgs.Empty);
+                Assert.Equal(new[] { "Warning: Do you want to delete the selected item?", "Warning: Do you want to delete all the data?" }, boxes.Texts);
+            }
+            AssertVisits(new object[0][]);
+        }
     }
 }
