@@ -842,11 +842,11 @@ namespace GuardAndPatrolManagement
 
                             string myDeviceCode = "";
                             // A configured Device_Code setting takes precedence over the one read
-                            // from the device. Spaces are removed only from the setting.
+                            // from the device. Spaces are removed from either.
                             if (GuardAndPatrolManagement.Properties.Settings.Default.Device_Code != "")
                                 myDeviceCode = GuardAndPatrolManagement.Properties.Settings.Default.Device_Code.Replace(" ", "");
                             else if (Device_Code != "")
-                                myDeviceCode = Device_Code;
+                                myDeviceCode = Device_Code.Replace(" ", "");
                             else
                                 myDeviceCode = "";
                             PatrolMansAdapter.Connection.ConnectionString = conString;

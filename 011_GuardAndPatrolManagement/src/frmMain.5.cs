@@ -376,7 +376,8 @@ namespace GuardAndPatrolManagement
                                 MemoryStream pictureStream = new MemoryStream();
                                 // picGuard is used only to hold each row's image while it is
                                 // encoded. It is left showing the last row's picture.
-                                picGuard.Image = (Image)gridGuards.CurrentRow.Cells["Picture"].Value;
+                                byte[] picture = gridGuards.CurrentRow.Cells["Picture"].Value as byte[];
+                                picGuard.Image = picture == null || picture.Length == 0 ? null : Image.FromStream(new MemoryStream(picture));
                                 if (picGuard.Image != null)
                                     picGuard.Image.Save(pictureStream, ImageFormat.Png);
                                 tblPatrolsData.Rows.Add(gridGuards.CurrentRow.Cells["ID"].Text,
@@ -447,7 +448,8 @@ namespace GuardAndPatrolManagement
                             }
 
                             MemoryStream pictureStream = new MemoryStream();
-                            picGuard.Image = (Image)gridGuards.CurrentRow.Cells["Picture"].Value;
+                            byte[] picture = gridGuards.CurrentRow.Cells["Picture"].Value as byte[];
+                            picGuard.Image = picture == null || picture.Length == 0 ? null : Image.FromStream(new MemoryStream(picture));
                             if (picGuard.Image != null)
                                 picGuard.Image.Save(pictureStream, ImageFormat.Png);
 

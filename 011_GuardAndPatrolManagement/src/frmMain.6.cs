@@ -228,11 +228,12 @@ namespace GuardAndPatrolManagement
                                     }
                                     else
                                     {
-                                        // Same polling as above. The loop ends only on the "device
-                                        // off" pattern or on the eight-FF end marker.
+                                        // Same polling as above. The loop ends on the "device off"
+                                        // pattern, on a reader that has not answered at all, or on
+                                        // the eight-FF end marker.
                                         while (true)
                                         {
-                                            if (MasterString.Contains("00 00 00 00 00"))
+                                            if (MasterString.Contains("00 00 00 00 00") || MasterString == "")
                                             {
                                                 MessageBox.Show(rm.GetString("message_device_is_off"));
                                                 break;
