@@ -161,14 +161,13 @@ namespace GuardAndPatrolManagement
 
                 DS.vw_DataRecievedDataTable dtDataRecieved = new DS.vw_DataRecievedDataTable();
                 vw_DataRecievedAdapter.FillBy(dtDataRecieved, faDateCorrectStartDate.SelectedDateTime.Date, faDateCorrectEndDate.SelectedDateTime.Date);
-                // The table is bound before the Persian date column is added. The grid only picks
-                // up the new column if it reacts to schema changes of its source.
-                gridCorrectData.DataSource = dtDataRecieved;
                 dtDataRecieved.Columns.Add("PersianDate");
                 foreach (DataRow dr in dtDataRecieved)
                 {
                     dr["PersianDate"] = ConvertToShamsiDate(Convert.ToDateTime(dr["Date"].ToString())).Trim();
                 }
+                // Bound once the Persian date column is filled, so the grid shows it.
+                gridCorrectData.DataSource = dtDataRecieved;
 
 
             }
