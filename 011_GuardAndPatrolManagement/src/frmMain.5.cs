@@ -122,10 +122,10 @@ namespace GuardAndPatrolManagement
                                     if (System.DateTime.Now.Day < 10)
                                         strDay = "0" + strDay;
 
-                                    // With only "55 04 00" queued, i is 2 and Count - 2 is 1, so
+                                    // With only "55 04 00" queued, i is 2 and Count - 3 is 0, so
                                     // the first dump always takes the else branch below. This
                                     // branch is reached only when more entries follow a "00".
-                                    if (i <= arrCommand.Count - 2)
+                                    if (i <= arrCommand.Count - 3)
                                     {
                                         // Month and day are zero-padded to two digits so that they
                                         // compare equal to the queued strings. For example, March
@@ -376,7 +376,8 @@ namespace GuardAndPatrolManagement
                                 MemoryStream pictureStream = new MemoryStream();
                                 // picGuard is used only to hold each row's image while it is
                                 // encoded. It is left showing the last row's picture.
-                                picGuard.Image = (Image)gridGuards.CurrentRow.Cells["Picture"].Value;
+                                byte[] picture = gridGuards.CurrentRow.Cells["Picture"].Value as byte[];
+                                picGuard.Image = picture == null || picture.Length == 0 ? null : Image.FromStream(new MemoryStream(picture));
                                 if (picGuard.Image != null)
                                     picGuard.Image.Save(pictureStream, ImageFormat.Png);
                                 tblPatrolsData.Rows.Add(gridGuards.CurrentRow.Cells["ID"].Text,
@@ -447,7 +448,8 @@ namespace GuardAndPatrolManagement
                             }
 
                             MemoryStream pictureStream = new MemoryStream();
-                            picGuard.Image = (Image)gridGuards.CurrentRow.Cells["Picture"].Value;
+                            byte[] picture = gridGuards.CurrentRow.Cells["Picture"].Value as byte[];
+                            picGuard.Image = picture == null || picture.Length == 0 ? null : Image.FromStream(new MemoryStream(picture));
                             if (picGuard.Image != null)
                                 picGuard.Image.Save(pictureStream, ImageFormat.Png);
 
@@ -565,7 +567,7 @@ namespace GuardAndPatrolManagement
 
                                     // With only three queued bytes this test fails on the first
                                     // pass, so the else branch with the empty-reply check runs.
-                                    if (i <= arrCommand.Count - 2)
+                                    if (i <= arrCommand.Count - 3)
                                     {
                                         if (arrCommand[i + 1].ToString() == strDay && arrCommand[i + 2].ToString() == strMonth)
                                         {
