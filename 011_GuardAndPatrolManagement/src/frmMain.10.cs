@@ -181,11 +181,12 @@ namespace GuardAndPatrolManagement
 
                     //**************************************************************
                     //فیلتر کردن کد دستگاه
-                    if (Convert.ToInt16(dt.Rows[i]["DeviceCode"]) > Convert.ToInt16(textBox2.Text) ||
-                                            Convert.ToInt16(dt.Rows[i]["DeviceCode"]) < Convert.ToInt16(textBox1.Text))
+                    if (Convert.ToInt32(dt.Rows[i]["DeviceCode"].ToString(), 16) > Convert.ToInt32(textBox2.Text, 16) ||
+                                            Convert.ToInt32(dt.Rows[i]["DeviceCode"].ToString(), 16) < Convert.ToInt32(textBox1.Text, 16))
                     {
-                        // Both device bounds are parsed as Int16 on every visit. A blank or
-                        // non-numeric box throws, and the whole report ends in the catch.
+                        // Device codes are the readers' hex codes ("1A2B"), and both bounds are
+                        // read as hex too. A blank or non-hex box throws, and the whole report ends
+                        // in the catch.
                         if (rowRemoved == false)
                         {
                             dtFilter.Rows.RemoveAt(dtFilter.Rows.Count - 1);
@@ -196,11 +197,12 @@ namespace GuardAndPatrolManagement
                     //**************************************************************
                     //فیلتر کردن پست هنگام بازرسی
                     
-                    if (!PostsTextBox.Text.Contains(Post))
+                    if (PostsTextBox.Text != "" && !PostsTextBox.Text.Contains(Post))
                     {
-                        // The match is by substring against the post list text. A visit is kept
-                        // when its checkpoint name appears anywhere in that text, so a short name
-                        // inside a longer one also passes.
+                        // An empty post list keeps every post. Otherwise the match is by substring
+                        // against the post list text. A visit is kept when its checkpoint name
+                        // appears anywhere in that text, so a short name inside a longer one also
+                        // passes.
                         if (rowRemoved == false)
                         {
                             dtFilter.Rows.RemoveAt(dtFilter.Rows.Count - 1);
@@ -391,11 +393,11 @@ namespace GuardAndPatrolManagement
 
 					//**************************************************************
 					//فیلتر کردن کد دستگاه
-					if (Convert.ToInt16(dt.Rows[i]["DeviceCode"]) > Convert.ToInt16(textBox6.Text) ||
-					    Convert.ToInt16(dt.Rows[i]["DeviceCode"]) < Convert.ToInt16(textBox5.Text))
+					if (Convert.ToInt32(dt.Rows[i]["DeviceCode"].ToString(), 16) > Convert.ToInt32(textBox6.Text, 16) ||
+					    Convert.ToInt32(dt.Rows[i]["DeviceCode"].ToString(), 16) < Convert.ToInt32(textBox5.Text, 16))
 					{
-						// textBox5 and textBox6 are the lower and upper device bounds. Non-numeric
-						// input throws into the catch.
+						// textBox5 and textBox6 are the lower and upper device bounds, in hex like
+						// the device codes. Non-hex input throws into the catch.
 						if (rowRemoved == false)
 						{
 							dtFilter.Rows.RemoveAt(dtFilter.Rows.Count - 1);
@@ -406,7 +408,7 @@ namespace GuardAndPatrolManagement
 					//**************************************************************
 					//فیلتر کردن پست هنگام بازرسی
 
-                    if (!textBox7.Text.Contains(Post) && Post != rm.GetString("undefined"))
+                    if (textBox7.Text != "" && !textBox7.Text.Contains(Post) && Post != rm.GetString("undefined"))
 				    {
 				        // This keeps the removal count at one per visit.
 				        if (rowRemoved == false)
@@ -542,8 +544,8 @@ namespace GuardAndPatrolManagement
 				        dr["PostName"] = rm.GetString("undefined");
 				    }
 				    
-				    // This report filters "undefined" like any other name, so such visits survive
-				    // only if textBox11 contains that text.
+				    // This report filters "undefined" like any other name, so once posts are chosen
+				    // such visits survive only if textBox11 contains that text.
 				    Post = dr["PostName"].ToString();
 
                     dr["PostID"] = dt.Rows[i]["TagCode"].ToString();
@@ -599,11 +601,11 @@ namespace GuardAndPatrolManagement
 
 					//**************************************************************
 					//فیلتر کردن کد دستگاه
-					if (Convert.ToInt16(dt.Rows[i]["DeviceCode"]) > Convert.ToInt16(textBox10.Text) ||
-					    Convert.ToInt16(dt.Rows[i]["DeviceCode"]) < Convert.ToInt16(textBox9.Text))
+					if (Convert.ToInt32(dt.Rows[i]["DeviceCode"].ToString(), 16) > Convert.ToInt32(textBox10.Text, 16) ||
+					    Convert.ToInt32(dt.Rows[i]["DeviceCode"].ToString(), 16) < Convert.ToInt32(textBox9.Text, 16))
 					{
-						// The device code is compared as Int16 against textBox9 and textBox10.
-						// Values outside the Int16 range throw.
+						// The hex device code is compared with textBox9 and textBox10, read as
+						// hex.
 						if (rowRemoved == false)
 						{
 							dtFilter.Rows.RemoveAt(dtFilter.Rows.Count - 1);
@@ -614,9 +616,10 @@ namespace GuardAndPatrolManagement
 					//**************************************************************
 					//فیلتر کردن پست هنگام بازرسی
 
-                    if (!textBox11.Text.Contains(Post))
+                    if (textBox11.Text != "" && !textBox11.Text.Contains(Post))
 				    {
-				        // Post matching is by substring of the selected posts text.
+				        // An empty post list keeps every post; otherwise matching is by substring
+				        // of the selected posts text.
 				        if (rowRemoved == false)
 				        {
 				            dtFilter.Rows.RemoveAt(dtFilter.Rows.Count - 1);

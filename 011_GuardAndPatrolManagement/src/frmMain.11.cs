@@ -214,6 +214,7 @@ namespace GuardAndPatrolManagement
                 }
 
                 gridReportRouteInOrderTime.DataSource = result;
+                gridReportRouteInOrderTime.RootTable.FormatConditions.Clear();
 
                 // The format conditions match the Status text against the same localized strings
                 // that were written into the rows. Changing either side breaks the coloring.
@@ -557,6 +558,7 @@ namespace GuardAndPatrolManagement
                     }
 
                     gridReportOrderTime.DataSource = result;
+                    gridReportOrderTime.RootTable.FormatConditions.Clear();
 
                     GridEXFormatCondition condOnTime = new GridEXFormatCondition(gridReportOrderTime.RootTable.Columns["Status"], ConditionOperator.Equal, Res.GetString("OnTime"));
                     condOnTime.FormatStyle.BackColor = Color.Thistle;

@@ -205,29 +205,14 @@ namespace GuardAndPatrolManagement
         #region====Create Tab
 
         /// <summary>
-        /// Adds a report preview page to the main tab control, then replaces the registered
-        /// workspace report tab with a fresh preview.
+        /// Replaces the report view in the host's workspace with a fresh one: the host shows
+        /// cfrmReportPreview's panel in a tab of its own.
         /// </summary>
         public void AddreportView()
         {
             try
             {
                 ResourceManager resources = new ResourceManager("GuardAndPatrolManagement.Properties.GuardAndPatrolManagement", Assembly.GetExecutingAssembly());
-                UITabPage tabpagVicAddDefineRouteCitizen = new UITabPage();
-                Panel pnlOtherControls = new Panel();
-                pnlOtherControls.Dock = System.Windows.Forms.DockStyle.Fill;
-                pnlOtherControls.BackColor = System.Drawing.SystemColors.Control;
-                cfrmReportPreview = new frmReportView(this);
-                cfrmReportPreview.Dock = System.Windows.Forms.DockStyle.Fill;
-                pnlOtherControls.Controls.Add(cfrmReportPreview);
-
-
-
-                tabpagVicAddDefineRouteCitizen.Controls.Add(pnlOtherControls);
-                tabpagVicAddDefineRouteCitizen.Name = "GuardAndPatrolReportView";
-                tabpagVicAddDefineRouteCitizen.Key = "GuardAndPatrolReportView";
-                tabpagVicAddDefineRouteCitizen.Text = resources.GetString("ReportView");
-                this.tabMain.TabPages.Add(tabpagVicAddDefineRouteCitizen);
                 // Removing the previous workspace tab may fail, for example on first use when none
                 // is registered yet. That failure is logged and the new tab is still added.
                 try
@@ -239,8 +224,6 @@ namespace GuardAndPatrolManagement
                     EventLogHandler.WriteLog(ex.Message, System.Diagnostics.EventLogEntryType.Error, _LogError + "." + System.Reflection.MethodInfo.GetCurrentMethod().Name);
 
                 }
-                // A second preview instance is created for the workspace tab. The one placed in
-                // the tab page above is a separate control.
                 cfrmReportPreview = new frmReportView(this);
                 ctabReportView = new CApplicationTabPageEventArgs
                 (cfrmReportPreview.panelGuardanReportView, "ReportView", resources.GetString("ReportView"), "GuardAndPatrolManagement");
@@ -639,9 +622,8 @@ namespace GuardAndPatrolManagement
                         }
 
                     }
-                    // Format conditions are added again on every run without clearing the old
-                    // ones, so the same conditions pile up in the grid.
                     gridReportRouteDate.DataSource = dtReport;
+                    gridReportRouteDate.RootTable.FormatConditions.Clear();
 
                     Janus.Windows.GridEX.GridEXFormatCondition Condition;
                     // Rows are coloured by comparing the Status text with the same localized

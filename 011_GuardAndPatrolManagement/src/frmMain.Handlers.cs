@@ -106,6 +106,7 @@ namespace GuardAndPatrolManagement
             if (cmbMiladiYear.Items.Count == 0) FillCmbMiladiYear();
             if (cmbMonth.Items.Count == 0) FillComboMonth();
             if (cmbComPorts.Items.Count == 0) FillComportCombo();
+            FetchGrid(FillReportFilters);
         }
 
         /// <summary>
@@ -169,7 +170,7 @@ namespace GuardAndPatrolManagement
                 case "expWorkingGroup": ShowScreen(tabWorkGroup); break;
                 case "expDataCollect": ShowScreen(tabDataGathering); break;
                 case "expCorrectData": ShowScreen(tabCorrectData); break;
-                case "expReporting": ShowScreen(tabReport); break;
+                case "expReporting": ShowReport("Checkpoints"); break;
                 case "expReportRouteDate": ShowScreen(tabReportRouteDate); break;
                 case "expReportRouteOrderTime": ShowScreen(tabReportRouteOrdetTime); break;
                 case "expReportRouteInOrderTime": ShowScreen(tabReportRouteInOrderTime); break;
@@ -191,12 +192,12 @@ namespace GuardAndPatrolManagement
         private void mnuWorkGroup_Click(object sender, EventArgs e) { ShowScreen(tabWorkGroup); }
         private void mnuRoutSetup_Click(object sender, EventArgs e) { ShowScreen(tabRoute); }
         private void mnuReport_Click(object sender, EventArgs e) { ShowScreen(tabReport); }
-        private void mnuEventsListReport_Click(object sender, EventArgs e) { ShowScreen(tabReport); }
-        private void mnuCheckpointsListReport_Click(object sender, EventArgs e) { ShowScreen(tabReport); }
-        private void mnuPatrolmansListReport_Click(object sender, EventArgs e) { ShowScreen(tabReport); }
-        private void mnuCheckpointsReport_Click(object sender, EventArgs e) { ShowScreen(tabReport); }
-        private void checkpointToolStripMenuItem_Click(object sender, EventArgs e) { ShowScreen(tabReport); }
-        private void mnuPatrolmansReport_Click(object sender, EventArgs e) { ShowScreen(tabReport); }
+        private void mnuEventsListReport_Click(object sender, EventArgs e) { ShowReport("EventsList"); }
+        private void mnuCheckpointsListReport_Click(object sender, EventArgs e) { ShowReport("CheckpointsList"); }
+        private void mnuPatrolmansListReport_Click(object sender, EventArgs e) { ShowReport("PatrolmansList"); }
+        private void mnuCheckpointsReport_Click(object sender, EventArgs e) { ShowReport("Checkpoints"); }
+        private void checkpointToolStripMenuItem_Click(object sender, EventArgs e) { ShowReport("Checkpoints2"); }
+        private void mnuPatrolmansReport_Click(object sender, EventArgs e) { ShowReport("Patrolmans"); }
         private void toolStripMenuItemUC_Click(object sender, EventArgs e) { ShowScreen(tabReport); }
 
         private void mnuExit_Click(object sender, EventArgs e) { Close(); }
@@ -486,7 +487,32 @@ namespace GuardAndPatrolManagement
 
         private void btnDGDataGathering_Click(object sender, EventArgs e) { DumpAndGatheringData(); }
         private void toolStripButton18_Click(object sender, EventArgs e) { ImportDataFromFile(); }
-        private void btnDataOK_Click(object sender, EventArgs e) { ViewDataGathering(); }
+        /// <summary>
+        /// With a route chosen, the absence report of that route over the chosen days, for the
+        /// chosen group and state; without one, the data received between the days.
+        /// </summary>
+        private void btnDataOK_Click(object sender, EventArgs e)
+        {
+            if (cmbRouteReport.SelectedIndex <= 0)
+            {
+                ViewDataGathering();
+                return;
+            }
+            try
+            {
+                routeid = cmbRouteReport.SelectedValue.ToString();
+                mindate = faDateDataStartDate.SelectedDateTime.Date;
+                maxdate = faDateDataEndDate.SelectedDateTime.Date;
+                // The states are all, present (visits in time) and absent (missed or late).
+                prvIsJustAbsence = cmbState.SelectedIndex == 1 ? false : cmbState.SelectedIndex == 2 ? (bool?)true : null;
+                dataGridView1.DataSource = null;
+                ShowAbsenseReport();
+            }
+            catch (Exception ex)
+            {
+                EventLogHandler.WriteLog(ex.Message, EventLogEntryType.Error, _LogError + "." + MethodBase.GetCurrentMethod().Name);
+            }
+        }
         private void btnPrintDataGathering_Click(object sender, EventArgs e) { }
         private void btnHelpDG_Click(object sender, EventArgs e) { }
 
@@ -611,6 +637,70 @@ namespace GuardAndPatrolManagement
         #endregion
 
         #region Reports
+
+        /// <summary>
+        /// Opens frmReport's report of the given Type in the report view tab; its Close takes the
+        /// tab away again.
+        /// </summary>
+        private void ShowReport(string type)
+        {
+            try
+            {
+                AddreportView();
+                frmReport report = new frmReport();
+                report.Type = type;
+                report.Closing += frmReport_Closing;
+                cfrmReportPreview.panelGuardanReportView.Controls.Add(report.Workspace);
+                report.frmReport_Loading(this);
+            }
+            catch (Exception ex)
+            {
+                EventLogHandler.WriteLog(ex.Message, EventLogEntryType.Error, _LogError + "." + MethodBase.GetCurrentMethod().Name);
+            }
+        }
+
+        private void frmReport_Closing(object sender, string type)
+        {
+            RemoveReportView();
+            ((Form)sender).Dispose();
+        }
+
+        /// <summary>
+        /// The choices of the report filters: the routes and groups of the absence report ("همه",
+        /// all groups, first), and the posts (checkpoint names) of the visit reports.
+        /// </summary>
+        private void FillReportFilters()
+        {
+            DSTableAdapters.tblRouteTableAdapter routeAdapter = new DSTableAdapters.tblRouteTableAdapter();
+            routeAdapter.Connection.ConnectionString = conString;
+            DS.tblRouteDataTable routes = new DS.tblRouteDataTable();
+            routeAdapter.Fill(routes);
+            DataRow none = routes.NewRow();
+            none["RouteName"] = string.Empty;
+            routes.Rows.InsertAt(none, 0);
+            cmbRouteReport.DisplayMember = "RouteName";
+            cmbRouteReport.ValueMember = "RouteID";
+            cmbRouteReport.DataSource = routes;
+
+            GroupsAdapter.Connection.ConnectionString = conString;
+            DS.tblGroupsDataTable groups = new DS.tblGroupsDataTable();
+            GroupsAdapter.Fill(groups);
+            cmbGroup.Items.Clear();
+            cmbGroup.Items.Add("همه");
+            foreach (DataRow group in groups.Rows)
+                cmbGroup.Items.Add(group["GroupName"].ToString());
+            cmbGroup.SelectedIndex = 0;
+
+            CheckpointsAdapter.Connection.ConnectionString = conString;
+            DS.tblCheckpointsDataTable checkpoints = new DS.tblCheckpointsDataTable();
+            CheckpointsAdapter.Fill(checkpoints);
+            foreach (CheckedListBox list in new CheckedListBox[] { PostscheckedListBox, PostscheckedListBox2, PostscheckedListBox3 })
+            {
+                list.Items.Clear();
+                foreach (DataRow checkpoint in checkpoints.Rows)
+                    list.Items.Add(checkpoint["CheckpointName"].ToString());
+            }
+        }
 
         /// <summary>
         /// Print preview of a report grid.

@@ -74,13 +74,14 @@ namespace GuardAndPatrolManagement
         {
             string p;
             // This is the same test as in accessLevel. It selects the folder from which the .mrt
-            // templates are loaded.
+            // templates are loaded: under the framework the GuardAndPatrolReports folder beside
+            // the framework's own, run on its own the one beside the program.
             if (AppDomain.CurrentDomain.ToString().Contains("Framework"))
             {
-                p = System.Windows.Forms.Application.StartupPath + "..\\GuardAndPatrolReports\\";
+                p = System.Windows.Forms.Application.StartupPath + "\\..\\GuardAndPatrolReports\\";
             }
             else
-                p = "c:\\";
+                p = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GuardAndPatrolReports") + "\\";
             
             // Connection strings are set before every fill, so each rebuild uses the current
             // frmMain.conString.
@@ -121,8 +122,9 @@ namespace GuardAndPatrolManagement
                     foreach (System.Data.DataRow r in TBLPATROLMANS)
                     {
                         // Each patrolman's group is looked up by DeviceCode through r[0], and
-                        // column 1 of the first match is taken. This throws when no group matches.
-                        TBLPATROLS.Rows.Add(r[1], r[2], r[3], TBLGROUPS.Select("DeviceCode='" + r[0].ToString() + "'")[0][1], r[4], r[0]);
+                        // column 1 of the first match (GroupName) is taken. This throws when no
+                        // group matches.
+                        TBLPATROLS.Rows.Add(r[1], r[2], r[3], r[0], r[4], TBLGROUPS.Select("DeviceCode='" + r[0].ToString() + "'")[0][1]);
                     }
                     Report.RegData("ds", TBLPATROLS);
                     Report.Load(p + "ReportPatrolsList.mrt");
@@ -195,7 +197,7 @@ namespace GuardAndPatrolManagement
                         // attributed to an earlier checkpoint.
                         CheckpointTag = String.Empty;
                         msgID = 0;
-                        msgDate = TBLDEVICEDATA.Rows[loop][2].ToString();
+                        msgDate = Convert.ToDateTime(TBLDEVICEDATA.Rows[loop]["Date"]).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                         // Under a Persian culture the date becomes year/month/day with no zero
                         // padding, for example "1402/1/5".
                         if (System.Threading.Thread.CurrentThread.CurrentCulture.DisplayName.Contains("Persian"))
@@ -203,7 +205,7 @@ namespace GuardAndPatrolManagement
                             System.Globalization.PersianCalendar PersianCal = new System.Globalization.PersianCalendar();
                             msgDate = PersianCal.GetYear(System.DateTime.Parse(msgDate)).ToString() + "/" + PersianCal.GetMonth(System.DateTime.Parse(msgDate)).ToString() + "/" + PersianCal.GetDayOfMonth(System.DateTime.Parse(msgDate)).ToString();
                         }
-                        msgTime = TBLDEVICEDATA.Rows[loop][3].ToString();
+                        msgTime = TBLDEVICEDATA.Rows[loop]["Time"].ToString();
                         Hour = rowpatrolmans[0][2].ToString();
                         Minute = rowpatrolmans[0][3].ToString();
                         try
@@ -228,13 +230,13 @@ namespace GuardAndPatrolManagement
                             CheckpointTag = TBLDEVICEDATA.Rows[loop][1].ToString();
                             msgID = 0;
                             Location = rowcheckpoints[0][1].ToString() ;
-                            msgDate = TBLDEVICEDATA.Rows[loop][2].ToString();
+                            msgDate = Convert.ToDateTime(TBLDEVICEDATA.Rows[loop]["Date"]).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                             if (System.Threading.Thread.CurrentThread.CurrentCulture.DisplayName.Contains("Persian"))
                             {
                                 System.Globalization.PersianCalendar PersianCal = new System.Globalization.PersianCalendar();
                                 msgDate = PersianCal.GetYear(System.DateTime.Parse(msgDate)).ToString() + "/" + PersianCal.GetMonth(System.DateTime.Parse(msgDate)).ToString() + "/" + PersianCal.GetDayOfMonth(System.DateTime.Parse(msgDate)).ToString();
                             }
-                            msgTime = TBLDEVICEDATA.Rows[loop][3].ToString();
+                            msgTime = TBLDEVICEDATA.Rows[loop]["Time"].ToString();
                             // "---" marks rows that are neither shift starts nor events.
                             StartShift = "---";
                         }
@@ -245,13 +247,13 @@ namespace GuardAndPatrolManagement
                             CheckpointTag = TBLDEVICEDATA.Rows[loop][1].ToString();
                             msgID = 0;
                             Location = resources.GetString("Unknown");
-                            msgDate = TBLDEVICEDATA.Rows[loop][2].ToString();
+                            msgDate = Convert.ToDateTime(TBLDEVICEDATA.Rows[loop]["Date"]).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                             if (System.Threading.Thread.CurrentThread.CurrentCulture.DisplayName.Contains("Persian"))
                             {
                                 System.Globalization.PersianCalendar PersianCal = new System.Globalization.PersianCalendar();
                                 msgDate = PersianCal.GetYear(System.DateTime.Parse(msgDate)).ToString() + "/" + PersianCal.GetMonth(System.DateTime.Parse(msgDate)).ToString() + "/" + PersianCal.GetDayOfMonth(System.DateTime.Parse(msgDate)).ToString();
                             }
-                            msgTime = TBLDEVICEDATA.Rows[loop][3].ToString();
+                            msgTime = TBLDEVICEDATA.Rows[loop]["Time"].ToString();
                             StartShift = "---";
                         }
                         // The argument order must match the column order of
@@ -268,7 +270,7 @@ namespace GuardAndPatrolManagement
                     // at index 9. The first row with "A" there ends the code. For example,
                     // characters "1", "2", "A" give ss = "12" and msgID 12. If none of the four
                     // rows holds "A", no row is added.
-                    for (int i = loop; i < loop + 4; i++)
+                    for (int i = loop; i < loop + 4 && i < TBLDEVICEDATA.Rows.Count; i++)
                     {
                         if (TBLDEVICEDATA.Rows[i][1].ToString().Substring(9, 1) == "A")
                         {

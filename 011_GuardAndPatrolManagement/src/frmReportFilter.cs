@@ -10,7 +10,7 @@ namespace GuardAndPatrolManagement
     /// </summary>
     public partial class frmReportFilter : Form
     {
-        public static bool cancel = true;
+        public static bool cancel = false;
         public static string msgID = "0";
         public static string msgTag = "0";
         public static string msgTimeFrom = "0";

@@ -30,6 +30,12 @@ namespace Janus.Windows.GridEX
             table.Grid.InvalidateRows();
         }
 
+        public void Clear()
+        {
+            conditions.Clear();
+            table.Grid.InvalidateRows();
+        }
+
         public IEnumerator GetEnumerator()
         {
             return conditions.GetEnumerator();

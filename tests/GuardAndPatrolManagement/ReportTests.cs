@@ -1,0 +1,138 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using FarsiLibrary.Win.Controls;
+using Janus.Windows.GridEX;
+using Janus.Windows.UI.Tab;
+using Stimulsoft.Report;
+using Xunit;
+using frmMain = GuardAndPatrolManagement.frmMain;
+
+namespace Tests
+{
+    /// <summary>
+    /// The reports, on one patrol day the tests put in the database: route R1 (Gate, Store, Roof, 10 minutes apart) and
+    /// the reader 1A2B's records of 5 March 2024: patrolman AA000001's own tag at 08:00, Gate at 08:05 (on time, with
+    /// an event), Store at 08:40 (late), Roof never (missed).
+    /// </summary>
+    [Collection("GuardAndPatrol")]
+    public class ReportTests
+    {
+        readonly GuardAndPatrolFixture db;
+        readonly frmMain form;
+        static readonly DateTime Day = new DateTime(2024, 3, 5);
+
+        public ReportTests(GuardAndPatrolFixture db)
+        {
+            this.db = db;
+            db.Execute("delete from tblDeviceData; delete from tblPatrolMans; delete from tblEvents; delete from tblCheckpoints; delete from tblGroups;"
+                + " delete from tblDevice; delete from tblRouteCheckpoint; delete from tblRouteDate; delete from tblRouteTime; delete from tblRouteInorder; delete from tblRoute");
+            db.Execute("insert into tblDevice values ('1A2B', 'Gate reader'); insert into tblGroups values ('1A2B', 'North');"
+                + " insert into tblPatrolMans (DeviceCode, ID, FirstName, LastName, GroupName) values ('1A2B', 'AA000001', 'Ali', 'Rezaei', 'North');"
+                + " insert into tblEvents values ('EE000001', 'Door open', '1');"
+                + " insert into tblCheckpoints (CheckpointTag, CheckpointName) values ('C0000001', 'Gate'), ('C0000002', 'Store'), ('C0000003', 'Roof');"
+                + " insert into tblRoute (RouteName) values ('R1')");
+            int route = Convert.ToInt32(db.Query("select RouteID from tblRoute").Rows[0][0]);
+            db.Execute("insert into tblRouteCheckpoint values (@p0, 'C0000001', 0, 10, 1), (@p0, 'C0000002', 10, 10, 2), (@p0, 'C0000003', 10, 10, 3);"
+                + " insert into tblRouteDate values (@p0, @p1, @p1); insert into tblRouteTime values (@p0, '08:00'); insert into tblRouteInorder values (@p0, '08:00', '08:30')", route, Day);
+            foreach (string[] visit in new[] { new[] { "AA000001", "08:00", "" }, new[] { "C0000001", "08:05", "EE000001" }, new[] { "C0000002", "08:40", "" } })
+                db.Execute("insert into tblDeviceData values ('1A2B', @p0, 'AA000001', @p1, @p2, @p3)", visit[0], Day, visit[1], visit[2]);
+            GuardAndPatrolManagement.frmReportFilter.msgTag = "0";
+            form = db.StartProgram();
+        }
+
+        object Call(string method, params object[] args)
+        {
+            return typeof(frmMain).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+        }
+
+        T Field<T>(string name)
+        {
+            return (T)typeof(frmMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        static List<string> Rows(GridEX grid, params string[] columns)
+        {
+            List<string> rows = new List<string>();
+            for (int i = 0; i < grid.RowCount; i++)
+                rows.Add(string.Join(" | ", columns.Select(c => Convert.ToString(grid.GetRow(i).Cells[c].Value))));
+            return rows;
+        }
+
+        /// <summary>The rows of the report that the menu item opened in the report view tab.</summary>
+        List<string> ReportRows(string menuItem, out Control workspace)
+        {
+            Call(menuItem, form, EventArgs.Empty);
+            UITab tabMain = Field<UITab>("tabMain");
+            Assert.Equal("ReportView", tabMain.SelectedTab.Name);
+            workspace = tabMain.SelectedTab;
+            return RenderedRows(workspace);
+        }
+
+        static List<string> RenderedRows(Control workspace)
+        {
+            StiReport report = ((Stimulsoft.Report.Render.StiPreviewControl)Find(workspace, "View")).Report;
+            return report.RenderedPages.SelectMany(p => p.Rows).Select(r => string.Join(" | ", r)).ToList();
+        }
+
+        /// <summary>A click on a button of the report tab (the form itself is not shown here).</summary>
+        static void Press(Control button)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
+        }
+
+        static Control Find(Control parent, string name)
+        {
+            return parent.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void ListReportsShowTheEventsCheckpointsAndPatrolmenAndCloseTheirTab()
+        {
+            Control workspace;
+            Assert.Equal(new[] { "EE000001 | Door open | 1" }, ReportRows("mnuEventsListReport_Click", out workspace));
+            Assert.Equal(new[] { "C0000001 | Gate", "C0000002 | Store", "C0000003 | Roof" }, ReportRows("mnuCheckpointsListReport_Click", out workspace));
+            Assert.Equal(new[] { "AA000001 | Ali | Rezaei | 1A2B | North" }, ReportRows("mnuPatrolmansListReport_Click", out workspace));
+
+            Press(Find(workspace, "btnClose"));
+            Assert.DoesNotContain(Field<UITab>("tabMain").TabPages.Cast<TabPage>(), p => p.Name == "ReportView");
+        }
+
+        /// <summary>
+        /// The visit reports: every record with its place, patrolman and event; Preview asks frmReportFilter, whose tag
+        /// filter (answered as a user would) narrows the report to that checkpoint.
+        /// </summary>
+        [Fact]
+        public void VisitReportsListTheRecordsAndTheFilterNarrowsThemToATag()
+        {
+            Control workspace;
+            Assert.Equal(new[] { "2024/03/05 | 08:05 | C0000001 | Gate | AA000001 | ---", "2024/03/05 | 08:40 | C0000002 | Store | AA000001 | ---" },
+                ReportRows("mnuCheckpointsReport_Click", out workspace));
+            Assert.Equal(new[] { "AA000001 | 1A2B | North | 2024/03/05 | 08:05 | Gate | ---", "AA000001 | 1A2B | North | 2024/03/05 | 08:40 | Store | ---" },
+                ReportRows("mnuPatrolmansReport_Click", out workspace));
+
+            Timer answer = new Timer { Interval = 100 };
+            answer.Tick += delegate
+            {
+                Form filter = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "frmReportFilter" && f.Visible);
+                if (filter == null) return;
+                ((CheckBox)Find(filter, "chkTag")).Checked = true;
+                Find(filter, "txtTag").Text = "c0000002";
+                ((Button)Find(filter, "btnOK")).PerformClick();
+            };
+            answer.Start();
+            try
+            {
+                Press(Find(workspace, "btnPreview"));
+            }
+            finally
+            {
+                answer.Dispose();
+            }
+            Assert.Equal(new[] { "AA000001 | 1A2B | North | 2024/03/05 | 08:40 | Store | ---" }, RenderedRows(workspace));
+        }
+    }
+}
