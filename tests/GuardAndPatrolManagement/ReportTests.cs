@@ -134,5 +134,106 @@ namespace Tests
             }
             Assert.Equal(new[] { "AA000001 | 1A2B | North | 2024/03/05 | 08:40 | Store | ---" }, RenderedRows(workspace));
         }
+
+        void Pick(string picker, DateTime day)
+        {
+            Field<FADatePicker>(picker).SelectedDateTime = day;
+        }
+
+        /// <summary>
+        /// The plan reports: the route-date plan takes any visit of its days, the start-time plan (windows of 10 minutes
+        /// from 08:00) and the in-order plan (08:00-08:30) only the visits in their windows; each run keeps one pair of
+        /// marks (format conditions); the preview shows the report grid, and Exit closes the tab.
+        /// </summary>
+        [Fact]
+        public void PlanReportsMarkVisitsOnTimeOrMissedPreviewAndExit()
+        {
+            Pick("faDateReportRouteDateStart", new DateTime(2024, 3, 1));
+            Pick("faDateReportRouteDateEnd", new DateTime(2024, 3, 31));
+            Call("btnDoReportRouteDate_Click", form, EventArgs.Empty);
+            Call("btnDoReportRouteDate_Click", form, EventArgs.Empty);
+            GridEX routeDate = Field<GridEX>("gridReportRouteDate");
+            Assert.Equal(new[] { "Gate | Ali Rezaei | On Time", "Store | Ali Rezaei | On Time", "Roof |  | Missed" }, Rows(routeDate, "CheckpointName", "PersonnelName", "Status"));
+            Assert.Equal(2, routeDate.RootTable.FormatConditions.Count);
+
+            Pick("fDateStartOrderTime", Day);
+            Pick("fDateEndOrderTime", Day);
+            Call("btnDoReportOrderTime_Click", form, EventArgs.Empty);
+            Assert.Equal(new[] { "Gate | 08:00 | 08:10 | On Time", "Store | 08:10 | 08:20 | Missed", "Roof | 08:20 | 08:30 | Missed" },
+                Rows(Field<GridEX>("gridReportOrderTime"), "CheckpointName", "PlanMinTime", "PlanMaxTime", "Status"));
+
+            Pick("fDateStartInOrderTime", Day);
+            Pick("fDateEndInOrderTime", Day);
+            Call("btnDoReportInOrderTime_Click", form, EventArgs.Empty);
+            Assert.Equal(new[] { "Gate | Ali Rezaei | On Time", "Store |  | Missed", "Roof |  | Missed" },
+                Rows(Field<GridEX>("gridReportRouteInOrderTime"), "CheckpointName", "PersonnelName", "Status"));
+
+            // Mono's preview needs an installed printer: without one it says so, and the dialog stays empty.
+            PrintPreviewDialog preview = Field<PrintPreviewDialog>("printPreviewDialog1");
+            bool shown = false;
+            using (MessageBoxAnswer boxes = new MessageBoxAnswer("OK"))
+            using (Timer close = new Timer { Interval = 300 })
+            {
+                close.Tick += delegate
+                {
+                    if (preview.Visible && boxes.Texts.Count > 0 && !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm"))
+                    {
+                        shown = true;
+                        preview.Close();
+                    }
+                };
+                close.Start();
+                Call("btnPrintRouteDate_Click", form, EventArgs.Empty);
+                Assert.Equal(new[] { "Error: No printers are installed." }, boxes.Texts);
+            }
+            Assert.True(shown);
+            Assert.Same(routeDate, ((GridEXPrintDocument)preview.Document).GridEX);
+
+            UITabPage page = Field<UITabPage>("tabReportRouteDate");
+            Call("btnExitRouteDate_Click", Field<ToolStripItem>("btnExitRouteDate"), EventArgs.Empty);
+            Assert.False(page.TabVisible);
+        }
+
+        /// <summary>
+        /// The visit reports by device, daily and by post list every record of reader 1A2B (its hex code within the
+        /// device range), with the post's name and the event; posts ticked in the list narrow the report to them.
+        /// </summary>
+        [Fact]
+        public void VisitReportsByDeviceDayAndPostListTheRecordsAndThePostsNarrowThem()
+        {
+            string[] visits = { "Gate reader | 1A2B | 08:00 | Undefined | ", "Gate reader | 1A2B | 08:05 | Gate | Door open", "Gate reader | 1A2B | 08:40 | Store | " };
+            Call("toolStripButton1_Click", form, EventArgs.Empty);
+            Assert.Equal(visits, Rows(Field<GridEX>("gridEX2"), "DeviceName", "DeviceID", "Time", "PostName", "Description"));
+            Call("toolStripButton4_Click", form, EventArgs.Empty);
+            Assert.Equal(visits.Select(v => v + " | Ali Rezaei"), Rows(Field<GridEX>("gridEX3"), "DeviceName", "DeviceID", "Time", "PostName", "Description", "PatrolMan"));
+            Call("toolStripButton9_Click", form, EventArgs.Empty);
+            Assert.Equal(visits, Rows(Field<GridEX>("gridEX4"), "DeviceName", "DeviceID", "Time", "PostName", "Description"));
+
+            CheckedListBox posts = Field<CheckedListBox>("PostscheckedListBox");
+            Call("PostsTextBox_Click", form, EventArgs.Empty);
+            posts.SetItemChecked(posts.Items.IndexOf("Store"), true);
+            Call("PostscheckedListBox_MouseUp", posts, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Call("toolStripButton1_Click", form, EventArgs.Empty);
+            Assert.Equal(new[] { visits[2] }, Rows(Field<GridEX>("gridEX2"), "DeviceName", "DeviceID", "Time", "PostName", "Description"));
+        }
+
+        /// <summary>
+        /// The absence report of route R1's in-order window (08:00-08:30, 15 minutes' grace) on the day: Gate visited in
+        /// time, Store late, Roof absent.
+        /// </summary>
+        [Fact]
+        public void AbsenceReportMarksTheVisitsInTimeLateAndAbsent()
+        {
+            Field<ComboBox>("cmbRouteReport").SelectedIndex = 1;
+            Field<ComboBox>("cmbState").SelectedIndex = 0;
+            Field<TextBox>("textBox3").Text = "15";
+            Pick("faDateDataStartDate", Day);
+            Pick("faDateDataEndDate", Day);
+            Call("btnDataOK_Click", form, EventArgs.Empty);
+            List<string> rows = Field<DataGridView>("dataGridView1").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                .Select(r => string.Join(" | ", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).Skip(2))).ToList();
+            Assert.Equal(new[] { "08:00 | 08:30 | 08:05 | Ali Rezaei | R1 | Gate | 08:05", "08:00 | 08:30 | 08:40 | Ali Rezaei | R1 | Store | تاخیر",
+                "08:00 | 08:30 |  |  | R1 | Roof | غیبت" }, rows);
+        }
     }
 }
