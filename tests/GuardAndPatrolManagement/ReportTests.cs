@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -97,16 +96,18 @@ namespace Tests
             Assert.Equal(new[] { "C0000001 | Gate", "C0000002 | Store", "C0000003 | Roof" }, ReportRows("mnuCheckpointsListReport_Click", out workspace));
             Assert.Equal(new[] { "AA000001 | Ali | Rezaei | 1A2B | North" }, ReportRows("mnuPatrolmansListReport_Click", out workspace));
 
+            // One report view, however many reports were opened.
+            Assert.Single(Field<UITab>("tabMain").TabPages.Cast<TabPage>(), p => p.Text == workspace.Text);
             Press(Find(workspace, "btnClose"));
             Assert.DoesNotContain(Field<UITab>("tabMain").TabPages.Cast<TabPage>(), p => p.Name == "ReportView");
         }
 
         /// <summary>
-        /// The visit reports: every record with its place, patrolman and event; Preview asks frmReportFilter, whose tag
+        /// frmReport's visit reports: every record with its place, patrolman and event; Preview asks frmReportFilter, whose tag
         /// filter (answered as a user would) narrows the report to that checkpoint.
         /// </summary>
         [Fact]
-        public void VisitReportsListTheRecordsAndTheFilterNarrowsThemToATag()
+        public void CheckpointAndPatrolmanVisitsListTheRecordsAndTheFilterNarrowsThemToATag()
         {
             Control workspace;
             Assert.Equal(new[] { "2024/03/05 | 08:05 | C0000001 | Gate | AA000001 | ---", "2024/03/05 | 08:40 | C0000002 | Store | AA000001 | ---" },
