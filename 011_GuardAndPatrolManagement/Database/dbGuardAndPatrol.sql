@@ -66,11 +66,13 @@ CREATE TABLE [dbo].[tblHolidayType] (
 )
 GO
 
+-- A calendar's holidays go with it: the calendar control deletes only the calendar's row.
 CREATE TABLE [dbo].[tblHoliDays] (
     [CalendarCode] int NOT NULL,
     [HoliDayDate] datetime NOT NULL,
     [HoliDayTypeCode] tinyint NOT NULL,
-    CONSTRAINT [PK_tblHoliDays] PRIMARY KEY ([CalendarCode], [HoliDayDate])
+    CONSTRAINT [PK_tblHoliDays] PRIMARY KEY ([CalendarCode], [HoliDayDate]),
+    CONSTRAINT [FK_tblHoliDays_tblCalendar] FOREIGN KEY ([CalendarCode]) REFERENCES [dbo].[tblCalendar] ([CalendarCode]) ON DELETE CASCADE
 )
 GO
 

@@ -161,7 +161,7 @@ namespace GuardAndPatrolManagement
                 case "expCheckpoints": ShowScreen(tabCheckpoints); break;
                 case "expEvent": ShowScreen(tabEvents); break;
                 case "expSystemSetup": ShowScreen(TabSystemSetup); break;
-                case "expCalendar": ShowScreen(tabCalendar); break;
+                case "expCalendar": ShowCalendar(); break;
                 case "expRoute": ShowScreen(tabRoute); break;
                 case "expRouteMultiDay": ShowScreen(tabMultiDayPlan); break;
                 case "expRouteAndStartTime": ShowScreen(tabRoutesAndStartTimes); break;
@@ -187,7 +187,7 @@ namespace GuardAndPatrolManagement
         private void mnuEvents_Click(object sender, EventArgs e) { ShowScreen(tabEvents); }
         private void mnuSystemSetup_Click(object sender, EventArgs e) { ShowScreen(TabSystemSetup); }
         private void mnuDevice_Click(object sender, EventArgs e) { ShowScreen(tabDevice); }
-        private void mnuCalendar_Click(object sender, EventArgs e) { ShowScreen(tabCalendar); }
+        private void mnuCalendar_Click(object sender, EventArgs e) { ShowCalendar(); }
         private void mnuWorkGroup_Click(object sender, EventArgs e) { ShowScreen(tabWorkGroup); }
         private void mnuRoutSetup_Click(object sender, EventArgs e) { ShowScreen(tabRoute); }
         private void mnuReport_Click(object sender, EventArgs e) { ShowScreen(tabReport); }

@@ -8,8 +8,9 @@ using System.Transactions;
 
 using Janus.Windows.GridEX;
 
-using GuardAndPatrolManagement.Helper.Controls;
+using Helper.Controls;
 using InOutControl.Base.DataLayer;
+using DSCalenderDefineTableAdapters = InOutControl.Base.DataLayer.DSCalenderDefineTableAdapters;
 
 using General;
 using System.Resources;
@@ -682,7 +683,7 @@ namespace GuardAndPatrolManagement.UCCalendar
 
         private void tlsbtnSave_Click(object sender, EventArgs e)
         {
-            cState.SetState(Helper.EnumFormState.ReadyToSave);
+            cState.SetState(Helper.EnumFormState.Save);
         }
         /// <summary>
         /// Keeps the editors in step with the grid selection. Nothing is loaded when the grid is

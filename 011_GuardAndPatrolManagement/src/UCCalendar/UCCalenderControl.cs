@@ -342,6 +342,7 @@ namespace GuardAndPatrolManagement.UCCalendar
                     }
                     catch (Exception)
                     {
+                        bResult = false;
                     }
                 }
                

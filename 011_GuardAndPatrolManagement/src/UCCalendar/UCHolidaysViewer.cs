@@ -705,8 +705,8 @@ namespace GuardAndPatrolManagement.UCCalendar
                 if (gridHoliday.Tag != null)
                     if (!DateTime.TryParse(
                         int.Parse(gridHoliday.Tag.ToString()).ToString()
-                        + (gridHoliday.SelectedCells[0].RowIndex + 1).ToString()
-                        + gridHoliday.SelectedCells[0].ColumnIndex.ToString(), out dtRet))
+                        + "/" + (gridHoliday.SelectedCells[0].RowIndex + 1).ToString()
+                        + "/" + gridHoliday.SelectedCells[0].ColumnIndex.ToString(), out dtRet))
                         dtRet = DateTime.MinValue;
             return dtRet;
         }

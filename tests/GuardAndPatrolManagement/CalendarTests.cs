@@ -1,0 +1,260 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using GuardAndPatrolManagement.UCCalendar;
+using Xunit;
+using frmMain = GuardAndPatrolManagement.frmMain;
+
+namespace Tests
+{
+    /// <summary>
+    /// Function setup → Calendar: the calendar and holiday-type controls as frmMain makes them
+    /// when the user opens the screen from its menu item, driven through their toolbar buttons.
+    /// </summary>
+    [Collection("frmMain")]
+    public class CalendarTests : IDisposable
+    {
+        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+        readonly SqlServerStandIn sql = SqlServerStandIn.Start("011_GuardAndPatrolManagement/Database/dbGuardAndPatrol.sql");
+        readonly frmMain form;
+
+        public CalendarTests()
+        {
+            frmMain.conString = sql.ConnectionString("dbGuardAndPatrol");
+            form = new frmMain();
+            form.Show();
+        }
+
+        public void Dispose()
+        {
+            form.Dispose();
+            sql.Dispose();
+        }
+
+        [Fact]
+        public void HolidayTypeIsSavedWithItsColourAndItsDeleteIsRefusedWhileACalendarUsesIt()
+        {
+            UCBaseInfoHolidayType types = OpenCalendarScreen<UCBaseInfoHolidayType>(1);
+            Click(types, "tlsbtnAdd");
+            Field<TextBox>(types, "txtHolidayType").Text = "Official";
+            Field<ColorDialog>(types, "colorDialog").Color = Color.Red;   // the colour the user picks
+            using (new DialogAnswer("OK"))
+                Click(types, "btnShowColorDialog");
+            Click(types, "tlsbtnSave");
+            Assert.Equal(new object[] { "Official", "255.255.0.0" }, Row("SELECT HoliDayName, HoliDayColor FROM tblHolidayType"));
+
+            int code = Convert.ToInt32(Scalar("SELECT HoliDayTypeCode FROM tblHolidayType"));
+            Execute("INSERT INTO tblCalendar (CalendarName) VALUES ('Base'); INSERT INTO tblHoliDays VALUES (SCOPE_IDENTITY(), '2024-03-20', " + code + ")");
+            using (MessageBoxAnswer answer = new MessageBoxAnswer("OK"))
+            {
+                Click(types, "tlsbtnDelete");
+                Click(types, "tlsbtnSave");
+                Assert.Equal(new[] { "Attention: This holiday type is in use by a calendar and cannot be deleted." }, answer.Texts);
+            }
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM tblHolidayType"));
+        }
+
+        [Fact]
+        public void CalendarIsSavedWithHolidaysOnTheDaysClickedAndOnEveryFridayOfTheYear()
+        {
+            Execute("INSERT INTO tblHolidayType (HoliDayName, HoliDayColor) VALUES ('Official', '255.255.0.0')");
+            UCCalenderControl calendar = OpenCalendarScreen<UCCalenderControl>(0);
+            UCHolidaysViewer viewer = Field<UCHolidaysViewer>(calendar, "ucHolidaysViewer");
+            Click(calendar, "tlsbtnAdd");
+            Field<TextBox>(calendar, "txtCalenderName").Text = "Company";
+            Field<TextBox>(calendar, "txtCAlenderDesc").Text = "Head office";
+            Field<ComboBox>(calendar, "cmbHolidayType").SelectedIndex = 0;
+            ClickDay(viewer, 1, 1);
+            ClickDay(viewer, 3, 21);
+            Field<CheckBox>(calendar, "chkFriday").Checked = true;
+            Click(calendar, "tlsbtnSave");
+
+            Assert.Equal(new object[] { "Company", "Head office" }, Row("SELECT CalendarName, Description FROM tblCalendar"));
+            int year = DateTime.Now.Year;
+            List<DateTime> expected = Enumerable.Range(0, new DateTime(year, 12, 31).DayOfYear).Select(d => new DateTime(year, 1, 1).AddDays(d))
+                .Where(d => d.DayOfWeek == DayOfWeek.Friday || d == new DateTime(year, 1, 1) || d == new DateTime(year, 3, 21)).ToList();
+            Assert.Equal(expected, Column("SELECT HoliDayDate FROM tblHoliDays ORDER BY HoliDayDate").Cast<DateTime>());
+            Assert.Equal(1, Count("SELECT COUNT(DISTINCT HoliDayTypeCode) FROM tblHoliDays"));
+            Assert.Equal(new[] { "Company" }, Field<ComboBox>(form, "cmbCalendar").Items.Cast<DataRowView>().Select(r => r["CalendarName"]));
+        }
+
+        [Fact]
+        public void SecondCalendarIsRefusedByTheEdition()
+        {
+            Execute("INSERT INTO tblCalendar (CalendarName) VALUES ('Base')");
+            UCCalenderControl calendar = OpenCalendarScreen<UCCalenderControl>(0);
+            using (MessageBoxAnswer answer = new MessageBoxAnswer("OK"))
+            {
+                Click(calendar, "tlsbtnAdd");
+                Assert.Single(answer.Texts);
+                Assert.StartsWith("Calendar Definition: ", answer.Texts[0]);
+            }
+            Assert.False(Field<TextBox>(calendar, "txtCalenderName").Enabled);
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM tblCalendar"));
+        }
+
+        [Fact]
+        public void CalendarEditRenamesItAndMarksDaysOfTheYearShownOnly()
+        {
+            int year = DateTime.Now.Year;
+            Execute("INSERT INTO tblHolidayType (HoliDayName, HoliDayColor) VALUES ('Official', '255.255.0.0'); " +
+                "INSERT INTO tblCalendar (CalendarName) VALUES ('Base'); INSERT INTO tblHoliDays VALUES (SCOPE_IDENTITY(), '" + year + "-01-05', 1)");
+            UCCalenderControl calendar = OpenCalendarScreen<UCCalenderControl>(0);
+            UCHolidaysViewer viewer = Field<UCHolidaysViewer>(calendar, "ucHolidaysViewer");
+            Assert.Equal(1, viewer.gridHoliday.Rows[0].Cells[5].Tag);
+            typeof(UCHolidaysViewer).GetMethod("btnNext_Click", Private).Invoke(viewer, new object[] { null, EventArgs.Empty });
+            Assert.Null(viewer.gridHoliday.Rows[0].Cells[5].Tag);
+            Click(calendar, "tlsbtnEdit");
+            Field<TextBox>(calendar, "txtCalenderName").Text = "Company";
+            Field<ComboBox>(calendar, "cmbHolidayType").SelectedIndex = 0;
+            ClickDay(viewer, 2, 10);
+            Click(calendar, "tlsbtnSave");
+
+            Assert.Equal("Company", Scalar("SELECT CalendarName FROM tblCalendar"));
+            Assert.Equal(new object[] { new DateTime(year, 1, 5), new DateTime(year + 1, 2, 10) }, Column("SELECT HoliDayDate FROM tblHoliDays ORDER BY HoliDayDate"));
+        }
+
+        [Fact]
+        public void CalendarDeleteTakesItsHolidaysAndIsRefusedWhileAWorkGroupUsesIt()
+        {
+            Execute("INSERT INTO tblHolidayType (HoliDayName, HoliDayColor) VALUES ('Official', '255.255.0.0'); INSERT INTO tblCalendar (CalendarName) VALUES ('Base'); " +
+                "INSERT INTO tblWorkingGroup (WorkGroupName, WorkGroupStartDate, WorkGroupPeriod, CalendarCode) VALUES ('Night shift', '2024-01-01', 7, SCOPE_IDENTITY()); " +
+                "INSERT INTO tblCalendar (CalendarName) VALUES ('Spare'); INSERT INTO tblHoliDays VALUES (SCOPE_IDENTITY(), '2024-03-20', 1)");
+            UCCalenderControl calendar = OpenCalendarScreen<UCCalenderControl>(0);
+            Field<Janus.Windows.GridEX.GridEX>(calendar, "grdexMain").Row = 1;
+            Click(calendar, "tlsbtnDelete");
+            Click(calendar, "tlsbtnSave");
+            Assert.Equal(new object[] { "Base" }, Column("SELECT CalendarName FROM tblCalendar"));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM tblHoliDays"));
+
+            using (MessageBoxAnswer answer = new MessageBoxAnswer("OK"))
+            {
+                Click(calendar, "tlsbtnDelete");
+                Assert.Single(answer.Texts);
+                Assert.Contains("Night shift", answer.Texts[0]);
+            }
+            Assert.False(Field<ToolStripButton>(calendar, "tlsbtnSave").Enabled);
+            Assert.Equal(new object[] { "Base" }, Column("SELECT CalendarName FROM tblCalendar"));
+        }
+
+        /// <summary>Opens Function setup → Calendar from the menu, shows the tab of the control asked for and waits for its load.</summary>
+        T OpenCalendarScreen<T>(int tab) where T : Control
+        {
+            typeof(frmMain).GetMethod("mnuCalendar_Click", Private).Invoke(form, new object[] { null, EventArgs.Empty });
+            Field<TabControl>(form, "tabCalendarPages").SelectedIndex = tab;
+            T control = Field<T>(form, typeof(T) == typeof(UCCalenderControl) ? "ucCalendar" : "ucHolidayType");
+            WaitWhileBusy(control);
+            return control;
+        }
+
+        static void WaitWhileBusy(Control control)
+        {
+            DateTime end = DateTime.Now.AddSeconds(60);
+            while ("busy".Equals(control.Tag) && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Assert.NotEqual("busy", control.Tag);
+        }
+
+        /// <summary>A click on a toolbar button or button of the control.</summary>
+        static void Click(Control control, string name)
+        {
+            object item = control.GetType().GetField(name, Private).GetValue(control);
+            if (item is ToolStripItem) ((ToolStripItem)item).PerformClick(); else ((Button)item).PerformClick();
+            WaitWhileBusy(control);
+        }
+
+        /// <summary>A click on the viewer's cell of the day (month row, day column).</summary>
+        static void ClickDay(UCHolidaysViewer viewer, int month, int day)
+        {
+            typeof(DataGridView).GetMethod("OnCellClick", Private).Invoke(viewer.gridHoliday, new object[] { new DataGridViewCellEventArgs(day, month - 1) });
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Private).GetValue(owner);
+        }
+
+        object Scalar(string query)
+        {
+            return Column(query).Single();
+        }
+
+        int Count(string query)
+        {
+            return Convert.ToInt32(Scalar(query));
+        }
+
+        object[] Row(string query)
+        {
+            using (SqlDataAdapter adapter = new SqlDataAdapter(query, sql.ConnectionString("dbGuardAndPatrol")))
+            {
+                DataTable table = new DataTable();
+                adapter.Fill(table);
+                return table.Rows.Cast<DataRow>().Single().ItemArray;
+            }
+        }
+
+        List<object> Column(string query)
+        {
+            using (SqlDataAdapter adapter = new SqlDataAdapter(query, sql.ConnectionString("dbGuardAndPatrol")))
+            {
+                DataTable table = new DataTable();
+                adapter.Fill(table);
+                return table.Rows.Cast<DataRow>().Select(r => r[0]).ToList();
+            }
+        }
+
+        void Execute(string statement)
+        {
+            using (SqlConnection connection = new SqlConnection(sql.ConnectionString("dbGuardAndPatrol")))
+            using (SqlCommand command = new SqlCommand(statement, connection))
+            {
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>Presses the named button of the first dialog that opens (the colour dialog).</summary>
+        sealed class DialogAnswer : IDisposable
+        {
+            readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+
+            public DialogAnswer(string button)
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form open in Application.OpenForms.OfType<Form>().Where(f => f.Modal).ToList())
+                    {
+                        Button press = AllControls(open).OfType<Button>().FirstOrDefault(b => b.Text == button);
+                        if (press != null) press.PerformClick();
+                    }
+                };
+                timer.Start();
+            }
+
+            static IEnumerable<Control> AllControls(Control parent)
+            {
+                foreach (Control child in parent.Controls)
+                {
+                    yield return child;
+                    foreach (Control grandChild in AllControls(child))
+                        yield return grandChild;
+                }
+            }
+
+            public void Dispose()
+            {
+                timer.Dispose();
+            }
+        }
+    }
+}
