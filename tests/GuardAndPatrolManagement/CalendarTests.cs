@@ -23,9 +23,12 @@ namespace Tests
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         readonly SqlServerStandIn sql = SqlServerStandIn.Start("011_GuardAndPatrolManagement/Database/dbGuardAndPatrol.sql");
         readonly frmMain form;
+        readonly UiThread uiThread = new UiThread();
 
         public CalendarTests()
         {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(uiThread);
             frmMain.conString = sql.ConnectionString("dbGuardAndPatrol");
             form = new frmMain();
             form.Show();
@@ -35,6 +38,8 @@ namespace Tests
         {
             form.Dispose();
             sql.Dispose();
+            SynchronizationContext.SetSynchronizationContext(null);
+            WindowsFormsSynchronizationContext.AutoInstall = true;
         }
 
         [Fact]
@@ -153,11 +158,12 @@ namespace Tests
             return control;
         }
 
-        static void WaitWhileBusy(Control control)
+        void WaitWhileBusy(Control control)
         {
             DateTime end = DateTime.Now.AddSeconds(60);
             while ("busy".Equals(control.Tag) && DateTime.Now < end)
             {
+                uiThread.RunPosted();
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
@@ -165,7 +171,7 @@ namespace Tests
         }
 
         /// <summary>A click on a toolbar button or button of the control.</summary>
-        static void Click(Control control, string name)
+        void Click(Control control, string name)
         {
             object item = control.GetType().GetField(name, Private).GetValue(control);
             if (item is ToolStripItem) ((ToolStripItem)item).PerformClick(); else ((Button)item).PerformClick();
@@ -220,6 +226,28 @@ namespace Tests
             {
                 connection.Open();
                 command.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
+        /// The program's one UI thread, as the test's thread: what a background worker posts back to it
+        /// runs there while the test waits (under Mono every WindowsFormsSynchronizationContext posts to
+        /// the thread that made the first one, which need not be this test's: none is installed meanwhile).
+        /// </summary>
+        sealed class UiThread : SynchronizationContext
+        {
+            readonly System.Collections.Concurrent.ConcurrentQueue<Action> posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                posted.Enqueue(delegate { d(state); });
+            }
+
+            public void RunPosted()
+            {
+                Action action;
+                while (posted.TryDequeue(out action))
+                    action();
             }
         }
 
