@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Tests
+{
+    /// <summary>
+    /// Answers the dialogs a job opens as a user would: a timer on the test's thread (it ticks inside
+    /// the dialog's modal loop) finds each open dialog, notes a message box's text and presses
+    /// <see cref="Button"/> (OK where it has none), or types <see cref="FileName"/> into a file dialog and presses Open or Save,
+    /// or fills the boxes named in <see cref="Fields"/> in another dialog and presses OK.
+    /// </summary>
+    sealed class UserAnswers : IDisposable
+    {
+        readonly Timer timer = new Timer { Interval = 100 };
+        readonly List<Form> answered = new List<Form>();
+        public readonly List<string> Messages = new List<string>();
+        public string Button = "OK";
+        public string FileName;
+        public readonly Dictionary<string, string> Fields = new Dictionary<string, string>();
+
+        public UserAnswers()
+        {
+            timer.Tick += Answer;
+            timer.Start();
+        }
+
+        void Answer(object sender, EventArgs e)
+        {
+            List<Form> open = new List<Form>();
+            foreach (Form form in Application.OpenForms)
+                open.Add(form);
+            foreach (Form form in open)
+            {
+                if (!form.Modal || !form.Visible || answered.Contains(form))
+                    continue;
+                answered.Add(form);
+                // Mono draws a message box's text itself and keeps it in this field
+                FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                if (text != null)
+                {
+                    Messages.Add((string)text.GetValue(form));
+                    if (!Press(form, Button))
+                        Press(form, "OK");
+                }
+                else
+                {
+                    foreach (Control c in form.Controls)
+                        if (FileName != null && c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
+                            c.Text = FileName;
+                        else if (Fields.ContainsKey(c.Name))
+                            c.Text = Fields[c.Name];
+                    if (!Press(form, "Open") && !Press(form, "Save"))
+                        Press(form, "OK");
+                }
+            }
+        }
+
+        static bool Press(Form form, string caption)
+        {
+            foreach (Control c in form.Controls)
+                if (c is Button && c.Text == caption)
+                {
+                    ((Button)c).PerformClick();
+                    return true;
+                }
+            return false;
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+    }
+}
