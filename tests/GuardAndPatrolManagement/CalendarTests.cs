@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -17,27 +16,27 @@ namespace Tests
     /// Function setup → Calendar: the calendar and holiday-type controls as frmMain makes them
     /// when the user opens the screen from its menu item, driven through their toolbar buttons.
     /// </summary>
-    [Collection("frmMain")]
+    [Collection("GuardAndPatrol")]
     public class CalendarTests : IDisposable
     {
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
-        readonly SqlServerStandIn sql = SqlServerStandIn.Start("011_GuardAndPatrolManagement/Database/dbGuardAndPatrol.sql");
+        readonly GuardAndPatrolFixture db;
         readonly frmMain form;
         readonly UiThread uiThread = new UiThread();
 
-        public CalendarTests()
+        public CalendarTests(GuardAndPatrolFixture db)
         {
+            this.db = db;
+            db.Execute("DELETE FROM tblWorkingGroup; DELETE FROM tblHoliDays; DELETE FROM tblCalendar; DELETE FROM tblHolidayType");
             WindowsFormsSynchronizationContext.AutoInstall = false;
             SynchronizationContext.SetSynchronizationContext(uiThread);
-            frmMain.conString = sql.ConnectionString("dbGuardAndPatrol");
-            form = new frmMain();
+            form = db.StartProgram();
             form.Show();
         }
 
         public void Dispose()
         {
             form.Dispose();
-            sql.Dispose();
             SynchronizationContext.SetSynchronizationContext(null);
             WindowsFormsSynchronizationContext.AutoInstall = true;
         }
@@ -55,7 +54,7 @@ namespace Tests
             Assert.Equal(new object[] { "Official", "255.255.0.0" }, Row("SELECT HoliDayName, HoliDayColor FROM tblHolidayType"));
 
             int code = Convert.ToInt32(Scalar("SELECT HoliDayTypeCode FROM tblHolidayType"));
-            Execute("INSERT INTO tblCalendar (CalendarName) VALUES ('Base'); INSERT INTO tblHoliDays VALUES (SCOPE_IDENTITY(), '2024-03-20', " + code + ")");
+            db.Execute("INSERT INTO tblCalendar (CalendarName) VALUES ('Base'); INSERT INTO tblHoliDays VALUES (SCOPE_IDENTITY(), '2024-03-20', @p0)", code);
             using (MessageBoxAnswer answer = new MessageBoxAnswer("OK"))
             {
                 Click(types, "tlsbtnDelete");
@@ -68,7 +67,7 @@ namespace Tests
         [Fact]
         public void CalendarIsSavedWithHolidaysOnTheDaysClickedAndOnEveryFridayOfTheYear()
         {
-            Execute("INSERT INTO tblHolidayType (HoliDayName, HoliDayColor) VALUES ('Official', '255.255.0.0')");
+            NewHolidayType();
             UCCalenderControl calendar = OpenCalendarScreen<UCCalenderControl>(0);
             UCHolidaysViewer viewer = Field<UCHolidaysViewer>(calendar, "ucHolidaysViewer");
             Click(calendar, "tlsbtnAdd");
@@ -92,7 +91,7 @@ namespace Tests
         [Fact]
         public void SecondCalendarIsRefusedByTheEdition()
         {
-            Execute("INSERT INTO tblCalendar (CalendarName) VALUES ('Base')");
+            db.Execute("INSERT INTO tblCalendar (CalendarName) VALUES ('Base')");
             UCCalenderControl calendar = OpenCalendarScreen<UCCalenderControl>(0);
             using (MessageBoxAnswer answer = new MessageBoxAnswer("OK"))
             {
@@ -108,11 +107,11 @@ namespace Tests
         public void CalendarEditRenamesItAndMarksDaysOfTheYearShownOnly()
         {
             int year = DateTime.Now.Year;
-            Execute("INSERT INTO tblHolidayType (HoliDayName, HoliDayColor) VALUES ('Official', '255.255.0.0'); " +
-                "INSERT INTO tblCalendar (CalendarName) VALUES ('Base'); INSERT INTO tblHoliDays VALUES (SCOPE_IDENTITY(), '" + year + "-01-05', 1)");
+            int type = NewHolidayType();
+            db.Execute("INSERT INTO tblCalendar (CalendarName) VALUES ('Base'); INSERT INTO tblHoliDays VALUES (SCOPE_IDENTITY(), @p0, @p1)", new DateTime(year, 1, 5), type);
             UCCalenderControl calendar = OpenCalendarScreen<UCCalenderControl>(0);
             UCHolidaysViewer viewer = Field<UCHolidaysViewer>(calendar, "ucHolidaysViewer");
-            Assert.Equal(1, viewer.gridHoliday.Rows[0].Cells[5].Tag);
+            Assert.Equal(type, viewer.gridHoliday.Rows[0].Cells[5].Tag);
             typeof(UCHolidaysViewer).GetMethod("btnNext_Click", Private).Invoke(viewer, new object[] { null, EventArgs.Empty });
             Assert.Null(viewer.gridHoliday.Rows[0].Cells[5].Tag);
             Click(calendar, "tlsbtnEdit");
@@ -128,9 +127,10 @@ namespace Tests
         [Fact]
         public void CalendarDeleteTakesItsHolidaysAndIsRefusedWhileAWorkGroupUsesIt()
         {
-            Execute("INSERT INTO tblHolidayType (HoliDayName, HoliDayColor) VALUES ('Official', '255.255.0.0'); INSERT INTO tblCalendar (CalendarName) VALUES ('Base'); " +
+            int type = NewHolidayType();
+            db.Execute("INSERT INTO tblCalendar (CalendarName) VALUES ('Base'); " +
                 "INSERT INTO tblWorkingGroup (WorkGroupName, WorkGroupStartDate, WorkGroupPeriod, CalendarCode) VALUES ('Night shift', '2024-01-01', 7, SCOPE_IDENTITY()); " +
-                "INSERT INTO tblCalendar (CalendarName) VALUES ('Spare'); INSERT INTO tblHoliDays VALUES (SCOPE_IDENTITY(), '2024-03-20', 1)");
+                "INSERT INTO tblCalendar (CalendarName) VALUES ('Spare'); INSERT INTO tblHoliDays VALUES (SCOPE_IDENTITY(), '2024-03-20', @p0)", type);
             UCCalenderControl calendar = OpenCalendarScreen<UCCalenderControl>(0);
             Field<Janus.Windows.GridEX.GridEX>(calendar, "grdexMain").Row = 1;
             Click(calendar, "tlsbtnDelete");
@@ -189,6 +189,12 @@ namespace Tests
             return (T)owner.GetType().GetField(name, Private).GetValue(owner);
         }
 
+        int NewHolidayType()
+        {
+            db.Execute("INSERT INTO tblHolidayType (HoliDayName, HoliDayColor) VALUES ('Official', '255.255.0.0')");
+            return Count("SELECT HoliDayTypeCode FROM tblHolidayType");
+        }
+
         object Scalar(string query)
         {
             return Column(query).Single();
@@ -201,32 +207,12 @@ namespace Tests
 
         object[] Row(string query)
         {
-            using (SqlDataAdapter adapter = new SqlDataAdapter(query, sql.ConnectionString("dbGuardAndPatrol")))
-            {
-                DataTable table = new DataTable();
-                adapter.Fill(table);
-                return table.Rows.Cast<DataRow>().Single().ItemArray;
-            }
+            return db.Query(query).Rows.Cast<DataRow>().Single().ItemArray;
         }
 
         List<object> Column(string query)
         {
-            using (SqlDataAdapter adapter = new SqlDataAdapter(query, sql.ConnectionString("dbGuardAndPatrol")))
-            {
-                DataTable table = new DataTable();
-                adapter.Fill(table);
-                return table.Rows.Cast<DataRow>().Select(r => r[0]).ToList();
-            }
-        }
-
-        void Execute(string statement)
-        {
-            using (SqlConnection connection = new SqlConnection(sql.ConnectionString("dbGuardAndPatrol")))
-            using (SqlCommand command = new SqlCommand(statement, connection))
-            {
-                connection.Open();
-                command.ExecuteNonQuery();
-            }
+            return db.Query(query).Rows.Cast<DataRow>().Select(r => r[0]).ToList();
         }
 
         /// <summary>
