@@ -638,10 +638,9 @@ namespace GuardAndPatrolManagement
                 {
                     DS.tblJunctionsDataTable tblJunctionsTable = new DS.tblJunctionsDataTable();
                     JunctionsAdapter.Fill(tblJunctionsTable);
-                    // The junction check uses the tag text box, while the route check and the
-                    // delete itself use the grid's selected row. These stay in step only while the
-                    // text box shows the selected checkpoint.
-                    if (tblJunctionsTable.Select("CheckpointTag='" + txtTag.Text + "'").Length == 0)
+                    // The junction check, the route check and the delete all use the grid's
+                    // selected row.
+                    if (tblJunctionsTable.Select("CheckpointTag='" + gridCheckpoints.CurrentRow.Cells[0].Value.ToString().ToUpper() + "'").Length == 0)
                     {
                         try
                         {
@@ -942,7 +941,8 @@ namespace GuardAndPatrolManagement
 
         #region DeviceData
         /// <summary>
-        /// After confirmation, the device data table is loaded and the grids are refreshed.
+        /// After confirmation, the received visit selected in the data-gathering grid is deleted
+        /// and the grids are refreshed.
         /// </summary>
         private void DeleteDG()
         {
@@ -959,6 +959,12 @@ namespace GuardAndPatrolManagement
                     DS.tblDeviceDataDataTable tblDeviceData = new DS.tblDeviceDataDataTable();
                     DeviceDataAdapter.Connection.ConnectionString = conString;
                     DeviceDataAdapter.Fill(tblDeviceData);
+                    DataRowView visit = dataGridView1.CurrentRow == null ? null : dataGridView1.CurrentRow.DataBoundItem as DataRowView;
+                    if (visit != null)
+                    {
+                        DeviceDataAdapter.DeleteVisit(visit["DeviceCode"].ToString(), visit["TagCode"].ToString(), visit["PatrolManId"].ToString(), (DateTime)visit["Date"], visit["Time"].ToString());
+                        visit.Delete();
+                    }
                     fetch();
                 }
             }

@@ -505,7 +505,8 @@ namespace GuardAndPatrolManagement
         /// <summary>
         /// One write per Set: the event is reset right after waking, so several Sets before the
         /// write wakes the loop only once and sends the current data_tx. A null data_tx sends
-        /// nothing. Any port exception is logged and ends the thread for good.
+        /// nothing. A port exception is logged and ends the call; the send loop started by the
+        /// constructor then calls it again.
         /// </summary>
         public void thread_process_tx()
         {
@@ -678,7 +679,7 @@ namespace GuardAndPatrolManagement
                                     // branch is reached only by a later "00", which can be an
                                     // appended hour of "00" when day and month follow it. Such a
                                     // value is sent as a plain byte.
-                                    if (i <= arrCommand.Count - 2)
+                                    if (i <= arrCommand.Count - 3)
                                     {
                                         if (arrCommand[i + 1].ToString() == myday && arrCommand[i + 2].ToString() == mymonth)
                                         {
@@ -841,11 +842,11 @@ namespace GuardAndPatrolManagement
 
                             string myDeviceCode = "";
                             // A configured Device_Code setting takes precedence over the one read
-                            // from the device. Spaces are removed only from the setting.
+                            // from the device. Spaces are removed from either.
                             if (GuardAndPatrolManagement.Properties.Settings.Default.Device_Code != "")
                                 myDeviceCode = GuardAndPatrolManagement.Properties.Settings.Default.Device_Code.Replace(" ", "");
                             else if (Device_Code != "")
-                                myDeviceCode = Device_Code;
+                                myDeviceCode = Device_Code.Replace(" ", "");
                             else
                                 myDeviceCode = "";
                             PatrolMansAdapter.Connection.ConnectionString = conString;
