@@ -81,7 +81,7 @@ namespace GuardAndPatrolManagement
                 p = System.Windows.Forms.Application.StartupPath + "\\..\\GuardAndPatrolReports\\";
             }
             else
-                p = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GuardAndPatrolReports") + "\\";
+                p = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GuardAndPatrolReports") + System.IO.Path.DirectorySeparatorChar;
             
             // Connection strings are set before every fill, so each rebuild uses the current
             // frmMain.conString.
