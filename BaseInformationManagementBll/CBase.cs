@@ -45,7 +45,7 @@ namespace BaseInformationManagementBll
         /// Runs "Select Fields From TableName" and makes one object per row from its first field and
         /// its second (the first again when only one is named).
         /// </summary>
-        internal static CCollection Read(SqlConnection sqlCon, string TableName, string[] Fields, Func<object, string, object> make)
+        public static CCollection Read(SqlConnection sqlCon, string TableName, string[] Fields, Func<object, string, object> make)
         {
             try
             {

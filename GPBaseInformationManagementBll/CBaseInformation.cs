@@ -54,20 +54,9 @@ namespace GPBaseInformationManagementBll
             {
                 using (SqlConnection sqlCon = new SqlConnection(ConnectionString))
                 {
-                    SqlCommand sqlCom = new SqlCommand("Select " + string.Join(",", Fields) + " From " + this._TableName, sqlCon);
                     sqlCon.Open();
-                    SqlDataReader dbReader = sqlCom.ExecuteReader();
-                    CCollection cCollection = new CCollection();
-                    while (dbReader.Read())
-                    {
-                        CBaseInformation baseInformation = new CBaseInformation();
-                        baseInformation._Id = Convert.ToInt32(dbReader[0]);
-                        baseInformation._Description = dbReader[dbReader.FieldCount > 1 ? 1 : 0].ToString();
-                        baseInformation._TableName = this._TableName;
-                        cCollection.Add(baseInformation);
-                    }
-                    dbReader.Close();
-                    return cCollection;
+                    return CBase.Read(sqlCon, this._TableName, Fields, (id, description) =>
+                        new CBaseInformation { _Id = Convert.ToInt32(id), _Description = description, _TableName = this._TableName });
                 }
             }
             catch (SqlException)

@@ -22,14 +22,30 @@ namespace Tests
             {
                 foreach (Form form in Application.OpenForms.OfType<Form>().ToList())
                 {
-                    FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    string text = TextOf(form);
                     if (text == null || !form.Visible) continue;
-                    Texts.Add(form.Text + ": " + text.GetValue(form));
-                    string button = buttons[Math.Min(Texts.Count, buttons.Length) - 1];
-                    form.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
+                    Texts.Add(form.Text + ": " + text);
+                    if (!Press(form, buttons[Math.Min(Texts.Count, buttons.Length) - 1]))
+                        throw new InvalidOperationException("no such button on the message box");
                 }
             };
             timer.Start();
+        }
+
+        /// <summary>The text of a message box (Mono draws it itself and keeps it in this field); null for another form.</summary>
+        public static string TextOf(Form form)
+        {
+            FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            return text == null ? null : (string)text.GetValue(form);
+        }
+
+        /// <summary>Presses the form's button of that caption; false where it has none.</summary>
+        public static bool Press(Form form, string caption)
+        {
+            Button button = form.Controls.OfType<Button>().FirstOrDefault(b => b.Text == caption);
+            if (button == null) return false;
+            button.PerformClick();
+            return true;
         }
 
         public void Dispose()

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Windows.Forms;
 
 namespace Tests
@@ -36,13 +35,12 @@ namespace Tests
                 if (!form.Modal || !form.Visible || answered.Contains(form))
                     continue;
                 answered.Add(form);
-                // Mono draws a message box's text itself and keeps it in this field
-                FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                string text = MessageBoxAnswer.TextOf(form);
                 if (text != null)
                 {
-                    Messages.Add((string)text.GetValue(form));
-                    if (!Press(form, Button))
-                        Press(form, "OK");
+                    Messages.Add(text);
+                    if (!MessageBoxAnswer.Press(form, Button))
+                        MessageBoxAnswer.Press(form, "OK");
                 }
                 else
                 {
@@ -51,21 +49,10 @@ namespace Tests
                             c.Text = FileName;
                         else if (Fields.ContainsKey(c.Name))
                             c.Text = Fields[c.Name];
-                    if (!Press(form, "Open") && !Press(form, "Save"))
-                        Press(form, "OK");
+                    if (!MessageBoxAnswer.Press(form, "Open") && !MessageBoxAnswer.Press(form, "Save"))
+                        MessageBoxAnswer.Press(form, "OK");
                 }
             }
-        }
-
-        static bool Press(Form form, string caption)
-        {
-            foreach (Control c in form.Controls)
-                if (c is Button && c.Text == caption)
-                {
-                    ((Button)c).PerformClick();
-                    return true;
-                }
-            return false;
         }
 
         public void Dispose()
