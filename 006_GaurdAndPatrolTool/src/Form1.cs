@@ -426,6 +426,7 @@ namespace GaurdAndPatrolTool
             }
 
                 MasterString = File.ReadAllText(openFileDialog.FileName);
+                arr.Clear();
                 int a = 3;
                 string str = "";
                 while (!str.ToUpper().Contains("FF FF FF FF FF FF FF FF"))

@@ -64,7 +64,7 @@ namespace Tests
         }
 
         [Fact]
-        public void HiddenImportInsertsADumpsRecordsIntoTblDeviceData()
+        public void HiddenImportInsertsEachDumpsRecordsIntoTblDeviceDataUnderItsReader()
         {
             // records of the first day of this month: a guard's tag, then a checkpoint's, whose month byte's
             // high nibble (3) the import keeps as its event
@@ -87,13 +87,17 @@ namespace Tests
                 Call(form, "button3_Click", form, EventArgs.Empty);
                 user.FileName = path;
                 Call(form, "button2_Click", form, EventArgs.Empty);
+                // a second file in the same session: reader 0777's one record, under its own reader
+                File.WriteAllText(path, Ack + "07 77 00 00 78 56 34 12 00 " + "10 09 01 3" + month + " 44 33 22 11 00 " + Terminator);
+                Call(form, "button2_Click", form, EventArgs.Empty);
                 File.Delete(path);
 
                 DataTable rows = new DataTable();
                 new SqlDataAdapter("select DeviceCode, PatrolManId, TagCode, [Date], [Time], [Event] from tblDeviceData order by [Time]", cs).Fill(rows);
-                Assert.Equal(2, rows.Rows.Count);
+                Assert.Equal(3, rows.Rows.Count);
                 Assert.Equal(new object[] { "1234", "12345678", "12345678", day, "07:05", "0" }, rows.Rows[0].ItemArray);
                 Assert.Equal(new object[] { "1234", "11223344", "11223344", day, "08:30", "3" }, rows.Rows[1].ItemArray);
+                Assert.Equal(new object[] { "0777", "11223344", "11223344", day, "09:10", "3" }, rows.Rows[2].ItemArray);
             }
         }
 
