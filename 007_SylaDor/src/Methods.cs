@@ -1206,7 +1206,7 @@ namespace SylaDor
                 catch
                 {
                     ArrayList al = new ArrayList();
-                    // Patrol men are wrapped as Id_Des objects so that the string Id and the
+                    // Each row is wrapped as an Id_Des object so that the string Id and the
                     // display name survive the binding.
                     if (TableName == "(Select Id,Description From (select ID as Id,(FirstName +' '+ LastName) as Description From tblPatrolMans)  as tblPatrolMans) as table1")
                     {
@@ -1224,8 +1224,7 @@ namespace SylaDor
                         SqlDataReader srd = SqlHelper.ExecuteReader(Methods.ConnString, CommandType.Text, "Select Id,Description From (select CheckpointTag as Id,CheckpointName as Description From tblCheckpoints) as tblCheckpoints");
                         while (srd.Read())
                         {
-                            // Checkpoints and events add only their description strings.
-                            al.Add(srd["Description"]);
+                            al.Add(new Id_Des { Id = srd["Id"].ToString(), Description = srd["Description"].ToString() });
                         }
                     }
                     if (TableName == "(Select Id,Description From (select EventCode as Id,EventName as Description From tblEvents) as tblEvents) as table1")
@@ -1233,7 +1232,7 @@ namespace SylaDor
                         SqlDataReader srd = SqlHelper.ExecuteReader(Methods.ConnString, CommandType.Text, "Select Id,Description From (select EventCode as Id,EventName as Description From tblEvents) as tblEvents");
                         while (srd.Read())
                         {
-                            al.Add(srd["Description"]);
+                            al.Add(new Id_Des { Id = srd["Id"].ToString(), Description = srd["Description"].ToString() });
                         }
                     }
                     comboName.DataSource = al;

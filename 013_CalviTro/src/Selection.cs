@@ -468,9 +468,9 @@ namespace CalviTro
                 txtStart.Text = grdReportFilter.CurrentRow.Cells["Start"].Value.ToString();
                 cmbField.SelectedValue = grdReportFilter.CurrentRow.Cells["FieldId"].Value.ToString();
                 if (Convert.ToString(grdReportFilter.CurrentRow.Cells["ConditionId"].Value) != "")
-                    cmbCondition.SelectedValue = grdReportFilter.CurrentRow.Cells["ConditionId"].Value.ToString();
+                    cmbCondition.SelectedValue = grdReportFilter.CurrentRow.Cells["ConditionId"].Value;
                 else
-                    cmbCondition.SelectedValue = -1;
+                    cmbCondition.SelectedIndex = -1;
                 if (Convert.ToInt16(grdReportFilter.CurrentRow.Cells["FieldType"].Value) == 1 || Convert.ToInt16(grdReportFilter.CurrentRow.Cells["FieldType"].Value) == 4 || Convert.ToInt16(grdReportFilter.CurrentRow.Cells["FieldType"].Value) == 5)
                 {
                     txtFilterValue.Visible = true;
@@ -500,16 +500,16 @@ namespace CalviTro
                     faDateFilterValue.Text = grdReportFilter.CurrentRow.Cells["FilterValue"].Text;
                 }
                 if (Convert.ToString(grdReportFilter.CurrentRow.Cells["OperatorId"].Value) != "")
-                    cmbOperator.SelectedValue = grdReportFilter.CurrentRow.Cells["OperatorId"].Value.ToString();
+                    cmbOperator.SelectedValue = grdReportFilter.CurrentRow.Cells["OperatorId"].Value;
                 else
-                    cmbOperator.SelectedValue = -1;
+                    cmbOperator.SelectedIndex = -1;
                 txtEnd.Text = grdReportFilter.CurrentRow.Cells["End"].Value.ToString();
                 txtColumn.Text = grdReportFilter.CurrentRow.Cells["Column"].Value.ToString();
                 chkShow.Checked = Convert.ToBoolean(grdReportFilter.CurrentRow.Cells["Show"].Value);
                 if (Convert.ToString(grdReportFilter.CurrentRow.Cells["SortId"].Value) != "")
-                    cmbSort.SelectedValue = grdReportFilter.CurrentRow.Cells["SortId"].Value.ToString();
+                    cmbSort.SelectedValue = grdReportFilter.CurrentRow.Cells["SortId"].Value;
                 else
-                    cmbSort.SelectedValue = -1;
+                    cmbSort.SelectedIndex = -1;
                 chkSum.Checked = Convert.ToBoolean(grdReportFilter.CurrentRow.Cells["Sum"].Value);
                 txtSize.Text = grdReportFilter.CurrentRow.Cells["Size"].Value.ToString();
                 txtPrefix.Text = grdReportFilter.CurrentRow.Cells["Prefix"].Value.ToString();

@@ -26,9 +26,11 @@ namespace CalviTro
             if (uni >= 1776 && uni <= 1785)
                 return uni - 1776 + 128;
 
-            // A neighbour counts as joining if it falls in 1568..1744. Anything else, including
-            // the 'a' used by callers as a boundary marker, counts as a break.
-            if (before >= 1568 && before <= 1744)
+            // A neighbour counts as joining if it falls in 1568..1744, the one before only if it
+            // joins the next letter (hamza, alef, teh marbuta, dal, thal, reh, zain, waw and jeh
+            // don't). Anything else, including the 'a' used by callers as a boundary marker,
+            // counts as a break.
+            if (before >= 1568 && before <= 1744 && "\u0621\u0622\u0623\u0624\u0625\u0627\u0629\u062F\u0630\u0631\u0632\u0648\u0698".IndexOf(before) < 0)
                 presentingbefore = true;
             if (after >= 1568 && after <= 1744)
                 presentingAfter = true;

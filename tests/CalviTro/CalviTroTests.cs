@@ -111,6 +111,13 @@ namespace Tests.CalviTro
                     Assert.Equal(" Select * From dbCalviTroExample.dbo.tblEmployee " + where, select[2]);
                     string[,] order = (string[,])select[3];
                     Assert.Equal(new[] { "LastName", "DESC", "City", "ASC", "Salary", "DESC" }, new[] { order[0, 0], order[0, 1], order[1, 0], order[1, 1], order[2, 0], order[2, 1] });
+
+                    // the host's selection of the first row brings it back into the editor whole, and Update keeps it
+                    selection.grdFilter.Row = 0;
+                    selection.gridSelectionChanged(cs);
+                    Assert.Equal(new[] { "Like", "Or", "Descending" }, new[] { selection.Condition.Text, selection.Operator.Text, selection.Sort.Text });
+                    typeof(Selection).GetMethod("btnUpdate_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(selection, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(select[0], selection.CreateSelect("dbCalviTroExample.dbo.tblEmployee", "Id")[0]);
                 });
             }
         }
@@ -204,6 +211,9 @@ namespace Tests.CalviTro
             // kaf joined on, teh joined on both sides, alef joined before, beh after a non-joining alef
             Assert.Equal(new[] { 238, 151, 145, 146 }, ConvertUnicodeToIranSystem.ConvertorUniIran("\u06A9\u062A\u0627\u0628").Select(c => (int)c).ToArray());
             Assert.Equal(new[] { 150 }, ConvertUnicodeToIranSystem.ConvertorUniIran("\u062A").Select(c => (int)c).ToArray());
+            // after a letter that does not join the next (reh): alef alone, ain in its first form
+            Assert.Equal(144, ConvertUnicodeToIranSystem.ConvertorUniIran("\u0627\u06CC\u0631\u0627\u0646")[3]);
+            Assert.Equal(225, ConvertUnicodeToIranSystem.ConvertorUniIran("\u0631\u0639")[1]);
         }
     }
 }

@@ -35,6 +35,32 @@ namespace Tests.Helper
             Assert.Equal("( Code in ( 1,2 ) )  AND ( " + dateText + " )  OR (NOT( Amount < 10 )) ", search.GetSearchConditionString);
         }
 
+        /// <summary>On Mono's event log in a folder: a reserved name is refused with its " Log" too; a log written is deleted with its source.</summary>
+        [Fact]
+        public void WindowsEventLoggerRefusesReservedNamesAndDeletesItsLog()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + folder);
+            try
+            {
+                Assert.Throws<ApplicationException>(() => new NSpring.Logging.Loggers.WindowsEventLogger("Application Log").Open());
+                NSpring.Logging.Loggers.WindowsEventLogger logger = new NSpring.Logging.Loggers.WindowsEventLogger("Guard Log");
+                logger.Log(Level.Warning, "test", "door open");
+                logger.Close();
+                Assert.Equal("door open", new System.Diagnostics.EventLog("Guard Log").Entries[0].Message);
+
+                Assert.True(NSpring.Logging.Loggers.WindowsEventLogger.DeleteEventLog("Guard"));
+                Assert.False(System.Diagnostics.EventLog.Exists("Guard Log"));
+                Assert.False(System.Diagnostics.EventLog.SourceExists("Guard"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", null);
+                if (Directory.Exists(folder))
+                    Directory.Delete(folder, true);
+            }
+        }
+
         [Fact]
         public void LoggerFromCLoggerCreatorWritesEngineAndDebugFiles()
         {

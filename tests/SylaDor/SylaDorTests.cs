@@ -100,6 +100,20 @@ namespace Tests
             Assert.Equal(6, combo.SelectedValue);
         }
 
+        /// <summary>Text codes (patrol men, checkpoints, events): the combo shows the name and its value is the code.</summary>
+        [Theory]
+        [InlineData("(Select Id,Description From (select ID as Id,(FirstName +' '+ LastName) as Description From tblPatrolMans)  as tblPatrolMans) as table1", "Ali Rezaei", "AA000001")]
+        [InlineData("(Select Id,Description From (select CheckpointTag as Id,CheckpointName as Description From tblCheckpoints) as tblCheckpoints) as table1", "Gate", "C0000001")]
+        [InlineData("(Select Id,Description From (select EventCode as Id,EventName as Description From tblEvents) as tblEvents) as table1", "Door open", "EE000001")]
+        public void SetComboWithTextCodesShowsTheNameAndTakesTheCode(string table, string name, string code)
+        {
+            GPBaseInformationManagementBll.CBaseInformation.ConnectionString = db.ConnectionString;
+            var combo = new ComboBox { BindingContext = new BindingContext() };
+            Methods.setCombo(combo, 0, table, true, "Id", "Description");
+            Assert.Equal(name, combo.Text);
+            Assert.Equal(code, combo.SelectedValue);
+        }
+
         [Fact]
         public void TimeConvertsBetweenDayHourMinuteAndMinutes()
         {

@@ -25,3 +25,14 @@ CREATE PROCEDURE spColorCalculated @Id int
 AS
 RAISERROR('The colour is used by a calculation', 16, 10)
 GO
+-- The guard and patrol tables that setCombo's fallback for text codes reads.
+CREATE TABLE tblPatrolMans (ID nvarchar(50) NOT NULL, FirstName nvarchar(50), LastName nvarchar(50))
+GO
+CREATE TABLE tblCheckpoints (CheckpointTag nvarchar(50) NOT NULL, CheckpointName nvarchar(100))
+GO
+CREATE TABLE tblEvents (EventCode nvarchar(50) NOT NULL, EventName nvarchar(100))
+GO
+INSERT INTO tblPatrolMans VALUES ('AA000001', 'Ali', 'Rezaei')
+INSERT INTO tblCheckpoints VALUES ('C0000001', 'Gate')
+INSERT INTO tblEvents VALUES ('EE000001', 'Door open')
+GO

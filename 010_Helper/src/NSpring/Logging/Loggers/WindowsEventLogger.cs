@@ -54,9 +54,10 @@ namespace NSpring.Logging.Loggers
 					try
 					{
 						// Any failure returns false. If deleting the log fails, the source is not
-						// deleted.
+						// deleted; deleting the log takes the sources it holds with it.
 						EventLog.Delete(eventLogApplicationName + LOG_EXTENSION);
-						EventLog.DeleteEventSource(eventLogApplicationName);
+						if (EventLog.SourceExists(eventLogApplicationName))
+							EventLog.DeleteEventSource(eventLogApplicationName);
 						return true;
 					}
 					catch
@@ -151,7 +152,7 @@ namespace NSpring.Logging.Loggers
 			{
 				throw new ApplicationException("Invalid application name");
 			}
-			if (protectedLogSourceNames.ContainsKey(sLower))
+			if (protectedLogSourceNames.ContainsKey(s.ToLower()))
 			{
 				throw new ApplicationException("The name '" + applicationName + "' is restricted from use for Windows event logging");
 			}
