@@ -95,7 +95,7 @@ namespace GuardAndPatrolManagement
                     // the name of the last match. With no match, DeviceName stays DBNull.
                     for (int j = 0; j < DeviceDT.Rows.Count; j++)
                     {
-                        if (DeviceDT.Rows[j][0].ToString() == dt.Rows[i]["DeviceCode"].ToString())
+                        if (String.Equals(DeviceDT.Rows[j][0].ToString(), dt.Rows[i]["DeviceCode"].ToString(), StringComparison.OrdinalIgnoreCase))
                         {
                             dr[0] = DeviceDT.Rows[j][1].ToString();
                         }
@@ -126,7 +126,7 @@ namespace GuardAndPatrolManagement
                         // The event code from the visit is trimmed before comparison, but the
                         // table's code is not. The last match wins, and with no match Description
                         // stays DBNull.
-                        if (dtEvents.Rows[j][0].ToString() == dt.Rows[i]["Event"].ToString().Trim())
+                        if (String.Equals(dtEvents.Rows[j][0].ToString(), dt.Rows[i]["Event"].ToString().Trim(), StringComparison.OrdinalIgnoreCase))
                         {
                             dr[6] = dtEvents.Rows[j][1].ToString();
                         }
@@ -317,7 +317,7 @@ namespace GuardAndPatrolManagement
 
                     for (int j = 0; j < DeviceDT.Rows.Count; j++)
                     {
-                        if (DeviceDT.Rows[j][0].ToString() == dt.Rows[i]["DeviceCode"].ToString())
+                        if (String.Equals(DeviceDT.Rows[j][0].ToString(), dt.Rows[i]["DeviceCode"].ToString(), StringComparison.OrdinalIgnoreCase))
                         {
                             dr["DeviceName"] = DeviceDT.Rows[j][1].ToString();
                         }
@@ -345,7 +345,7 @@ namespace GuardAndPatrolManagement
 
                     for (int j = 0; j < dtEvents.Rows.Count; j++)
                     {
-                        if (dtEvents.Rows[j][0].ToString() == dt.Rows[i]["Event"].ToString().Trim())
+                        if (String.Equals(dtEvents.Rows[j][0].ToString(), dt.Rows[i]["Event"].ToString().Trim(), StringComparison.OrdinalIgnoreCase))
                         {
                             dr["Description"] = dtEvents.Rows[j][1].ToString();
                         }
@@ -524,7 +524,7 @@ namespace GuardAndPatrolManagement
                     for (int j = 0; j < DeviceDT.Rows.Count; j++)
                     {
                         // The last matching device wins. With no match, DeviceName is left DBNull.
-                        if (DeviceDT.Rows[j][0].ToString() == dt.Rows[i]["DeviceCode"].ToString())
+                        if (String.Equals(DeviceDT.Rows[j][0].ToString(), dt.Rows[i]["DeviceCode"].ToString(), StringComparison.OrdinalIgnoreCase))
                         {
                             dr["DeviceName"] = DeviceDT.Rows[j][1].ToString();
                         }
@@ -554,7 +554,7 @@ namespace GuardAndPatrolManagement
                     {
                         // The visit's event code is trimmed before comparison, but the table's
                         // code is not.
-                        if (dtEvents.Rows[j][0].ToString() == dt.Rows[i]["Event"].ToString().Trim())
+                        if (String.Equals(dtEvents.Rows[j][0].ToString(), dt.Rows[i]["Event"].ToString().Trim(), StringComparison.OrdinalIgnoreCase))
                         {
                             dr["Description"] = dtEvents.Rows[j][1].ToString();
                         }

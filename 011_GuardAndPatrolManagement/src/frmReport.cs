@@ -187,12 +187,16 @@ namespace GuardAndPatrolManagement
                 if (TBLDEVICEDATA.Rows[loop][1].ToString().Substring(0, 2) != "08")
                 {
                     System.Data.DataRow[] rowpatrolmans = TBLPATROLMANS.Select("ID='" + TBLDEVICEDATA.Rows[loop][1].ToString() + "'");//guard searching
+                    // 011's gathering and import store no guard rows: a record names its guard in
+                    // PatrolManId (006's rows hold their own tag there), and is taken as a guard row
+                    // followed by the record itself.
+                    bool guardOfRecord = rowpatrolmans.Length == 0 && (rowpatrolmans = TBLPATROLMANS.Select("ID='" + TBLDEVICEDATA.Rows[loop]["PatrolManId"].ToString() + "'")).Length != 0;
                     if (rowpatrolmans.Length != 0)//yes
                     {
                         // A guard row adds nothing itself. It only sets the guard, shift time and
                         // station used by the rows that follow.
                         GuardCode = TBLDEVICEDATA.Rows[loop][0].ToString();
-                        GuardID = TBLDEVICEDATA.Rows[loop][1].ToString();
+                        GuardID = TBLDEVICEDATA.Rows[loop][guardOfRecord ? "PatrolManId" : "TagCode"].ToString();
                         // Clearing the tag and msgID here keeps later event rows from being
                         // attributed to an earlier checkpoint.
                         CheckpointTag = String.Empty;
@@ -222,7 +226,7 @@ namespace GuardAndPatrolManagement
                         Location = resources.GetString("GuardStation");
                         StartShift = resources.GetString("StartShift");
                     }
-                    else//no
+                    if (rowpatrolmans.Length == 0 || guardOfRecord)//no
                     {
                         System.Data.DataRow[] rowcheckpoints = TBLCHECKPOINTS.Select("CheckpointTag='" + TBLDEVICEDATA.Rows[loop][1].ToString() + "'");//checkpoint searching
                         if (rowcheckpoints.Length != 0)//yes
@@ -256,6 +260,10 @@ namespace GuardAndPatrolManagement
                             msgTime = TBLDEVICEDATA.Rows[loop]["Time"].ToString();
                             StartShift = "---";
                         }
+                        // A record's own event (011's Event column) names the event.
+                        System.Data.DataRow[] rowevent = TBLEVENTS.Select("EventCode='" + TBLDEVICEDATA.Rows[loop]["Event"].ToString() + "'");
+                        if (rowevent.Length != 0)
+                            StartShift = rowevent[0][1].ToString();
                         // The argument order must match the column order of
                         // tableProcessDeviceDataTable. The filters below read column 1 for guard
                         // ID, 2 for tag, 4 for date and 5 for time.

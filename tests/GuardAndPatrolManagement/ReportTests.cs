@@ -96,23 +96,32 @@ namespace Tests
             Assert.Equal(new[] { "C0000001 | Gate", "C0000002 | Store", "C0000003 | Roof" }, ReportRows("mnuCheckpointsListReport_Click", out workspace));
             Assert.Equal(new[] { "AA000001 | Ali | Rezaei | 1A2B | North" }, ReportRows("mnuPatrolmansListReport_Click", out workspace));
 
-            // One report view, however many reports were opened.
-            Assert.Single(Field<UITab>("tabMain").TabPages.Cast<TabPage>(), p => p.Text == workspace.Text);
-            Press(Find(workspace, "btnClose"));
-            Assert.DoesNotContain(Field<UITab>("tabMain").TabPages.Cast<TabPage>(), p => p.Name == "ReportView");
+            // One report view, however many reports were opened. Its Exit, pressed as a user does (the window
+            // shown, the button focused), takes the last and selected page away; the window paints another.
+            UITab tabMain = Field<UITab>("tabMain");
+            Assert.Single(tabMain.TabPages.Cast<TabPage>(), p => p.Text == workspace.Text);
+            form.Show();
+            Control exit = Find(workspace, "btnClose");
+            exit.Focus();
+            Press(exit);
+            form.Refresh();
+            Assert.DoesNotContain(tabMain.TabPages.Cast<TabPage>(), p => p.Name == "ReportView");
+            Assert.Same(tabMain.TabPages[tabMain.TabPages.Count - 1], tabMain.SelectedTab);
         }
 
         /// <summary>
-        /// frmReport's visit reports: every record with its place, patrolman and event; Preview asks frmReportFilter, whose tag
-        /// filter (answered as a user would) narrows the report to that checkpoint.
+        /// frmReport's visit reports of the records as 011's gathering and import store them (the guard and the event on
+        /// each record, no row of the guard's own tag): every record with its place, patrolman and event; Preview asks
+        /// frmReportFilter, whose tag filter (answered as a user would) narrows the report to that checkpoint.
         /// </summary>
         [Fact]
         public void CheckpointAndPatrolmanVisitsListTheRecordsAndTheFilterNarrowsThemToATag()
         {
+            db.Execute("delete from tblDeviceData where TagCode = 'AA000001'");
             Control workspace;
-            Assert.Equal(new[] { "2024/03/05 | 08:05 | C0000001 | Gate | AA000001 | ---", "2024/03/05 | 08:40 | C0000002 | Store | AA000001 | ---" },
+            Assert.Equal(new[] { "2024/03/05 | 08:05 | C0000001 | Gate | AA000001 | Door open", "2024/03/05 | 08:40 | C0000002 | Store | AA000001 | ---" },
                 ReportRows("mnuCheckpointsReport_Click", out workspace));
-            Assert.Equal(new[] { "AA000001 | 1A2B | North | 2024/03/05 | 08:05 | Gate | ---", "AA000001 | 1A2B | North | 2024/03/05 | 08:40 | Store | ---" },
+            Assert.Equal(new[] { "AA000001 | 1A2B | North | 2024/03/05 | 08:05 | Gate | Door open", "AA000001 | 1A2B | North | 2024/03/05 | 08:40 | Store | ---" },
                 ReportRows("mnuPatrolmansReport_Click", out workspace));
 
             Timer answer = new Timer { Interval = 100 };
@@ -197,12 +206,14 @@ namespace Tests
 
         /// <summary>
         /// The visit reports by device, daily and by post list every record of reader 1A2B (its hex code within the
-        /// device range), with the post's name and the event; posts ticked in the list narrow the report to them.
+        /// device range), with the reader's and the post's name and the event, though the serial gathering stores the codes
+        /// in lower case; posts ticked in the list narrow the report to them.
         /// </summary>
         [Fact]
         public void VisitReportsByDeviceDayAndPostListTheRecordsAndThePostsNarrowThem()
         {
-            string[] visits = { "Gate reader | 1A2B | 08:00 | Undefined | ", "Gate reader | 1A2B | 08:05 | Gate | Door open", "Gate reader | 1A2B | 08:40 | Store | " };
+            db.Execute("update tblDeviceData set DeviceCode = lower(DeviceCode), [Event] = lower([Event])");
+            string[] visits = { "Gate reader | 1a2b | 08:00 | Undefined | ", "Gate reader | 1a2b | 08:05 | Gate | Door open", "Gate reader | 1a2b | 08:40 | Store | " };
             Call("toolStripButton1_Click", form, EventArgs.Empty);
             Assert.Equal(visits, Rows(Field<GridEX>("gridEX2"), "DeviceName", "DeviceID", "Time", "PostName", "Description"));
             Call("toolStripButton4_Click", form, EventArgs.Empty);

@@ -49,6 +49,32 @@ namespace Janus.Windows.UI.Tab
             TabPages.Insert(Math.Min(page.HiddenIndex, TabPages.Count), page);
         }
 
+        protected override Control.ControlCollection CreateControlsInstance()
+        {
+            return new PageCollection(this);
+        }
+
+        /// <summary>
+        /// A page leaving the control hands the selection to a neighbour first (the next page, or the one
+        /// before the last): Mono's TabControl keeps the removed page's index until the page is gone, and
+        /// fails on it when the page held the focus or the control is painted.
+        /// </summary>
+        private class PageCollection : TabControl.ControlCollection
+        {
+            public PageCollection(UITab owner) : base(owner)
+            {
+            }
+
+            public override void Remove(Control value)
+            {
+                TabControl owner = (TabControl)Owner;
+                int index = IndexOf(value);
+                if (index >= 0 && index == owner.SelectedIndex && Count > 1)
+                    owner.SelectedIndex = index == Count - 1 ? index - 1 : index + 1;
+                base.Remove(value);
+            }
+        }
+
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);
