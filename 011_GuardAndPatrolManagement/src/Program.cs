@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Windows.Forms;
 using LayoutDesigner;
 
@@ -23,11 +24,22 @@ namespace GuardAndPatrolManagement
         }
 
         /// <summary>
-        /// Makes frmMain and takes the host's steps: the reference CLayout searches, the workspace
-        /// events, then the captions (FrameworkInitialized) and the data (FrameworkLoad).
+        /// Makes frmMain and takes the host's steps: the database the exe's config names, the
+        /// reference CLayout searches, the workspace events, then the captions
+        /// (FrameworkInitialized) and the data (FrameworkLoad).
         /// </summary>
         internal static frmMain Start()
         {
+            // The connection string of the exe's config points the whole program at its database:
+            // the setting the table adapters open (Mono's settings keep the compiled default of a
+            // connection string), frmMain's, and the one 007's look-ups read.
+            ConnectionStringSettings database = ConfigurationManager.ConnectionStrings["GuardAndPatrolManagement.Properties.Settings.dbGuardAndPatrolConnectionString"];
+            if (database != null)
+            {
+                Properties.Settings.Default["dbGuardAndPatrolConnectionString"] = database.ConnectionString;
+                frmMain.conString = database.ConnectionString;
+                GPBaseInformationManagementBll.CBaseInformation.ConnectionString = database.ConnectionString;
+            }
             frmMain form = new frmMain();
             CLayout.frmMainReference = form;
             form.AddWorkspaceControl += AddWorkspaceControl;

@@ -59,6 +59,10 @@ namespace GuardAndPatrolManagement
                 DS.tblGroupsDataTable table = new DS.tblGroupsDataTable();
                 GroupsAdapter.Fill(table);
                 gridGroups.DataSource = table;
+                // A guard's group is picked from the groups' names.
+                cmbGroupName.Items.Clear();
+                foreach (DataRow group in table.Rows)
+                    cmbGroupName.Items.Add(group["GroupName"].ToString());
             });
             FetchGrid(delegate
             {

@@ -42,7 +42,7 @@ namespace Tests
         }
 
         [Fact]
-        public void HolidayTypeIsSavedWithItsColourAndItsDeleteIsRefusedWhileACalendarUsesIt()
+        public void HolidayTypeIsSavedWithItsColourAndDeletedOnlyWhenNoCalendarUsesIt()
         {
             UCBaseInfoHolidayType types = OpenCalendarScreen<UCBaseInfoHolidayType>(1);
             Click(types, "tlsbtnAdd");
@@ -62,6 +62,16 @@ namespace Tests
                 Assert.Equal(new[] { "Attention: This holiday type is in use by a calendar and cannot be deleted." }, answer.Texts);
             }
             Assert.Equal(1, Count("SELECT COUNT(*) FROM tblHolidayType"));
+
+            // a second type, which no calendar uses, selected in the grid: Delete and Save take it away
+            Click(types, "tlsbtnAdd");
+            Field<TextBox>(types, "txtHolidayType").Text = "Local";
+            Click(types, "tlsbtnSave");
+            Janus.Windows.GridEX.GridEX grid = Field<Janus.Windows.GridEX.GridEX>(types, "grdexMain");
+            grid.Row = Enumerable.Range(0, grid.RowCount).Single(i => "Local".Equals(grid.GetRow(i).Cells["HoliDayName"].Value));
+            Click(types, "tlsbtnDelete");
+            Click(types, "tlsbtnSave");
+            Assert.Equal(new object[] { "Official" }, Column("SELECT HoliDayName FROM tblHolidayType"));
         }
 
         [Fact]

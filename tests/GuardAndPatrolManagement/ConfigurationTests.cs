@@ -196,9 +196,10 @@ namespace Tests
         }
 
         [Fact]
-        public void GuardsAreSavedWithTheChosenPhotoOrThePlaceholderAndEditKeepsTheWorkGroup()
+        public void GuardsAreSavedWithTheChosenGroupAndPhotoOrThePlaceholderAndEditKeepsTheWorkGroup()
         {
             db.Execute("DELETE FROM tblPatrolMans; INSERT INTO tblPatrolMans (DeviceCode, ID, FirstName, LastName, PersonnelCode, WorkGroupCode) VALUES ('D7', 'A1', 'Ali', 'Rad', 10, 5)");
+            db.Execute("DELETE FROM tblJunctions; DELETE FROM tblGroups; INSERT INTO tblGroups VALUES ('D7', 'North')");
             // the photo alone in its folder: Mono's file dialog, closed while it makes the thumbnails of
             // many images, waits for itself
             string folder = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
@@ -214,7 +215,8 @@ namespace Tests
                 SetText(form, "txtFirstName", "Ali");
                 SetText(form, "txtLastName", "Rad");
                 SetText(form, "txtPersonnelCode", "12");
-                SetText(form, "cmbGroupName", "North");
+                ComboBox groups = Field<ComboBox>(form, "cmbGroupName");           // the group picked from the list
+                groups.SelectedIndex = groups.Items.IndexOf("North");
                 Click(form, "btnSaveP_Click");                                  // refused: Ali Rad is there
                 SetText(form, "txtFirstName", "");
                 Click(form, "btnSaveP_Click");                                  // refused: no first name
@@ -320,6 +322,7 @@ namespace Tests
             finally
             {
                 settings.Reset();
+                settings["dbGuardAndPatrolConnectionString"] = db.ConnectionString;   // the fixture's database, which Reset forgot
             }
         }
     }

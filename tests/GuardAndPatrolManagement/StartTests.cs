@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Reflection;
 using System.Resources;
 using Janus.Windows.ExplorerBar;
@@ -49,6 +51,47 @@ namespace Tests
                     .Invoke(form, new object[] { bar, new ItemEventArgs(bar.Groups["expConfiguration"].Items["expDevice"]) });
                 Assert.Same(Field<UITabPage>(form, "tabDevice"), tabMain.SelectedTab);
             }
+        }
+
+        /// <summary>
+        /// The start against a database on another port, which only the exe's config names: the program (in an
+        /// application domain of its own, with that config) shows that database's rows and hands it to 007's look-ups.
+        /// </summary>
+        [Fact]
+        public void StartTakesTheDatabaseTheExesConfigNames()
+        {
+            using (SqlServerStandIn sql = SqlServerStandIn.Start("011_GuardAndPatrolManagement/Database/dbGuardAndPatrol.sql"))
+            {
+                string cs = sql.ConnectionString("dbGuardAndPatrol");
+                new System.Data.SqlClient.SqlDataAdapter("INSERT INTO tblEvents (EventCode, EventName) VALUES ('E9', 'Roof hatch open')", cs).Fill(new System.Data.DataTable());
+                string exe = new Uri(typeof(frmMain).Assembly.CodeBase).LocalPath;
+                string config = Path.GetTempFileName();
+                File.WriteAllText(config, File.ReadAllText(exe + ".config").Replace("127.0.0.1,1433", "127.0.0.1," + sql.Port));
+                AppDomain program = AppDomain.CreateDomain("GuardAndPatrolManagement", null,
+                    new AppDomainSetup { ApplicationBase = Path.GetDirectoryName(exe), ConfigurationFile = config });
+                try
+                {
+                    program.DoCallBack(StartInThisDomain);
+                    Assert.Equal("Roof hatch open", program.GetData("event"));
+                    Assert.Contains("127.0.0.1," + sql.Port + ";", (string)program.GetData("lookups"));
+                }
+                finally
+                {
+                    // not unloaded: frmMain's send thread waits there for a command to send, and Mono's unload
+                    // waits for that thread
+                    File.Delete(config);
+                }
+            }
+        }
+
+        static void StartInThisDomain()
+        {
+            frmMain form = (frmMain)typeof(frmMain).Assembly.GetType("GuardAndPatrolManagement.Program")
+                .GetMethod("Start", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            GridEXRow row = Field<GridEX>(form, "gridEvents").GetRow(0);
+            AppDomain.CurrentDomain.SetData("event", row == null ? null : row.Cells["EventName"].Value);
+            AppDomain.CurrentDomain.SetData("lookups", GPBaseInformationManagementBll.CBaseInformation.ConnectionString);
+            form.Dispose();
         }
     }
 }
