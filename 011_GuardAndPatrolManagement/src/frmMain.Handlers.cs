@@ -43,6 +43,13 @@ namespace GuardAndPatrolManagement
                 CheckpointsAdapter.Connection.ConnectionString = conString;
                 DS.tblCheckpointsDataTable table = new DS.tblCheckpointsDataTable();
                 CheckpointsAdapter.Fill(table);
+                // The visit reports' post lists hold the checkpoints' names.
+                foreach (CheckedListBox list in new CheckedListBox[] { PostscheckedListBox, PostscheckedListBox2, PostscheckedListBox3 })
+                {
+                    list.Items.Clear();
+                    foreach (DataRow checkpoint in table.Rows)
+                        list.Items.Add(checkpoint["CheckpointName"].ToString());
+                }
                 gridCheckpoints.DataSource = table;
                 // The group screen's Add takes the chosen tag (value) and name (text); a copy of
                 // the table, so that choosing in the combo does not move the grid. Mono lists a
@@ -58,11 +65,18 @@ namespace GuardAndPatrolManagement
                 GroupsAdapter.Connection.ConnectionString = conString;
                 DS.tblGroupsDataTable table = new DS.tblGroupsDataTable();
                 GroupsAdapter.Fill(table);
-                gridGroups.DataSource = table;
-                // A guard's group is picked from the groups' names.
+                // A guard's group is picked from the groups' names, and the absence report's group
+                // filter lists them after "همه" (all groups).
                 cmbGroupName.Items.Clear();
+                cmbGroup.Items.Clear();
+                cmbGroup.Items.Add("همه");
                 foreach (DataRow group in table.Rows)
+                {
                     cmbGroupName.Items.Add(group["GroupName"].ToString());
+                    cmbGroup.Items.Add(group["GroupName"].ToString());
+                }
+                cmbGroup.SelectedIndex = 0;
+                gridGroups.DataSource = table;
             });
             FetchGrid(delegate
             {
@@ -734,8 +748,8 @@ namespace GuardAndPatrolManagement
         }
 
         /// <summary>
-        /// The choices of the report filters: the routes and groups of the absence report ("همه",
-        /// all groups, first), and the posts (checkpoint names) of the visit reports.
+        /// The routes of the absence report's filter, an empty one (no route) first. Its groups and
+        /// the visit reports' posts are filled with the groups and checkpoints fetch() reads.
         /// </summary>
         private void FillReportFilters()
         {
@@ -749,25 +763,6 @@ namespace GuardAndPatrolManagement
             cmbRouteReport.DisplayMember = "RouteName";
             cmbRouteReport.ValueMember = "RouteID";
             cmbRouteReport.DataSource = routes;
-
-            GroupsAdapter.Connection.ConnectionString = conString;
-            DS.tblGroupsDataTable groups = new DS.tblGroupsDataTable();
-            GroupsAdapter.Fill(groups);
-            cmbGroup.Items.Clear();
-            cmbGroup.Items.Add("همه");
-            foreach (DataRow group in groups.Rows)
-                cmbGroup.Items.Add(group["GroupName"].ToString());
-            cmbGroup.SelectedIndex = 0;
-
-            CheckpointsAdapter.Connection.ConnectionString = conString;
-            DS.tblCheckpointsDataTable checkpoints = new DS.tblCheckpointsDataTable();
-            CheckpointsAdapter.Fill(checkpoints);
-            foreach (CheckedListBox list in new CheckedListBox[] { PostscheckedListBox, PostscheckedListBox2, PostscheckedListBox3 })
-            {
-                list.Items.Clear();
-                foreach (DataRow checkpoint in checkpoints.Rows)
-                    list.Items.Add(checkpoint["CheckpointName"].ToString());
-            }
         }
 
         /// <summary>
