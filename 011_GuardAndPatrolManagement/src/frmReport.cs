@@ -308,7 +308,7 @@ namespace GuardAndPatrolManagement
             {
                 for (int i = TBL.Rows.Count - 1; i > -1; i--)
                 {
-                    if (TBL.Rows[i][1].ToString() != frmReportFilter.msgID.ToUpper())
+                    if (TBL.Rows[i][1].ToString().ToUpper() != frmReportFilter.msgID.ToUpper())
                         TBL.Rows.RemoveAt(i);
                 }
             }
@@ -316,8 +316,7 @@ namespace GuardAndPatrolManagement
             {
                 for (int i = TBL.Rows.Count - 1; i > -1; i--)
                 {
-                    // The tag match ignores case. The guard ID match above compares against the
-                    // upper-cased filter value only.
+                    // The tag match ignores case, as the guard ID match above does.
                     if(TBL.Rows[i][2].ToString().ToUpper()!=frmReportFilter.msgTag.ToUpper())
                         TBL.Rows.RemoveAt(i);
                 }

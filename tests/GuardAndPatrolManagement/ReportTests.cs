@@ -39,7 +39,7 @@ namespace Tests
                 + " insert into tblRouteDate values (@p0, @p1, @p1); insert into tblRouteTime values (@p0, '08:00'); insert into tblRouteInorder values (@p0, '08:00', '08:30')", route, Day);
             foreach (string[] visit in new[] { new[] { "AA000001", "08:00", "" }, new[] { "C0000001", "08:05", "EE000001" }, new[] { "C0000002", "08:40", "" } })
                 db.Execute("insert into tblDeviceData values ('1A2B', @p0, 'AA000001', @p1, @p2, @p3)", visit[0], Day, visit[1], visit[2]);
-            GuardAndPatrolManagement.frmReportFilter.msgTag = "0";
+            GuardAndPatrolManagement.frmReportFilter.msgTag = "0"; GuardAndPatrolManagement.frmReportFilter.msgID = "0";
             form = db.StartProgram();
         }
 
@@ -111,26 +111,35 @@ namespace Tests
 
         /// <summary>
         /// frmReport's visit reports of the records as 011's gathering and import store them (the guard and the event on
-        /// each record, no row of the guard's own tag): every record with its place, patrolman and event; Preview asks
-        /// frmReportFilter, whose tag filter (answered as a user would) narrows the report to that checkpoint.
+        /// each record, no row of the guard's own tag; the gathering writes the guard's ID in lower case, the import in
+        /// upper case): every record with its place, patrolman and event; Preview asks frmReportFilter, answered as a
+        /// user would: the tag filter narrows the report to that checkpoint, the patrolman filter keeps the guard's
+        /// visits in either case.
         /// </summary>
         [Fact]
-        public void CheckpointAndPatrolmanVisitsListTheRecordsAndTheFilterNarrowsThemToATag()
+        public void CheckpointAndPatrolmanVisitsListTheRecordsAndTheFilterNarrowsThemToATagOrAPatrolman()
         {
-            db.Execute("delete from tblDeviceData where TagCode = 'AA000001'");
+            db.Execute("delete from tblDeviceData where TagCode = 'AA000001'; update tblDeviceData set PatrolManId = 'aa000001' where TagCode = 'C0000002'");
             Control workspace;
-            Assert.Equal(new[] { "2024/03/05 | 08:05 | C0000001 | Gate | AA000001 | Door open", "2024/03/05 | 08:40 | C0000002 | Store | AA000001 | ---" },
+            Assert.Equal(new[] { "2024/03/05 | 08:05 | C0000001 | Gate | AA000001 | Door open", "2024/03/05 | 08:40 | C0000002 | Store | aa000001 | ---" },
                 ReportRows("mnuCheckpointsReport_Click", out workspace));
-            Assert.Equal(new[] { "AA000001 | 1A2B | North | 2024/03/05 | 08:05 | Gate | Door open", "AA000001 | 1A2B | North | 2024/03/05 | 08:40 | Store | ---" },
-                ReportRows("mnuPatrolmansReport_Click", out workspace));
+            string[] visits = { "AA000001 | 1A2B | North | 2024/03/05 | 08:05 | Gate | Door open", "aa000001 | 1A2B | North | 2024/03/05 | 08:40 | Store | ---" };
+            Assert.Equal(visits, ReportRows("mnuPatrolmansReport_Click", out workspace));
 
+            Assert.Equal(new[] { visits[1] }, Filtered(workspace, "chkTag", "txtTag", "c0000002"));
+            Assert.Equal(visits, Filtered(workspace, "chkID", "txtID", "AA000001"));
+        }
+
+        /// <summary>The report after Preview, its filter answered with the one box ticked and filled.</summary>
+        static List<string> Filtered(Control workspace, string check, string box, string text)
+        {
             Timer answer = new Timer { Interval = 100 };
             answer.Tick += delegate
             {
                 Form filter = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "frmReportFilter" && f.Visible);
                 if (filter == null) return;
-                ((CheckBox)Find(filter, "chkTag")).Checked = true;
-                Find(filter, "txtTag").Text = "c0000002";
+                ((CheckBox)Find(filter, check)).Checked = true;
+                Find(filter, box).Text = text;
                 ((Button)Find(filter, "btnOK")).PerformClick();
             };
             answer.Start();
@@ -142,7 +151,7 @@ namespace Tests
             {
                 answer.Dispose();
             }
-            Assert.Equal(new[] { "AA000001 | 1A2B | North | 2024/03/05 | 08:40 | Store | ---" }, RenderedRows(workspace));
+            return RenderedRows(workspace);
         }
 
         void Pick(string picker, DateTime day)
