@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 
 namespace Tests
@@ -7,7 +8,9 @@ namespace Tests
     /// <summary>
     /// Answers the dialogs a job opens as a user would: a timer on the test's thread (it ticks inside
     /// the dialog's modal loop) finds each open dialog, notes a message box's text and presses
-    /// <see cref="Button"/> (OK where it has none), or types <see cref="FileName"/> into a file dialog and presses Open or Save,
+    /// <see cref="Button"/> (OK where it has none), or goes to <see cref="FileName"/>'s folder in a file dialog, types the name
+    /// and presses Open or Save (Mono's dialog opens in the last folder of ~/.mono/mwf_config, or on the Desktop where that
+    /// folder is gone, and refuses any name while the folder it shows doesn't exist),
     /// or fills the boxes named in <see cref="Fields"/> in another dialog and presses OK.
     /// </summary>
     sealed class UserAnswers : IDisposable
@@ -47,6 +50,8 @@ namespace Tests
                     foreach (Control c in form.Controls)
                         if (FileName != null && c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
                             c.Text = FileName;
+                        else if (FileName != null && c.GetType().Name == "MWFFileView")
+                            c.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) }).Invoke(c, new object[] { null, Path.GetDirectoryName(FileName) });
                         else if (Fields.ContainsKey(c.Name))
                             c.Text = Fields[c.Name];
                     if (!MessageBoxAnswer.Press(form, "Open") && !MessageBoxAnswer.Press(form, "Save"))
