@@ -391,6 +391,9 @@ namespace GuardAndPatrolManagement
 
                         for(int k = 0; k < dtTimeInterval.Rows.Count; k++)
                         {
+                            // The flag is cleared for each interval row so that one match does
+                            // not mark the next checkpoint as on time.
+                            isOk = false;
                             for(int l = 0; l < dtRecieve.Rows.Count; l++)
                             {
                                 if(dtRecieve.Rows[l]["CheckpointTag"].ToString() != string.Empty)
@@ -550,9 +553,6 @@ namespace GuardAndPatrolManagement
                                         }
                                     }
                                 }
-                                // The flag is cleared after each emitted interval row so that one
-                                // match does not mark the next checkpoint as on time.
-                                isOk = false;
                             }
                         }
                     }
