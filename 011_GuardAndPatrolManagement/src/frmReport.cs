@@ -40,24 +40,24 @@ namespace GuardAndPatrolManagement
             if (AppDomain.CurrentDomain.ToString().Contains("Framework"))
             {
                 //report
-                View.ShowPrint = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "EventsListReportPermission", General.CGeneral.IdentityItem.Identity);
-                View.ShowPrint = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "CheckpointsListReportPermission", General.CGeneral.IdentityItem.Identity);
-                View.ShowPrint = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "PatrolmansListReportPermission", General.CGeneral.IdentityItem.Identity);
-                View.ShowPrint = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "CheckpointsReportPermission", General.CGeneral.IdentityItem.Identity);
-                View.ShowPrint = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "CheckpointsReportPermission2", General.CGeneral.IdentityItem.Identity);
-                View.ShowPrint = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "PatrolmansReportPermission", General.CGeneral.IdentityItem.Identity);
-                View.ShowExport = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "EventsListReportPermission", General.CGeneral.IdentityItem.Identity);
-                View.ShowExport = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "CheckpointsListReportPermission", General.CGeneral.IdentityItem.Identity);
-                View.ShowExport = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "PatrolmansListReportPermission", General.CGeneral.IdentityItem.Identity);
-                View.ShowExport = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "CheckpointsReportPermission", General.CGeneral.IdentityItem.Identity);
-                View.ShowExport = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "CheckpointsReportPermission2", General.CGeneral.IdentityItem.Identity);
-                View.ShowExport = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "PatrolmansReportPermission", General.CGeneral.IdentityItem.Identity);
-                btnDesign.Visible = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "EventsListReportPermission", General.CGeneral.IdentityItem.Read);
-                btnDesign.Visible = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "CheckpointsListReportPermission", General.CGeneral.IdentityItem.Read);
-                btnDesign.Visible = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "PatrolmansListReportPermission", General.CGeneral.IdentityItem.Read);
-                btnDesign.Visible = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "CheckpointsReportPermission", General.CGeneral.IdentityItem.Read);
-                btnDesign.Visible = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "CheckpointsReportPermission2", General.CGeneral.IdentityItem.Read);
-                btnDesign.Visible = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "PatrolmansReportPermission", General.CGeneral.IdentityItem.Read);
+                if (Type == "EventsList") View.ShowPrint = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "EventsListReportPermission", General.CGeneral.IdentityItem.Identity);
+                if (Type == "CheckpointsList") View.ShowPrint = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "CheckpointsListReportPermission", General.CGeneral.IdentityItem.Identity);
+                if (Type == "PatrolmansList") View.ShowPrint = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "PatrolmansListReportPermission", General.CGeneral.IdentityItem.Identity);
+                if (Type == "Checkpoints") View.ShowPrint = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "CheckpointsReportPermission", General.CGeneral.IdentityItem.Identity);
+                if (Type == "Checkpoints2") View.ShowPrint = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "CheckpointsReportPermission2", General.CGeneral.IdentityItem.Identity);
+                if (Type == "Patrolmans") View.ShowPrint = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "PatrolmansReportPermission", General.CGeneral.IdentityItem.Identity);
+                if (Type == "EventsList") View.ShowExport = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "EventsListReportPermission", General.CGeneral.IdentityItem.Identity);
+                if (Type == "CheckpointsList") View.ShowExport = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "CheckpointsListReportPermission", General.CGeneral.IdentityItem.Identity);
+                if (Type == "PatrolmansList") View.ShowExport = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "PatrolmansListReportPermission", General.CGeneral.IdentityItem.Identity);
+                if (Type == "Checkpoints") View.ShowExport = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "CheckpointsReportPermission", General.CGeneral.IdentityItem.Identity);
+                if (Type == "Checkpoints2") View.ShowExport = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "CheckpointsReportPermission2", General.CGeneral.IdentityItem.Identity);
+                if (Type == "Patrolmans") View.ShowExport = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "PatrolmansReportPermission", General.CGeneral.IdentityItem.Identity);
+                if (Type == "EventsList") btnDesign.Visible = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "EventsListReportPermission", General.CGeneral.IdentityItem.Read);
+                if (Type == "CheckpointsList") btnDesign.Visible = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "CheckpointsListReportPermission", General.CGeneral.IdentityItem.Read);
+                if (Type == "PatrolmansList") btnDesign.Visible = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "PatrolmansListReportPermission", General.CGeneral.IdentityItem.Read);
+                if (Type == "Checkpoints") btnDesign.Visible = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "CheckpointsReportPermission", General.CGeneral.IdentityItem.Read);
+                if (Type == "Checkpoints2") btnDesign.Visible = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "CheckpointsReportPermission2", General.CGeneral.IdentityItem.Read);
+                if (Type == "Patrolmans") btnDesign.Visible = General.CGeneral.GetAccessLevelIdentity(frmMain.accesslevel, "PatrolmansReportPermission", General.CGeneral.IdentityItem.Read);
                 // Software type "1" hides design, print, export and e-mail whatever the
                 // permissions grant. It must stay after the permission assignments so that it
                 // overrides them.
@@ -72,6 +72,7 @@ namespace GuardAndPatrolManagement
         }
         public void ReportType()
         {
+            accessLevel();
             string p;
             // This is the same test as in accessLevel. It selects the folder from which the .mrt
             // templates are loaded: under the framework the GuardAndPatrolReports folder beside
