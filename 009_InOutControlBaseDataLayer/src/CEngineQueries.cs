@@ -121,14 +121,13 @@ namespace InOutControl.Base.DataLayer
             }
             try
             {               
-                // The variable name says personnel, but it carries the calendar code as SmallInt.
                 // The "@CalenderCode" spelling must match the procedure's parameter name.
-                SqlParameter parmPersCode = new SqlParameter("@CalenderCode", SqlDbType.SmallInt);
+                SqlParameter parmCalendarCode = new SqlParameter("@CalenderCode", SqlDbType.SmallInt);
                 SqlParameter parmCurrDate = new SqlParameter("@CurrentDate", SqlDbType.SmallDateTime);
-                parmPersCode.Value = calendarCode;
+                parmCalendarCode.Value = calendarCode;
                 parmCurrDate.Value = dtCurrent;
 
-                dsData = SqlHelper.ExecuteDataset(strConnectionString, CommandType.StoredProcedure, "pr_SelectHoliDay",  parmPersCode, parmCurrDate);
+                dsData = SqlHelper.ExecuteDataset(strConnectionString, CommandType.StoredProcedure, "pr_SelectHoliDay",  parmCalendarCode, parmCurrDate);
             }
             catch (Exception)
             {
@@ -386,12 +385,12 @@ namespace InOutControl.Base.DataLayer
             }
             try
             {
-                tblBaseEngineSelectInOutInRangeTableAdapter pPertsInOut =
+                tblBaseEngineSelectInOutInRangeTableAdapter inOutAdapter =
                     new tblBaseEngineSelectInOutInRangeTableAdapter();
-                pPertsInOut.Connection = new SqlConnection(strConnectionString);
+                inOutAdapter.Connection = new SqlConnection(strConnectionString);
                     // Only the date parts of start and end are sent. Time-of-day filtering travels
                     // separately in startTime and endTime.
-                    pPertsInOut.Fill(dsData.tblBaseEngineSelectInOutInRange, inOutCard, start.Date, end.Date, startTime, endTime);
+                    inOutAdapter.Fill(dsData.tblBaseEngineSelectInOutInRange, inOutCard, start.Date, end.Date, startTime, endTime);
                
             }
             catch (Exception)
@@ -453,10 +452,10 @@ namespace InOutControl.Base.DataLayer
             try
             {
                 SqlParameter parmPersCode = new SqlParameter("@PersonnelCode", SqlDbType.Int);
-                SqlParameter parmStartDate = new SqlParameter("@CurrentDate", SqlDbType.SmallDateTime);                
+                SqlParameter parmCurrDate = new SqlParameter("@CurrentDate", SqlDbType.SmallDateTime);                
                 parmPersCode.Value = nPersonnelCode;
-                parmStartDate.Value = dtCurrent;                
-                dsData = SqlHelper.ExecuteDataset(strConnectionString, CommandType.StoredProcedure, "pr_SelectPerosnnelDailyLeaveInDate", parmPersCode, parmStartDate);                
+                parmCurrDate.Value = dtCurrent;                
+                dsData = SqlHelper.ExecuteDataset(strConnectionString, CommandType.StoredProcedure, "pr_SelectPerosnnelDailyLeaveInDate", parmPersCode, parmCurrDate);                
             }
             catch (Exception)
             {
@@ -507,10 +506,10 @@ namespace InOutControl.Base.DataLayer
             try
             {
                 SqlParameter parmPersCode = new SqlParameter("@PersonnelCode", SqlDbType.Int);
-                SqlParameter parmStartDate = new SqlParameter("@CurrentDate", SqlDbType.SmallDateTime);
+                SqlParameter parmCurrDate = new SqlParameter("@CurrentDate", SqlDbType.SmallDateTime);
                 parmPersCode.Value = nPersonnelCode;
-                parmStartDate.Value = dtCurrent;
-                dsData = SqlHelper.ExecuteDataset(strConnectionString, CommandType.StoredProcedure, "pr_SelectPerosnnelHourlyLeaveInDate", parmPersCode, parmStartDate);
+                parmCurrDate.Value = dtCurrent;
+                dsData = SqlHelper.ExecuteDataset(strConnectionString, CommandType.StoredProcedure, "pr_SelectPerosnnelHourlyLeaveInDate", parmPersCode, parmCurrDate);
             }
             catch (Exception)
             {
