@@ -47,8 +47,7 @@ namespace SqlServerStandIn
                 if ((c == 'N' || c == 'n') && i + 1 < n && s[i + 1] == '\'')
                 {
                     i++;
-                    var t = new Token(Tk.Str, ReadQuoted(s, ref i, '\'', '\'', ref line), start, line) { Unicode = true };
-                    list.Add(t); continue;
+                    list.Add(new Token(Tk.Str, ReadQuoted(s, ref i, '\'', '\'', ref line), start, line) { Unicode = true }); continue;
                 }
                 if (c == '\'') { list.Add(new Token(Tk.Str, ReadQuoted(s, ref i, '\'', '\'', ref line), start, line)); continue; }
                 if (c == '[') { list.Add(new Token(Tk.Quoted, ReadQuoted(s, ref i, '[', ']', ref line), start, line)); continue; }

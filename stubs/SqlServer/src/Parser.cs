@@ -128,8 +128,7 @@ namespace SqlServerStandIn
         {
             while (Cur.Kind == Tk.Semi) p++;
             if (Cur.Kind == Tk.End) return null;
-            var k = Cur;
-            int line = k.Line;
+            int line = Cur.Line;
             Stmt s = ParseStatementInner();
             if (s != null) s.Line = line;
             while (Cur.Kind == Tk.Semi) p++;
@@ -160,8 +159,7 @@ namespace SqlServerStandIn
                         if (Peek().Is("TRAN") || Peek().Is("TRANSACTION"))
                         {
                             p += 2;
-                            string name = NameIfAny();
-                            return new TranStmt { Kind = "begin", Name = name };
+                            return new TranStmt { Kind = "begin", Name = NameIfAny() };
                         }
                         if (Peek().Is("DISTRIBUTED")) { p += 3; NameIfAny(); return new TranStmt { Kind = "begin" }; }
                         if (Peek().Is("TRY"))
@@ -249,8 +247,7 @@ namespace SqlServerStandIn
                     {
                         p++;
                         if (Cur.Is("TRAN") || Cur.Is("TRANSACTION") || Cur.Is("WORK")) p++;
-                        string name = NameIfAny();
-                        return new TranStmt { Kind = k.Text.ToLowerInvariant(), Name = name };
+                        return new TranStmt { Kind = k.Text.ToLowerInvariant(), Name = NameIfAny() };
                     }
                 case "SAVE":
                     {
@@ -361,7 +358,7 @@ namespace SqlServerStandIn
             else if (Cur.Is("DEFAULT")) p += 2;
             else if (Cur.Is("EXEC") || Cur.Is("EXECUTE"))
             {
-                var ex = ParseExec(true);
+                ParseExec(true);
                 return new SqlStmt { Kind = "insertexec", Start = s, End = p };
             }
             else { p++; p = ScanToEnd(p); }

@@ -71,7 +71,7 @@ namespace SqlServerStandIn
                 if (T[i].Is("WITH") && T[i + 1].Kind == Tk.LParen) { i = MatchParen(i + 1) + 1; continue; }
                 if (T[i].Is("ON") && (T[i + 1].Kind == Tk.Quoted || T[i + 1].Kind == Tk.Ident) && (T[i + 1].Is("PRIMARY") || T[i + 1].Kind == Tk.Quoted)) { i += 2; continue; }
                 if (T[i].Is("TEXTIMAGE_ON") || T[i].Is("FILESTREAM_ON")) { i += 2; continue; }
-                if (T[i].Is("NOT") && T[i + 1].Is("FOR") && T[i + 1 + 1].Is("REPLICATION")) { i += 3; continue; }
+                if (T[i].Is("NOT") && T[i + 1].Is("FOR") && T[i + 2].Is("REPLICATION")) { i += 3; continue; }
                 break;
             }
             return i;

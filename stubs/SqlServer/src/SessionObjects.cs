@@ -221,7 +221,7 @@ namespace SqlServerStandIn
                 while (t[i].Kind == Tk.Ident || t[i].Kind == Tk.Quoted || t[i].Kind == Tk.Dot) { i++; if (t[i - 1].Kind != Tk.Dot && t[i].Kind != Tk.Dot) break; }
                 if (t[i].Kind == Tk.Semi && t[i + 1].Kind == Tk.Num) i += 2;
                 var pars = obj.Kind == "V" ? new List<(string, SqlType, ProcParam)>() : ParseParameterList(t, i, out i);
-                if (obj.Kind == "V" && t[i].Kind == Tk.LParen) { int dd = 0; do { if (t[i].Kind == Tk.LParen) dd++; if (t[i].Kind == Tk.RParen) dd--; i++; } while (dd > 0); }
+                if (obj.Kind == "V" && t[i].Kind == Tk.LParen) { int parenDepth = 0; do { if (t[i].Kind == Tk.LParen) parenDepth++; if (t[i].Kind == Tk.RParen) parenDepth--; i++; } while (parenDepth > 0); }
                 obj.Params = pars.Select(x => x.Item3 ?? new ProcParam { Name = x.Item1, Type = x.Item2 }).ToList();
                 if (t[i].Is("RETURNS"))
                 {

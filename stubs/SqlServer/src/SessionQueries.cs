@@ -64,9 +64,9 @@ namespace SqlServerStandIn
                 output.Done(0xC1, NoCount ? -1 : rows.Count);
                 return;
             }
-            int r2;
-            while ((r2 = raw.sqlite3_step(stmt)) == raw.SQLITE_ROW) { }
-            if (r2 != raw.SQLITE_DONE) throw LastError(r2, tr.Sql);
+            int stepResult;
+            while ((stepResult = raw.sqlite3_step(stmt)) == raw.SQLITE_ROW) { }
+            if (stepResult != raw.SQLITE_DONE) throw LastError(stepResult, tr.Sql);
             long changes = raw.sqlite3_changes(db);
             if (q.Kind == "select") changes = 0;
             rowCount = changes;

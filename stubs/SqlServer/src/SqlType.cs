@@ -107,7 +107,7 @@ namespace SqlServerStandIn
             s = s.Trim();
             if (System.DateTime.TryParseExact(s, DateFormats, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out d))
             {
-                if (d.Year == 1 && s.Length <= 16 && s.Contains(':') && !s.Contains('-') && !s.Contains('/')) d = new DateTime(1900, 1, 1) + d.TimeOfDay;
+                if (d.Year == 1 && s.Length <= 16 && s.Contains(':') && !s.Contains('-') && !s.Contains('/')) d = Zero + d.TimeOfDay;
                 return true;
             }
             return System.DateTime.TryParse(s, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out d);

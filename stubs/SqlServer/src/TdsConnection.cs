@@ -408,8 +408,7 @@ namespace SqlServerStandIn
                     {
                         var mag = new byte[16];
                         Array.Copy(data, 1, mag, 0, Math.Min(16, data.Length - 1));
-                        var d = new decimal(BitConverter.ToInt32(mag, 0), BitConverter.ToInt32(mag, 4), BitConverter.ToInt32(mag, 8), data[0] == 0, ti.Scale);
-                        return d;
+                        return new decimal(BitConverter.ToInt32(mag, 0), BitConverter.ToInt32(mag, 4), BitConverter.ToInt32(mag, 8), data[0] == 0, ti.Scale);
                     }
                 case 0x28: return DateTime.MinValue.AddDays(data[0] | (data[1] << 8) | (data[2] << 16));
                 case 0x29: case 0x2A: case 0x2B:

@@ -568,7 +568,6 @@ namespace SqlServerStandIn
 
         string DatePart(int s, int e)
         {
-            if (t[s].Kind == Tk.Str) return Literal(t[s].Text.ToLowerInvariant());
             return Literal(t[s].Text.ToLowerInvariant());
         }
 
