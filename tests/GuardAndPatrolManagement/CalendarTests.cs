@@ -202,7 +202,7 @@ namespace Tests
         int NewHolidayType()
         {
             db.Execute("INSERT INTO tblHolidayType (HoliDayName, HoliDayColor) VALUES ('Official', '255.255.0.0')");
-            return Count("SELECT HoliDayTypeCode FROM tblHolidayType");
+            return Convert.ToInt32(Scalar("SELECT HoliDayTypeCode FROM tblHolidayType"));
         }
 
         object Scalar(string query)
