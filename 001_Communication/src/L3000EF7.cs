@@ -47,16 +47,12 @@ namespace Communication
             string Str_Time2 = "";
             string Str_Time3 = "";
 
-            string Str_Year_L = "";
-            string Str_Year_H = "";
-            string Str_Month_L = "";
-            string Str_Month_H = "";
-            string Str_Day_L = "";
-            string Str_Day_H = "";
-            string Str_Hour_L = "";
-            string Str_Hour_H = "";
-            string Str_Minute_L = "";
-            string Str_Minute_H = "";
+            string Str_Year = "";
+            string Str_Month = "";
+            string Str_Day = "";
+            string Str_Hour = "";
+            string Str_Minute = "";
+            string Str_Second = "";
 
             #region 年月日时分秒转换为二进制
             Str_Time0 = Convert.ToString(BytesTime[0], 2).PadLeft(8, '0');
@@ -66,30 +62,30 @@ namespace Communication
 
             // Str_Time0 bits 0-5 go to the seconds field, and its last 2 bits plus the first 4
             // bits of Str_Time1 give the minutes.
-            Str_Hour_H = Str_Time0.Substring(0, 6);
-            Str_Hour_L = Str_Time0.Substring(6, 2) + Str_Time1.Substring(0, 4);
-            Str_Minute_H = Str_Time1.Substring(4, 4) + Str_Time2.Substring(0, 1);
-            Str_Minute_L = Str_Time2.Substring(1, 5);
+            Str_Second = Str_Time0.Substring(0, 6);
+            Str_Minute = Str_Time0.Substring(6, 2) + Str_Time1.Substring(0, 4);
+            Str_Hour = Str_Time1.Substring(4, 4) + Str_Time2.Substring(0, 1);
+            Str_Day = Str_Time2.Substring(1, 5);
             // The month uses the last 2 bits of byte 2 and the first 2 of byte 3. The year is the
             // remaining 6 bits of byte 3.
-            Str_Day_H = Str_Time2.Substring(6, 2) + Str_Time3.Substring(0, 2);
-            Str_Day_L = Str_Time3.Substring(2, 6);
+            Str_Month = Str_Time2.Substring(6, 2) + Str_Time3.Substring(0, 2);
+            Str_Year = Str_Time3.Substring(2, 6);
             #endregion
 
             // The year is not padded, so a year value of 5 gives "205-…". Every other field is
             // padded to two digits.
             return  "20" 
-                  + Convert.ToInt32(Str_Day_L, 2).ToString() 
+                  + Convert.ToInt32(Str_Year, 2).ToString() 
                   + "-" 
-                  + Convert.ToInt32(Str_Day_H, 2).ToString("D2") 
+                  + Convert.ToInt32(Str_Month, 2).ToString("D2") 
                   + "-" 
-                  + Convert.ToInt32(Str_Minute_L, 2).ToString("D2") 
+                  + Convert.ToInt32(Str_Day, 2).ToString("D2") 
                   + " " 
-                  + Convert.ToInt32(Str_Minute_H, 2).ToString("D2") 
+                  + Convert.ToInt32(Str_Hour, 2).ToString("D2") 
                   + ":" 
-                  + Convert.ToInt32(Str_Hour_L, 2).ToString("D2") 
+                  + Convert.ToInt32(Str_Minute, 2).ToString("D2") 
                   + ":" 
-                  + Convert.ToInt32(Str_Hour_H, 2).ToString("D2");
+                  + Convert.ToInt32(Str_Second, 2).ToString("D2");
         }
         
         /// <summary>
@@ -662,8 +658,7 @@ namespace Communication
         /// <returns></returns>
         public override bool DeleteDeviceData()
         {
-            bool Result = Data_Communication(null, DownType.Delete_Data);
-            return Result;
+            return Data_Communication(null, DownType.Delete_Data);
         }
 
         /// <summary>
@@ -834,14 +829,14 @@ namespace Communication
                     int TempUserNumber = Users[i].UserNumber;
                     // The staff number has to fit in 4 hex digits (0..65535) to fill exactly 2
                     // bytes.
-                    Str_Temp1 = int.Parse(TempUserNumber.ToString().Trim()).ToString("X4");
+                    Str_Temp1 = TempUserNumber.ToString("X4");
                     Temporary[DataIndex] = (byte)int.Parse(Str_Temp1.Substring(0, 2), System.Globalization.NumberStyles.HexNumber);
                     DataIndex++;
                     Temporary[DataIndex] = (byte)int.Parse(Str_Temp1.Substring(2, 2), System.Globalization.NumberStyles.HexNumber);
                     DataIndex++;
                     #endregion
                     #region 设置成员姓名信息
-                    Str_Temp2 = Users[i].UserName.ToString().Trim();
+                    Str_Temp2 = Users[i].UserName.Trim();
                     byte[] Temp_Name = Encoding.Default.GetBytes(Str_Temp2);
                     for (int Times = 0; Times < 20; Times++)
                     {
@@ -851,7 +846,7 @@ namespace Communication
                     #endregion
                     #region 设置打卡标签
                     // UserCard must be at least 8 hex digits, and it becomes 4 bytes in order.
-                    Str_Temp3 = Users[i].UserCard.ToString().Trim();
+                    Str_Temp3 = Users[i].UserCard.Trim();
                     Temporary[DataIndex] = (byte)int.Parse(Str_Temp3.Substring(0, 2), System.Globalization.NumberStyles.HexNumber);
                     DataIndex++;
                     Temporary[DataIndex] = (byte)int.Parse(Str_Temp3.Substring(2, 2), System.Globalization.NumberStyles.HexNumber);
@@ -899,7 +894,7 @@ namespace Communication
                     NextIndex++;
                     #endregion
                     #region 设置地点名称信息
-                    Str_Temp1 = Places[i].PlaceName.ToString().Trim();
+                    Str_Temp1 = Places[i].PlaceName.Trim();
                     byte[] Temp_Name = Encoding.Default.GetBytes(Str_Temp1);
                     for (int Times = 0; Times < 20; Times++)
                     {
@@ -908,7 +903,7 @@ namespace Communication
                     }
                     #endregion
                     #region 设置巡检标签
-                    Str_Temp2 = Places[i].PlaceCard.ToString().Trim();
+                    Str_Temp2 = Places[i].PlaceCard.Trim();
                     Temporary[DataIndex] = (byte)int.Parse(Str_Temp2.Substring(0, 2), System.Globalization.NumberStyles.HexNumber);
                     DataIndex++;
                     Temporary[DataIndex] = (byte)int.Parse(Str_Temp2.Substring(2, 2), System.Globalization.NumberStyles.HexNumber);
@@ -946,17 +941,16 @@ namespace Communication
                     DataIndex++;
 
                     #region 设置事件编号
-                    // EventNumber must parse as a whole number. Values above 0xFFFF would need
-                    // more than 4 hex digits and only the first 4 are used.
-                    int TempEventNumber = int.Parse(Events[i].EventNumber.ToString().Trim());
-                    Str_Temp1 = TempEventNumber.ToString("X4");
+                    // Values above 0xFFFF would need more than 4 hex digits and only the first 4
+                    // are used.
+                    Str_Temp1 = Events[i].EventNumber.ToString("X4");
                     Temporary[DataIndex] = (byte)int.Parse(Str_Temp1.Substring(0, 2), System.Globalization.NumberStyles.HexNumber);
                     DataIndex++;
                     Temporary[DataIndex] = (byte)int.Parse(Str_Temp1.Substring(2, 2), System.Globalization.NumberStyles.HexNumber);
                     DataIndex++;
                     #endregion
                     #region 设置事件名称信息
-                    Str_Temp2 = Events[i].EventName.ToString().Trim();
+                    Str_Temp2 = Events[i].EventName.Trim();
                     byte[] Temp_Name = Encoding.Default.GetBytes(Str_Temp2);
                     for (int Times = 0; Times < 20; Times++)
                     {
@@ -998,7 +992,7 @@ namespace Communication
                     DataIndex++;
 
                     #region 设置计划名称信息
-                    Str_Temp2 = Plans[i].PlanName.ToString().Trim();
+                    Str_Temp2 = Plans[i].PlanName.Trim();
                     byte[] Temp_Name = Encoding.Default.GetBytes(Str_Temp2);
                     for (int Times = 0; Times < 20; Times++)
                     {
@@ -1034,7 +1028,7 @@ namespace Communication
                         Str_Card = Plans[i].PlanDetails[k].PlaceCard;
                         int TempPlanOrder = Plans[i].PlanDetails[k].PlanOrder;
                         // The plan order must fit in 4 hex digits to fill its 2 bytes.
-                        Str_Order = int.Parse(TempPlanOrder.ToString().Trim()).ToString("X4");
+                        Str_Order = TempPlanOrder.ToString("X4");
                         byte[] Temporary = new byte[28];
                         DataIndex = 0;
                         Temporary[DataIndex] = (byte)int.Parse(NumberOrder.ToString("X4").Substring(0, 2), System.Globalization.NumberStyles.HexNumber);
@@ -1143,8 +1137,7 @@ namespace Communication
         public override bool Upload_DeviceNumber()
         {
 
-            bool Result = Data_Communication(null, DownType.Upload_DeviceInfo);
-            return Result;
+            return Data_Communication(null, DownType.Upload_DeviceInfo);
         }
 
         /// <summary>

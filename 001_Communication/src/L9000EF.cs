@@ -111,8 +111,8 @@ namespace Communication
                     _SerialPort.DiscardInBuffer();
                     _SerialPort.DiscardOutBuffer();
                     //发送确认指令
-                    byte[] Response = new byte[1];
-                    _SerialPort.Write(Response, 0, 1);
+                    byte[] ack = new byte[1];
+                    _SerialPort.Write(ack, 0, 1);
                     break;
                 }
             }
@@ -253,8 +253,8 @@ namespace Communication
                     _SerialPort.DiscardInBuffer();
                     _SerialPort.DiscardOutBuffer();
                     //发送确认指令
-                    byte[] Response = new byte[1];
-                    _SerialPort.Write(Response, 0, 1);
+                    byte[] ack = new byte[1];
+                    _SerialPort.Write(ack, 0, 1);
                     // The frame indices start at 0, so the last frame has index TotalFrame-1. When
                     // TotalFrame is 0 the index never matches, so the loop can only end on a
                     // timeout.

@@ -268,7 +268,7 @@ namespace Communication
             }
 
             //*******************发送人员信息数据命令 cmd:B24D******************
-            number = (int)Math.Ceiling((double)(usercount / 16.0));
+            number = (int)Math.Ceiling(usercount / 16.0);
 
             for (int i = 0; i < number; i++)
             {
@@ -359,7 +359,7 @@ namespace Communication
             }
 
             //*******************发送点位信息数据 cmd:B34C******************
-            number = (int)Math.Ceiling((double)(placecount / 4.0));
+            number = (int)Math.Ceiling(placecount / 4.0);
             for (int i = 0; i < number; i++)
             {
                 if (i < number - 1)
@@ -456,7 +456,7 @@ namespace Communication
             }
 
             //*******************发送任务明细数据命令 cmd:B44B******************
-            number = (int)Math.Ceiling((double)(eventcount / 2.0));
+            number = (int)Math.Ceiling(eventcount / 2.0);
             for (int i = 0; i < number; i++)
             {
                 if (i < number - 1)

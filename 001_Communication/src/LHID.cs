@@ -343,56 +343,56 @@ namespace Communication
             else
                 if (_v < 4.2 && _v >= 4.06)
                 {
-                    return (Convert.ToInt32(Math.Round((double)(((_v - 4.06) / (4.20 - 4.06)) * 10), 0))) + 90;
+                    return (Convert.ToInt32(Math.Round(((_v - 4.06) / (4.20 - 4.06)) * 10, 0))) + 90;
                 }
                 else
                     if (_v < 4.06 && _v >= 3.98)
                     {
-                        return (Convert.ToInt32(Math.Round((double)(((_v - 3.98) / (4.06 - 3.98)) * 10), 0))) + 80;
+                        return (Convert.ToInt32(Math.Round(((_v - 3.98) / (4.06 - 3.98)) * 10, 0))) + 80;
                     }
                     else
                         if (_v < 3.98 && _v >= 3.92)
                         {
-                            return (Convert.ToInt32(Math.Round((double)(((_v - 3.92) / (3.98 - 3.92)) * 10), 0))) + 70;
+                            return (Convert.ToInt32(Math.Round(((_v - 3.92) / (3.98 - 3.92)) * 10, 0))) + 70;
                         }
                         else
                             if (_v < 3.92 && _v >= 3.87)
                             {
-                                return (Convert.ToInt32(Math.Round((double)(((_v - 3.87) / (3.92 - 3.87)) * 10), 0))) + 60;
+                                return (Convert.ToInt32(Math.Round(((_v - 3.87) / (3.92 - 3.87)) * 10, 0))) + 60;
                             }
                             else
                                 if (_v < 3.87 && _v >= 3.82)
                                 {
-                                    return (Convert.ToInt32(Math.Round((double)(((_v - 3.82) / (3.87 - 3.82)) * 10), 0))) + 50;
+                                    return (Convert.ToInt32(Math.Round(((_v - 3.82) / (3.87 - 3.82)) * 10, 0))) + 50;
                                 }
                                 else
                                     if (_v < 3.82 && _v >= 3.79)
                                     {
-                                        return (Convert.ToInt32(Math.Round((double)(((_v - 3.79) / (3.82 - 3.79)) * 10), 0))) + 40;
+                                        return (Convert.ToInt32(Math.Round(((_v - 3.79) / (3.82 - 3.79)) * 10, 0))) + 40;
                                     }
                                     else
                                         if (_v < 3.79 && _v >= 3.77)
                                         {
-                                            return (Convert.ToInt32(Math.Round((double)(((_v - 3.77) / (3.79 - 3.77)) * 10), 0))) + 30;
+                                            return (Convert.ToInt32(Math.Round(((_v - 3.77) / (3.79 - 3.77)) * 10, 0))) + 30;
                                         }
                                         else
                                             if (_v < 3.77 && _v >= 3.74)
                                             {
-                                                return (Convert.ToInt32(Math.Round((double)(((_v - 3.74) / (3.77 - 3.74)) * 10), 0))) + 20;
+                                                return (Convert.ToInt32(Math.Round(((_v - 3.74) / (3.77 - 3.74)) * 10, 0))) + 20;
                                             }
                                             else
                                                 if (_v < 3.74 && _v >= 3.68)
                                                 {
-                                                    return (Convert.ToInt32(Math.Round((double)(((_v - 3.68) / (3.74 - 3.68)) * 10), 0))) + 10;
+                                                    return (Convert.ToInt32(Math.Round(((_v - 3.68) / (3.74 - 3.68)) * 10, 0))) + 10;
                                                 }
                                                 else
                                                     if (_v < 3.68 && _v >= 3.45)
                                                     {
-                                                        return (Convert.ToInt32(Math.Round((double)(((_v - 3.45) / (3.68 - 3.45)) * 10), 0))) + 5;
+                                                        return (Convert.ToInt32(Math.Round(((_v - 3.45) / (3.68 - 3.45)) * 10, 0))) + 5;
                                                     }
                                                     else
 
-                                                        return (Convert.ToInt32(Math.Round((double)(((_v - 3.00) / (3.45 - 3.00)) * 10), 0)));
+                                                        return (Convert.ToInt32(Math.Round(((_v - 3.00) / (3.45 - 3.00)) * 10, 0)));
             
         }
 

@@ -78,15 +78,14 @@ namespace Communication
 							status = SLABHIDTOUART.HidUart_GetPartNumber(this._m_hidUart, ref this._m_partNumber, ref this._m_version);
 						}
 						// These are the library's codes for 8 data bits, no parity, one stop bit
-						// and no flow control. They must match the literal arguments passed to
-						// HidUart_SetUartConfig.
+						// and no flow control.
 						byte dataBits = 3;
 						byte parity = 0;
 						byte stopBits = 0;
 						byte flowControl = 0;
 						if (status == HID_UART_SUCCESS)
 						{
-							status = SLABHIDTOUART.HidUart_SetUartConfig(this._m_hidUart, (uint)this._BaudRate, 3, 0, 0, 0);
+							status = SLABHIDTOUART.HidUart_SetUartConfig(this._m_hidUart, (uint)this._BaudRate, dataBits, parity, stopBits, flowControl);
 						}
 						if (status == HID_UART_SUCCESS) {
 							uint actualBaudRate = 0;
@@ -247,7 +246,7 @@ namespace Communication
 						byte flowControl = 0;
 						if (status == HID_UART_SUCCESS)
 						{
-							status = SLABHIDTOUART.HidUart_SetUartConfig(this._m_hidUart, (uint)this._BaudRate, 3, 0, 0, 0);
+							status = SLABHIDTOUART.HidUart_SetUartConfig(this._m_hidUart, (uint)this._BaudRate, dataBits, parity, stopBits, flowControl);
 						}
 						if (status == HID_UART_SUCCESS) {
 							uint actualBaudRate = 0;
@@ -329,8 +328,8 @@ namespace Communication
 												// Time spent since the method started is added to
 												// _ServerTime, so the clock it receives reflects the
 												// moment of writing.
-												TimeSpan _ServerTime = DateTime.Now - startTime;
-												string timeText = this._ServerTime.AddSeconds(_ServerTime.TotalSeconds).ToString("yyyyMMddHHmmss");
+												TimeSpan elapsed = DateTime.Now - startTime;
+												string timeText = this._ServerTime.AddSeconds(elapsed.TotalSeconds).ToString("yyyyMMddHHmmss");
 												// Each decimal pair is parsed as hex, which gives
 												// BCD. For example, minute "45" is sent as byte
 												// 0x45. The order is minute, hour, day, month, then
@@ -486,7 +485,7 @@ namespace Communication
 						byte flowControl = 0;
 						if (status == HID_UART_SUCCESS)
 						{
-							status = SLABHIDTOUART.HidUart_SetUartConfig(this._m_hidUart, (uint)this._BaudRate, 3, 0, 0, 0);
+							status = SLABHIDTOUART.HidUart_SetUartConfig(this._m_hidUart, (uint)this._BaudRate, dataBits, parity, stopBits, flowControl);
 						}
 						if (status == HID_UART_SUCCESS) {
 							uint actualBaudRate = 0;
@@ -662,12 +661,11 @@ namespace Communication
 		{
 			bool opened = false;
 			uint written = 0;
-			uint length = count;
 			if (SLABHIDTOUART.HidUart_IsOpened(this._m_hidUart, ref opened) != HID_UART_SUCCESS || !opened)
 			{
 				return false;
 			}
-			else if (SLABHIDTOUART.HidUart_Write(this._m_hidUart, buffer, length, ref written) != HID_UART_SUCCESS)
+			else if (SLABHIDTOUART.HidUart_Write(this._m_hidUart, buffer, count, ref written) != HID_UART_SUCCESS)
 			{
 				return false;
 			}

@@ -191,22 +191,22 @@ namespace Communication
 
         public override bool DownloadInfor(List<Models.Down_UserModel> Users, List<Models.Down_PlaceModel> Places, List<Models.Down_EventModel> Events, List<Models.Down_PlanModel> Plans)
         {
-            List<Models.User> u = new List<Models.User>();
-            List<Models.Address> a = new List<Models.Address>();
+            List<Models.User> hidUsers = new List<Models.User>();
+            List<Models.Address> hidAddresses = new List<Models.Address>();
 
             for (int i = 0; i < Users.Count; i++)
             {
-                u.Add(new Models.User(1, i, Users[i].UserCard, Users[i].UserCard, Users[i].UserName));
+                hidUsers.Add(new Models.User(1, i, Users[i].UserCard, Users[i].UserCard, Users[i].UserName));
             }
 
             for (int i = 0; i < Places.Count; i++)
             {
-                a.Add(new Models.Address(1, i, Places[i].PlaceCard, Places[i].PlaceCard, Places[i].PlaceName));
+                hidAddresses.Add(new Models.Address(1, i, Places[i].PlaceCard, Places[i].PlaceCard, Places[i].PlaceName));
             }
 
             for (int i = 0; i < Events.Count; i++)
             {
-                a.Add(new Models.Address(1, i, Events[i].EventCard, Events[i].EventCard, Events[i].EventName));
+                hidAddresses.Add(new Models.Address(1, i, Events[i].EventCard, Events[i].EventCard, Events[i].EventName));
             }
 
             _ErrorMsg = "";
@@ -218,7 +218,7 @@ namespace Communication
             }
 
             service.open();
-            int result = service.set_users(u);
+            int result = service.set_users(hidUsers);
             service.close();
 
             // Addresses are written only after the users were accepted. A user failure leaves the
@@ -226,7 +226,7 @@ namespace Communication
             if (result == 1)
             {
                 service.open();
-                result = service.set_address(a);
+                result = service.set_address(hidAddresses);
                 service.close();
 
                 if (result == 1)

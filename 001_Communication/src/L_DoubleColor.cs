@@ -464,8 +464,8 @@ namespace Communication
             }
             // Port, upload frequency and read interval are each sent big-endian in 2 bytes. Values
             // above 65535 produce more than four digits.
-            bodyString = bodyString + strvalue.PadLeft(8, '0') + ((int)PortName).ToString("X4") +
-               ((int)UploadFrequency).ToString("X4") + ((int)ReadInterval).ToString("X4");
+            bodyString = bodyString + strvalue.PadLeft(8, '0') + PortName.ToString("X4") +
+               UploadFrequency.ToString("X4") + ReadInterval.ToString("X4");
             //是公司名称
             byte[] bytebody = System.Text.Encoding.Default.GetBytes(CompanyNameEn);
             strvalue = "";
@@ -878,7 +878,7 @@ namespace Communication
                     return false;
                 }
                 //防区以后的三四两个字节改为卡序号，第五个字节为卡类型
-                String strSgin = _bytesGet[22].ToString("X2") + _bytesGet[23].ToString("X2") + _bytesGet[24].ToString("X2") + _bytesGet[25].ToString("X2");
+                String strUserId = _bytesGet[22].ToString("X2") + _bytesGet[23].ToString("X2") + _bytesGet[24].ToString("X2") + _bytesGet[25].ToString("X2");
                 DateTime PatrolTime = DateTime.Now;
                 // Time bytes arrive from seconds at index 12 up to year at index 17. They are
                 // printed as two hex digits, so they read correctly only when each byte is BCD;
@@ -895,7 +895,7 @@ namespace Communication
                         Sign_ID = strICKey,
                         Patrol_Time = strPatrolTime,
                         Create_Time = CorrectionTime,
-                        User_ID = strSgin == "FFFFFFFF" ? "0" : strSgin
+                        User_ID = strUserId == "FFFFFFFF" ? "0" : strUserId
                     };
                     _Records.Add(record);
                 }

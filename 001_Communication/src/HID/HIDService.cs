@@ -437,7 +437,6 @@ namespace Communication.HID
             int num_max = 1024;
             Head head = new Head();
             byte[] data = new byte[num];
-            int readlen = num;
             head.command = 0xf5;
             string filepathname = "k138_pro.bin";
             int timeout = 10000;
@@ -486,11 +485,11 @@ namespace Communication.HID
 
             for (i = 0; i < count_step; i++)
             {
-                for (int j = 0; j < readlen; j++)
+                for (int j = 0; j < num; j++)
                 {
-                    data[j] = systembuf[i * readlen + j];
+                    data[j] = systembuf[i * num + j];
                 }
-                if (this.comm_set_data(ref head, ref data, readlen) == 0) return 0;
+                if (this.comm_set_data(ref head, ref data, num) == 0) return 0;
             }
             if (this.comm_set_end(ref head) == 0) return 0;
 
@@ -836,9 +835,9 @@ namespace Communication.HID
                     i++;
                 }
                 // Big-endian port. For example, 8003 gives 0x1F 0x43.
-                data[i] = (byte)(port / 256);
+                data[i] = (byte)(port / datamax);
                 i++;
-                data[i] = (byte)(port % 256);
+                data[i] = (byte)(port % datamax);
                 i++;
                 data[i] = (byte)long_conn;
                 i++;
@@ -954,11 +953,11 @@ namespace Communication.HID
                         j++;
                     }
                     string ipAddr = new IPAddress(addr).ToString();
-                    port = data[j] * 256;
+                    port = data[j] * datamax;
                     j++;
                     port += data[j];
                     j++;
-                    interval = data[j] * 256;
+                    interval = data[j] * datamax;
                     j++;
                     interval += data[j];
                     j++;

@@ -332,14 +332,9 @@ namespace Communication.HID
                     return 0;
                 }
 
-                // The first reply must be exactly 4 bytes. Its values are read but do not steer
-                // what follows.
+                // The first reply must be exactly 4 bytes. Its values do not steer what follows.
                 if (head.len == 4)
                 {
-                    byte a = data[0];
-                    byte b = data[1];
-                    byte c = data[2];
-                    byte d = data[3];
                     step += 1;
                     head.len = 1;
                     head.command = command;
@@ -455,10 +450,6 @@ namespace Communication.HID
 
                 if (head.len == 4)
                 {
-                    byte a = data[0];
-                    byte b = data[1];
-                    byte c = data[2];
-                    byte d = data[3];
                     step += 1;
                     head.len = 1;
                     head.command = command;
@@ -679,7 +670,7 @@ namespace Communication.HID
         /// </summary>
         public void loop()
         {
-            byte data = 0;
+            byte crc = 0;
             int p = 0;
             int p2 = 0;
             byte[] temp_head = new byte[headmax + 1];
@@ -700,10 +691,10 @@ namespace Communication.HID
                         // Twelve bytes are held, the 11 header bytes and their CRC.
                         if (p > headmax)
                         {
-                            data = Acrc8(temp_head, headmax, 0);
+                            crc = Acrc8(temp_head, headmax, 0);
                             // A header is accepted only if its CRC matches and it declares at most
                             // 256 payload bytes, so the payload always fits temp_data.
-                            if (data == temp_head[headmax] && temp_head[4] * datamax + temp_head[5] <= datamax)
+                            if (crc == temp_head[headmax] && temp_head[4] * datamax + temp_head[5] <= datamax)
                             {
                                 head.device[0] = temp_head[0];
                                 head.device[1] = temp_head[1];
@@ -716,7 +707,7 @@ namespace Communication.HID
                                 head.seq = temp_head[9] * datamax + temp_head[10];
                                 p = 0;
                                 p2 = 0;
-                                // The header CRC stays in `data` as the seed for the payload
+                                // The header CRC stays in `crc` as the seed for the payload
                                 // check.
                                 head_ok = false;
                             }
@@ -739,8 +730,8 @@ namespace Communication.HID
                         // Collects head.len payload bytes plus the trailing CRC byte.
                         if (p2 > head.len)
                         {
-                            data = Acrc8(temp_data, head.len, data);
-                            if (data == temp_data[head.len])
+                            crc = Acrc8(temp_data, head.len, crc);
+                            if (crc == temp_data[head.len])
                             {
                                 p = 0;
                                 p2 = 0;
@@ -960,7 +951,7 @@ namespace Communication.HID
                 if (head.len == 1 && data[0] == 0xA1)
                 {
                     step += 1;
-                    head.len = 256;
+                    head.len = datamax;
                     head.command = command;
                     head.step = step;
                     head.seq = seq;
@@ -979,8 +970,7 @@ namespace Communication.HID
                     int len = 32;
                     // The record layout assumes a 32-byte name block. A longer array from
                     // asc_to_byte would shift or overflow the later fields.
-                    byte[] dd1= Models.TransModel.asc_to_byte(name_cn, len);
-                    dd1.CopyTo(data, p);
+                    Models.TransModel.asc_to_byte(name_cn, len).CopyTo(data, p);
                     p += len;
 
                     data[p] = (byte)card_type;
@@ -1051,7 +1041,7 @@ namespace Communication.HID
                 if (head.len == 1 && data[0] == 0xA1)
                 {
                     step += 1;
-                    head.len = 256;
+                    head.len = datamax;
                     head.command = command;
                     head.step = step;
                     head.seq = seq;
@@ -1066,8 +1056,7 @@ namespace Communication.HID
                         p += 1;
                     }
                     int len = 32;
-                    byte[] dd1 = Models.TransModel.asc_to_byte(name_cn, len);
-                    dd1.CopyTo(data, p);
+                    Models.TransModel.asc_to_byte(name_cn, len).CopyTo(data, p);
                     p += len;
 
                     data[p] = (byte)card_type;
@@ -1193,12 +1182,11 @@ namespace Communication.HID
         /// </summary>
         public int set_program()
         {
-            int fileLen;
+            int blockCount;
             int pLen = datamax;
             int maxBlock = 1024;
             Head head = new Head();
             byte[] data = new byte[pLen];
-            int lb = pLen;
             head.command = 0xF5;
             string filename = "k138_pro.bin";
             int timeout = 10000;
@@ -1210,10 +1198,10 @@ namespace Communication.HID
                 {
 
                     int byteLen = ((int)br.BaseStream.Length) + 8;
-                    fileLen = byteLen / pLen + 1;
+                    blockCount = byteLen / pLen + 1;
                     // Images of 1024 or more blocks (about 256 KB) are refused before anything is
                     // sent.
-                    if (fileLen > maxBlock)
+                    if (blockCount > maxBlock)
                     {
                         br.Close();
                         return 0;
@@ -1241,20 +1229,20 @@ namespace Communication.HID
                 return 0;
             }
             // The count announced to the device is the number of blocks, not bytes.
-            if (comm_set_count(ref head, fileLen, timeout) == 0)
+            if (comm_set_count(ref head, blockCount, timeout) == 0)
             {
                 return 0;
             }
 
-            for (int i = 0; i < fileLen; i++)
+            for (int i = 0; i < blockCount; i++)
             {
 
-                for (int j = 0; j < lb; j++)
+                for (int j = 0; j < pLen; j++)
                 {
-                    data[j] = temp[i * lb + j];
+                    data[j] = temp[i * pLen + j];
                 }
 
-                if (comm_set_data(ref head, ref data, lb) == 0)
+                if (comm_set_data(ref head, ref data, pLen) == 0)
                 {
                     return 0;
                 }
