@@ -712,10 +712,9 @@ namespace InOutControl.Base.BusinessLayer
 		/// </summary>
 		/// <param name="ranges"></param>
 		/// <returns></returns>
-		internal static CTimeRange[] RemoveNonZeroRange(CTimeRange[] ranges)
+		internal static CTimeRange[] RemoveZeroLengthRanges(CTimeRange[] ranges)
 		{
-			// Despite the name, zero-length spans are what is removed. Returns null for null input
-			// and when nothing is left, never an empty array.
+			// Returns null for null input and when nothing is left, never an empty array.
 			if(ranges != null)
 			{
 				System.Collections.Generic.List<CTimeRange>  list = new System.Collections.Generic.List<CTimeRange>();
@@ -827,7 +826,7 @@ namespace InOutControl.Base.BusinessLayer
 					out noneOverlapParts);		//比较
 				// Touching spans (for example 480-540 and 540-600) yield zero-length pieces; they
 				// are dropped here so they never reach the overlap list.
-				overlapParts = RemoveNonZeroRange(overlapParts);
+				overlapParts = RemoveZeroLengthRanges(overlapParts);
 				if(overlapParts != null && overlapParts.Length != 0)
 					arOverlapTimeRanges.AddRange(overlapParts);
 				// Identical spans give an overlap and no leftover; both are used up, so the next
