@@ -92,22 +92,21 @@ namespace CalviTro
         /// </summary>
         public static Color Parse(string argbString)
         {
-            var i = argbString;
-            byte result, result1, result2, result3;
-            var strings = i.Split('.');
-            bool flag = byte.TryParse(strings[0], out result);
+            byte alpha, red, green, blue;
+            var strings = argbString.Split('.');
+            bool flag = byte.TryParse(strings[0], out alpha);
             if (!flag)
-                result = 255;
-            flag = byte.TryParse(strings[1], out result1);
+                alpha = 255;
+            flag = byte.TryParse(strings[1], out red);
             if (!flag)
-                result1 = 0;
-            flag = byte.TryParse(strings[2], out result2);
+                red = 0;
+            flag = byte.TryParse(strings[2], out green);
             if (!flag)
-                result2 = 0;
-            flag = byte.TryParse(strings[3], out result3);
+                green = 0;
+            flag = byte.TryParse(strings[3], out blue);
             if (!flag)
-                result3 = 0;
-            return Color.FromArgb(result, result1, result2, result3);
+                blue = 0;
+            return Color.FromArgb(alpha, red, green, blue);
         }
 
         public Color ChangeColorStep(int step)

@@ -241,7 +241,7 @@ namespace CalviTro
         public static string DefaultDate(DateTime Date)
         {
             if (Date != DateTime.MinValue)
-                return Convert.ToDateTime(Date).ToShortDateString();
+                return Date.ToShortDateString();
             else
                 return "";
         }

@@ -12,7 +12,7 @@ namespace CalviTro
             try
             {
                 Microsoft.Office.Interop.Excel.Workbooks wbs = excelApp.Workbooks;
-                System.Globalization.CultureInfo o = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Globalization.CultureInfo previousCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
                 // The interop calls run under en-US, and the previous culture is put back after
                 // saving.
                 System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
@@ -21,47 +21,47 @@ namespace CalviTro
                 Microsoft.Office.Interop.Excel._Worksheet ws = (Microsoft.Office.Interop.Excel._Worksheet)wss[1];
                 ws._DisplayRightToLeft = 1;
                 Janus.Windows.GridEX.GridEXRow gr;
-                int RowCount = 0;
+                int columnCount = 0;
                 // The first pass counts the visible fields, so the arrays below are sized to
                 // exactly those columns.
                 for (int i = 0; i < grid.RowCount; i++)
                 {
                     gr = grid.GetRow(i);
                     if (Convert.ToBoolean(gr.Cells["Show"].Text))
-                        RowCount++;
+                        columnCount++;
                 }
-                string[] header = new string[RowCount];
-                int[] size = new int[RowCount];
-                string[] type = new string[RowCount];
-                int j2 = 0;
+                string[] header = new string[columnCount];
+                int[] size = new int[columnCount];
+                string[] type = new string[columnCount];
+                int column = 0;
                 for (int i = 0; i < grid.RowCount; i++)
                 {
                     gr = grid.GetRow(i);
                     if (Convert.ToBoolean(gr.Cells["Show"].Text))
                     {
-                        header[j2] = gr.Cells["Field"].Text;
+                        header[column] = gr.Cells["Field"].Text;
                         // An empty Size (the editor clears it after each row) or 0 falls back to a width of 20.
-                        size[j2] = (gr.Cells["Size"].Text == "" || Convert.ToInt16(gr.Cells["Size"].Text) == 0) ? Convert.ToInt16(20) : Convert.ToInt16(gr.Cells["Size"].Text);
+                        size[column] = (gr.Cells["Size"].Text == "" || Convert.ToInt16(gr.Cells["Size"].Text) == 0) ? 20 : Convert.ToInt16(gr.Cells["Size"].Text);
                         // Only FieldType 4 is marked as a number. The other types stay General.
-                        if (Convert.ToInt16(gr.Cells["FieldType"].Text) == 4) type[j2] = "Number";
-                        else type[j2] = "General";
-                        j2++;
+                        if (Convert.ToInt16(gr.Cells["FieldType"].Text) == 4) type[column] = "Number";
+                        else type[column] = "General";
+                        column++;
                     }
                 }
                 Microsoft.Office.Interop.Excel.Range oRng;
                 // The last column is one letter, 64 + count, so 3 fields give "C". This only
                 // reaches "Z", which is 26 columns.
-                oRng = ws.get_Range("A1", Convert.ToChar(64 + RowCount).ToString() + "1");
+                oRng = ws.get_Range("A1", Convert.ToChar(64 + columnCount).ToString() + "1");
                 oRng.ColumnWidth = size;
                 // The title row is merged across every exported column.
-                oRng.Merge(RowCount);
+                oRng.Merge(columnCount);
                 oRng.Value2 = title;
                 oRng.Font.Bold = true;
                 oRng.Font.Size = 14;
                 oRng.HorizontalAlignment = Microsoft.Office.Interop.Excel.Constants.xlCenter;
                 oRng.Interior.ColorIndex = 35;
                 oRng.Borders.ColorIndex = 1;
-                oRng = ws.get_Range("A2", Convert.ToChar(64 + RowCount).ToString() + "2");
+                oRng = ws.get_Range("A2", Convert.ToChar(64 + columnCount).ToString() + "2");
                 oRng.Value2 = header;
                 oRng.Font.Bold = true;
                 oRng.Font.Size = 12;
@@ -71,7 +71,7 @@ namespace CalviTro
                 {
                     // Data starts on row 3, below the title and header. Each row's items fill its
                     // columns in order.
-                    oRng = ws.get_Range("A" + Convert.ToString(i + 3), Convert.ToChar(64 + RowCount).ToString() + Convert.ToString(i + 3));
+                    oRng = ws.get_Range("A" + Convert.ToString(i + 3), Convert.ToChar(64 + columnCount).ToString() + Convert.ToString(i + 3));
                     oRng.Value2 = dr[i].ItemArray;
                     oRng.Borders.ColorIndex = 1;
                 }
@@ -79,7 +79,7 @@ namespace CalviTro
                 wb.Saved = true;
                 wb.SaveCopyAs(filePath);
                 excelApp.UserControl = false;
-                System.Threading.Thread.CurrentThread.CurrentCulture = o;
+                System.Threading.Thread.CurrentThread.CurrentCulture = previousCulture;
             }
             finally
             {

@@ -229,30 +229,30 @@ namespace CalviTro
         {
             ArrayList frmName = new ArrayList();
             frmName = FormName(cl, frmName);
-            string formName = "";
+            string message = "";
 
             for (int i = 0; i < frmName.Count; i++)
             {
                 // Each caption goes on its own line, e.g. "\nPage1\nPage2".
-                formName = formName + "\n" + (string)frmName[i];
+                message = message + "\n" + (string)frmName[i];
             }
 
-            if (formName.Length != 0)
+            if (message.Length != 0)
             {
                 rm.IgnoreCase = false;
-                formName = rm.GetString("msgClose1") + "\n" + formName + "\n\n" + rm.GetString("msgClose2");
+                message = rm.GetString("msgClose1") + "\n" + message + "\n\n" + rm.GetString("msgClose2");
                 // In right-to-left cultures the message box text is right aligned; otherwise the
                 // two dialogs are the same.
                 if (Thread.CurrentThread.CurrentCulture.TextInfo.IsRightToLeft)
                 {
-                    if (System.Windows.Forms.DialogResult.Yes == MessageBox.Show(formName, rm.GetString("msgCaution"), MessageBoxButtons.YesNo, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign))
+                    if (System.Windows.Forms.DialogResult.Yes == MessageBox.Show(message, rm.GetString("msgCaution"), MessageBoxButtons.YesNo, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign))
                         return false;
                     else
                         return true;
                 }
                 else
                 {
-                    if (System.Windows.Forms.DialogResult.Yes == MessageBox.Show(formName, rm.GetString("msgCaution"), MessageBoxButtons.YesNo, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1))
+                    if (System.Windows.Forms.DialogResult.Yes == MessageBox.Show(message, rm.GetString("msgCaution"), MessageBoxButtons.YesNo, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1))
                         return false;
                     else
                         return true;
@@ -270,8 +270,7 @@ namespace CalviTro
         {
             CBaseInformation bi = new CBaseInformation();
             bi.TableName = TableName;
-            CCollection cc = new CCollection();
-            cc = bi.Fetch(SqlClient.sqlCon, Fields);
+            CCollection cc = bi.Fetch(SqlClient.sqlCon, Fields);
 
             if (cc != null)
             {

@@ -315,7 +315,7 @@ namespace CalviTro
             string strOrder = "";
             object[] objRvSelect = new object[4];
             string[,] strRvOrder = new string[4, 4];
-            int o = 0;
+            int orderCount = 0;
             for (int i = 0; i < grdReportFilter.RowCount; i++)
             {
                 gRow = grdReportFilter.GetRow(i);
@@ -324,39 +324,39 @@ namespace CalviTro
                     // Type 2 fields hold an Id, so a subquery on the lookup table named in Select
                     // fetches its Description under the field's own name.
                     if (Convert.ToInt32(gRow.Cells["FieldType"].Text) == 2)
-                        strSelect += "(Select Description From " + Convert.ToString(gRow.Cells["Select"].Text) + " Where  Id=" + Convert.ToString(gRow.Cells["MainField"].Text) + ") as " + Convert.ToString(gRow.Cells["MainField"].Text) + ",";
+                        strSelect += "(Select Description From " + gRow.Cells["Select"].Text + " Where  Id=" + gRow.Cells["MainField"].Text + ") as " + gRow.Cells["MainField"].Text + ",";
                     else
-                        strSelect += Convert.ToString(gRow.Cells["MainField"].Text) + ",";
+                        strSelect += gRow.Cells["MainField"].Text + ",";
                 }
-                if (Convert.ToString(gRow.Cells["Condition"].Text) != "" && (Convert.ToString(gRow.Cells["FilterValue"].Text) != "" || Convert.ToString(gRow.Cells["FilterValueId"].Text) != ""))
+                if (gRow.Cells["Condition"].Text != "" && (gRow.Cells["FilterValue"].Text != "" || gRow.Cells["FilterValueId"].Text != ""))
                 {
                     // OnlyChar keeps only the bracket characters, so any other text typed into
                     // Start or End never reaches the query. "((x" becomes "((".
-                    strWhere += OnlyChar(Convert.ToString(gRow.Cells["Start"].Text), '(') + Convert.ToString(gRow.Cells["MainField"].Text);
-                    if (Convert.ToString(gRow.Cells["Condition"].Text) == "Like" || Convert.ToString(gRow.Cells["Condition"].Text) == "Not Like")
+                    strWhere += OnlyChar(gRow.Cells["Start"].Text, '(') + gRow.Cells["MainField"].Text;
+                    if (gRow.Cells["Condition"].Text == "Like" || gRow.Cells["Condition"].Text == "Not Like")
                     {
                         // Like and Not Like wrap the value in % on both sides and double single
                         // quotes. The value O'Hara becomes N'%O''Hara%'.
-                        strWhere += " " + Convert.ToString(gRow.Cells["Condition"].Text) + " N'%" + Convert.ToString(gRow.Cells["filterValue"].Text).Replace("'", "''") + "%'";
+                        strWhere += " " + gRow.Cells["Condition"].Text + " N'%" + gRow.Cells["filterValue"].Text.Replace("'", "''") + "%'";
                     }
                     else
                     {
                         // For the other conditions the condition text is used as the SQL operator
                         // itself and placed directly between the field and the value.
-                        strWhere += Convert.ToString(gRow.Cells["Condition"].Text);
+                        strWhere += gRow.Cells["Condition"].Text;
                         // Field types 1, 4 and 5 are compared as Unicode text, type 2 by the
                         // stored lookup Id, and type 3 as a date.
                         if (Convert.ToInt16(gRow.Cells["FieldType"].Text) == 1 || Convert.ToInt16(gRow.Cells["FieldType"].Text) == 4 || Convert.ToInt16(gRow.Cells["FieldType"].Text) == 5)
-                            strWhere += "N'" + Convert.ToString(gRow.Cells["FilterValue"].Text).Replace("'", "''") + "'";
+                            strWhere += "N'" + gRow.Cells["FilterValue"].Text.Replace("'", "''") + "'";
                         else if (Convert.ToInt16(gRow.Cells["FieldType"].Text) == 2)
-                            strWhere += "'" + Convert.ToString(gRow.Cells["FilterValueId"].Text).Replace("'", "''") + "'";
+                            strWhere += "'" + gRow.Cells["FilterValueId"].Text.Replace("'", "''") + "'";
                         else if (Convert.ToInt16(gRow.Cells["FieldType"].Text) == 3)
                         {
                             DateTime date;
                             // Under a right-to-left culture the grid shows Persian dates, so the
                             // text is turned back into a Gregorian date before the query is built.
                             if (Thread.CurrentThread.CurrentCulture.TextInfo.IsRightToLeft)
-                                date = PersianDateConverter.ToGregorianDateTime(gRow.Cells["FilterValue"].Text.ToString()).Date;
+                                date = PersianDateConverter.ToGregorianDateTime(gRow.Cells["FilterValue"].Text).Date;
                             else
                                 date = Convert.ToDateTime(gRow.Cells["FilterValue"].Text).Date;
                             // The date is written as year/month/day without zero padding. The 5th
@@ -364,32 +364,32 @@ namespace CalviTro
                             strWhere += "'" + date.Year + "/" + date.Month + "/" + date.Day + "'";
                         }
                     }
-                    strWhere += OnlyChar(Convert.ToString(gRow.Cells["End"].Text), ')');
+                    strWhere += OnlyChar(gRow.Cells["End"].Text, ')');
                     // An empty operator joins this row to the next one with And; the stored
                     // MainOperator text already carries its surrounding spaces.
-                    if (Convert.ToString(gRow.Cells["Operator"].Text) != "") strWhere += " " + Convert.ToString(gRow.Cells["MainOperator"].Text) + " ";
+                    if (gRow.Cells["Operator"].Text != "") strWhere += " " + gRow.Cells["MainOperator"].Text + " ";
                     else strWhere += " And ";
                 }
                 // SortId 1 sorts ascending and 2 descending; any other value leaves the row out of
                 // the Order by.
                 if (gRow.Cells["SortId"].Text == "1")
                 {
-                    strOrder += Convert.ToString(gRow.Cells["MainField"].Text) + " ASC,";
-                    // The field and its direction are stored at [o,0] and [o,1] of the 4x4
-                    // array.
-                    strRvOrder[o, 0] = gRow.Cells["MainField"].Text;
-                    strRvOrder[o, 1] = "ASC";
-                    o += 1;
+                    strOrder += gRow.Cells["MainField"].Text + " ASC,";
+                    // The field and its direction are stored at [orderCount,0] and [orderCount,1]
+                    // of the 4x4 array.
+                    strRvOrder[orderCount, 0] = gRow.Cells["MainField"].Text;
+                    strRvOrder[orderCount, 1] = "ASC";
+                    orderCount += 1;
                 }
                 else if (gRow.Cells["SortId"].Text == "2")
                 {
-                    strOrder += Convert.ToString(gRow.Cells["MainField"].Text) + " DESC,";
-                    strRvOrder[o, 0] = Convert.ToString(gRow.Cells["MainField"].Text);
-                    strRvOrder[o, 1] = "DESC";
-                    o += 1;
+                    strOrder += gRow.Cells["MainField"].Text + " DESC,";
+                    strRvOrder[orderCount, 0] = gRow.Cells["MainField"].Text;
+                    strRvOrder[orderCount, 1] = "DESC";
+                    orderCount += 1;
                 }
                 // This is readable filter text made from the display cells.
-                if (Convert.ToString(gRow.Cells["Condition"].Text) != "" && (Convert.ToString(gRow.Cells["FilterValue"].Text) != "" || Convert.ToString(gRow.Cells["FilterValueId"].Text) != ""))
+                if (gRow.Cells["Condition"].Text != "" && (gRow.Cells["FilterValue"].Text != "" || gRow.Cells["FilterValueId"].Text != ""))
                     objRvSelect[1] += gRow.Cells["Start"].Text + gRow.Cells["Field"].Text + gRow.Cells["Condition"].Text + gRow.Cells["FilterValue"].Text + " " + gRow.Cells["Operator"].Text + gRow.Cells["End"].Text + " ";
             }
 
@@ -632,10 +632,10 @@ namespace CalviTro
         private void CreateTextFile(string filePath, string ColumnSeparator, string LineSeparator)
         {
             StreamWriter strw = new StreamWriter(filePath, false, Encoding.Unicode);
-            string counterValue;
+            string line;
             for (int i = 0; i < dr.Length; i++)
             {
-                counterValue = "";
+                line = "";
                 for (int j = 0; j < grdReportFilter.RowCount; j++)
                 {
                     GridEXRow gRow = grdReportFilter.GetRow(j);
@@ -646,20 +646,20 @@ namespace CalviTro
                         // length. With Size 5 and Prefix "0", the value 42 becomes 00042. Values
                         // that are already longer are not cut.
                         if (gRow.Cells["Prefix"].Text != "" && gRow.Cells["Size"].Text != "")
-                            counterValue += Convert.ToString(dr[i][gRow.Cells["MainField"].Text]).PadLeft(Convert.ToInt16(gRow.Cells["Size"].Text), Convert.ToChar(gRow.Cells["Prefix"].Text)) + ColumnSeparator;
+                            line += Convert.ToString(dr[i][gRow.Cells["MainField"].Text]).PadLeft(Convert.ToInt16(gRow.Cells["Size"].Text), Convert.ToChar(gRow.Cells["Prefix"].Text)) + ColumnSeparator;
                         else
-                            counterValue += Convert.ToString(dr[i][gRow.Cells["MainField"].Text]) + ColumnSeparator;
+                            line += Convert.ToString(dr[i][gRow.Cells["MainField"].Text]) + ColumnSeparator;
                     }
                 }
                 // This removes the separator after the last column. The whole separator is
                 // removed, so separators of more than one character work too.
-                counterValue = counterValue.Substring(0, counterValue.Length - ColumnSeparator.Length);
-                counterValue += LineSeparator;
+                line = line.Substring(0, line.Length - ColumnSeparator.Length);
+                line += LineSeparator;
                 // Typed \n and \r sequences become real line-break characters. A line separator
                 // typed as \r\n becomes CRLF. The replacement runs on the whole line, so data
                 // containing these sequences is changed as well.
-                counterValue = counterValue.Replace("\\n", "\n").Replace("\\r", "\r");
-                strw.Write(counterValue);
+                line = line.Replace("\\n", "\n").Replace("\\r", "\r");
+                strw.Write(line);
             }
             strw.Flush();
             strw.Close();

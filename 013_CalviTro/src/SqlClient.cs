@@ -89,47 +89,47 @@ namespace CalviTro
         {
             rm.IgnoreCase = false;
 
-            string ms = "";
+            string messageKey = "";
             switch (exceptionNumber)
             {
                 case 547:
                     {
-                        ms = "msgDeleteConflict";
+                        messageKey = "msgDeleteConflict";
                         break;
                     }
                 case 208:
                     {
-                        ms = "msgUpdateDatabase";
+                        messageKey = "msgUpdateDatabase";
                         break;
                     }
                 case 2812:
                     {
-                        ms = "msgUpdateDatabase";
+                        messageKey = "msgUpdateDatabase";
                         break;
                     }
                 case 156:
                     {
-                        ms = "msgFormula";
+                        messageKey = "msgFormula";
                         break;
                     }
                 case 207:
                     {
-                        ms = "msgFormula";
+                        messageKey = "msgFormula";
                         break;
                     }
                 case 170:
                     {
-                        ms = "msgCriteria";
+                        messageKey = "msgCriteria";
                         break;
                     }
                 case 2627:
                     {
-                        ms = "msgDoplicate";
+                        messageKey = "msgDoplicate";
                         break;
                     }
                 case 4060:
                     {
-                        ms = "msgOpenDatabase";
+                        messageKey = "msgOpenDatabase";
                         break;
                     }
                 // 50000 is the number SQL Server gives errors raised by user code. The procedures
@@ -141,38 +141,38 @@ namespace CalviTro
                         {
                             case 10:
                                 {
-                                    ms = "msgCalculation";
+                                    messageKey = "msgCalculation";
                                     break;
                                 }
                             case 20:
                                 {
-                                    ms = "msgCalculation1";
+                                    messageKey = "msgCalculation1";
                                     break;
                                 }
                             case 30:
                                 {
-                                    ms = "msgTime";
+                                    messageKey = "msgTime";
                                     break;
                                 }
                             case 40:
                                 {
-                                    ms = "msgValue";
+                                    messageKey = "msgValue";
                                     break;
                                 }
                             case 50:
                                 {
-                                    ms = "msgYearlyMonthNumber";
+                                    messageKey = "msgYearlyMonthNumber";
                                     break;
                                 }
                             case 60:
                                 {
-                                    ms = "DuplicateInsureNumber";
+                                    messageKey = "DuplicateInsureNumber";
                                     break;
                                 }
                             // Any state not listed is treated as a delete conflict.
                             default:
                                 {
-                                    ms = "msgDeleteConflict";
+                                    messageKey = "msgDeleteConflict";
                                     break;
                                 }
                         }
@@ -182,7 +182,7 @@ namespace CalviTro
             // msgNumber is set to 1 after error 208 or 2812, and nothing here sets it back to 0.
             // Once set, no later error message is shown for the rest of the run.
             if (msgNumber == 0)
-                MessageBox.Show(rm.GetString(ms), rm.GetString("msgError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(rm.GetString(messageKey), rm.GetString("msgError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
             // Errors 208 and 2812 (missing object or procedure) both show msgUpdateDatabase.
             // Raising the flag afterwards keeps a schema that is out of date from producing one
             // dialog per failed call.

@@ -5,22 +5,22 @@ namespace CalviTro
     public class Time
     {
         /// <summary>
-        /// Reads Time as "HH:MMM:SS", with the first field counted in working days. Example: daily
+        /// Reads Time as "DD:HHH:MM", with the first field counted in working days. Example: daily
         /// "08:00" is 480, and "01:002:30" gives 480 + 2*60 + 30 = 630. Empty Time returns 0.
         /// </summary>
         public static int TimeToMin(string Time, string DailyWorkTimes)
         {
             if (Time != "")
             {
-                short MyMinutes, MyHour, MySecond;
+                short day, hour, minute;
                 short DHour, DMiniutes;
                 // DailyWorkTimes is read as "HH:MM".
                 DHour = Convert.ToInt16(DailyWorkTimes.Substring(0, 2));
                 DMiniutes = Convert.ToInt16(DailyWorkTimes.Substring(3, 2));
-                MyHour = Convert.ToInt16(Time.Substring(0, 2));
-                MyMinutes = Convert.ToInt16(Time.Substring(3, 3));
-                MySecond = Convert.ToInt16(Time.Substring(7, 2));
-                return MyHour * (DHour * 60 + DMiniutes) + MyMinutes * 60 + MySecond;
+                day = Convert.ToInt16(Time.Substring(0, 2));
+                hour = Convert.ToInt16(Time.Substring(3, 3));
+                minute = Convert.ToInt16(Time.Substring(7, 2));
+                return day * (DHour * 60 + DMiniutes) + hour * 60 + minute;
             }
             else return 0;
         }
