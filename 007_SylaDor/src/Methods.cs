@@ -236,26 +236,26 @@ namespace SylaDor
             ArrayList frmName = new ArrayList();
             frmName = FormName(cl, frmName);
 
-            string sss = "";
+            string message = "";
             for (int i = 0; i < frmName.Count; i++)
             {
-                sss += '\n' + frmName[i].ToString();
+                message += '\n' + frmName[i].ToString();
             }
-            if (sss.Length != 0)
+            if (message.Length != 0)
             {
                 rm.IgnoreCase = false;
-                sss = rm.GetString("msgClose1") + '\n' + sss+ '\n' + '\n' + rm.GetString("msgClose2");
+                message = rm.GetString("msgClose1") + '\n' + message+ '\n' + '\n' + rm.GetString("msgClose2");
                 // On right-to-left cultures the box is right-aligned to match the text direction.
                 if (System.Threading.Thread.CurrentThread.CurrentCulture.TextInfo.IsRightToLeft)
                 {
-                    if (DialogResult.Yes == MessageBox.Show(sss, rm.GetString("msgCaution"), MessageBoxButtons.YesNo, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign))
+                    if (DialogResult.Yes == MessageBox.Show(message, rm.GetString("msgCaution"), MessageBoxButtons.YesNo, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign))
                         return false;
                     else
                         return true;
                 }
                 else
                 {
-                    if (DialogResult.Yes == MessageBox.Show(sss, rm.GetString("msgCaution"), MessageBoxButtons.YesNo, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1))
+                    if (DialogResult.Yes == MessageBox.Show(message, rm.GetString("msgCaution"), MessageBoxButtons.YesNo, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1))
                         return false;
                     else
                         return true;
@@ -274,9 +274,7 @@ namespace SylaDor
             
             GPBaseInformationManagementBll.CBaseInformation com = new GPBaseInformationManagementBll.CBaseInformation();
             com.TableName = TableName;
-            CCollection com1 = new CCollection();
-            
-            com1 = com.Fetch(Fields);
+            CCollection com1 = com.Fetch(Fields);
 
             if (com1 != null)
             {
@@ -952,12 +950,12 @@ namespace SylaDor
         /// </summary>
         public static string Reverse(string str)
         {
-            string D = "";
+            string reversed = "";
             // The string is copied into a new array on every pass, so the cost grows with the
             // square of its length.
             for (int i = str.Length - 1; i > -1; i--)
-                D += str.ToCharArray()[i].ToString();
-            return D;
+                reversed += str.ToCharArray()[i].ToString();
+            return reversed;
         }
 
         /// <summary>
@@ -1172,8 +1170,7 @@ namespace SylaDor
         {
             CBaseInformation com = new CBaseInformation();
             com.TableName = TableName;
-            CCollection clt = new CCollection();
-            clt = com.Fetch(Fields);
+            CCollection clt = com.Fetch(Fields);
             comboName.DataSource = clt;
             if (comboName.Items.Count > 0)
             {
