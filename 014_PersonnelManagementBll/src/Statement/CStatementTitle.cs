@@ -634,7 +634,7 @@ namespace PersonnelManagementBll.Statement
         {
             // Deletion uses its own connection string and not the shared connection. EditId is
             // cleared after the delete.
-            return SqlClient.DeleteMethod(PersonnelManagementDatabase.ConnectionString, "spGroupInsuranceDelete", new string[] { "@Criteria" }, new object[] { (object)this.EditId[0] }, ref this.EditId);
+            return SqlClient.DeleteMethod(PersonnelManagementDatabase.ConnectionString, "spGroupInsuranceDelete", new string[] { "@Criteria" }, new object[] { this.EditId[0] }, ref this.EditId);
         }
         #endregion Method
     }
@@ -895,7 +895,7 @@ namespace PersonnelManagementBll.GroupStatement
         public bool Delete()
         {
             // Deletes through its own connection string. EditId is cleared after the delete.
-            return SqlClient.DeleteMethod(PersonnelManagementDatabase.ConnectionString, "spGroupStatementDelete", new string[] { "@Criteria" }, new object[] { (object)this.EditId[0] }, ref this.EditId);
+            return SqlClient.DeleteMethod(PersonnelManagementDatabase.ConnectionString, "spGroupStatementDelete", new string[] { "@Criteria" }, new object[] { this.EditId[0] }, ref this.EditId);
         }
         #endregion Methods
 }

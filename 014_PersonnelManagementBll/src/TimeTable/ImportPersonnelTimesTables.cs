@@ -206,15 +206,15 @@ namespace PersonnelManagementBll.TimeTable
            // The finally block closes the reader whether the read succeeds or fails.
            try
            {
-               CImportTitle cCalculateAttendanceFile = new CImportTitle();
+               CImportTitle importTitle = new CImportTitle();
                while (sqlReader.Read())
                {
-                   cCalculateAttendanceFile.RunDate = Convert.ToDateTime(sqlReader["RunDate"]);
-                   cCalculateAttendanceFile.ColumnSeparator = sqlReader["ColumnSeparator"].ToString();
-                   cCalculateAttendanceFile.LineSeparator = sqlReader["LineSeparator"].ToString();
-                   cCalculateAttendanceFile.FilePath = sqlReader["FilePath"].ToString();
+                   importTitle.RunDate = Convert.ToDateTime(sqlReader["RunDate"]);
+                   importTitle.ColumnSeparator = sqlReader["ColumnSeparator"].ToString();
+                   importTitle.LineSeparator = sqlReader["LineSeparator"].ToString();
+                   importTitle.FilePath = sqlReader["FilePath"].ToString();
                }
-               return cCalculateAttendanceFile;
+               return importTitle;
            }
            catch (SqlException SQLError)
            {
@@ -308,16 +308,16 @@ namespace PersonnelManagementBll.TimeTable
            while (sqlReader.Read())
            {
 
-               CImportDetail cCalculateAttendanceDetail = new CImportDetail();
+               CImportDetail importDetail = new CImportDetail();
 
-               cCalculateAttendanceDetail._Start = sqlReader["Start"].ToString();
-               cCalculateAttendanceDetail._Length = sqlReader["Length"].ToString();
-               cCalculateAttendanceDetail._EqualId = sqlReader["EqualId"].ToString();
-               cCalculateAttendanceDetail._Equal = sqlReader["Equal"].ToString();
-               cCalculateAttendanceDetail._Format = sqlReader["Format"].ToString();
+               importDetail._Start = sqlReader["Start"].ToString();
+               importDetail._Length = sqlReader["Length"].ToString();
+               importDetail._EqualId = sqlReader["EqualId"].ToString();
+               importDetail._Equal = sqlReader["Equal"].ToString();
+               importDetail._Format = sqlReader["Format"].ToString();
 
                
-               Collection.Add(cCalculateAttendanceDetail);
+               Collection.Add(importDetail);
            }
            sqlReader.Close();
            return Collection;
