@@ -253,7 +253,7 @@ namespace GuardAndPatrolManagement.UCCalendar
         /// which blocks the save. Names are trimmed and compared case-sensitively, and only the
         /// first matching row in the loaded table is checked.
         /// </summary>
-        private bool NameIsInUse(Helper.EnumFormState state, int HolidayCode)
+        private bool IsNameAvailable(Helper.EnumFormState state, int HolidayCode)
         {
             bool bResult = false;
             err.Clear();
@@ -280,7 +280,7 @@ namespace GuardAndPatrolManagement.UCCalendar
                 // can keep its own name.
                 if (bNameExists && state == Helper.EnumFormState.Edit)
                 {
-                    if (HolidayCode == (int)oldHolidayCode)
+                    if (HolidayCode == oldHolidayCode)
                         bResult = true;
                     else
                         bResult = false;
@@ -355,7 +355,7 @@ namespace GuardAndPatrolManagement.UCCalendar
         private void arrangeControlsWithCulture()
         {
             if (System.Threading.Thread.CurrentThread.CurrentUICulture.TextInfo.IsRightToLeft)
-                tableLayoutPanelMain.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
+                tableLayoutPanelMain.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 
                         lblHolidayType.Text = rm.GetString("lbl_holidaytypecode");
                         
@@ -408,7 +408,7 @@ namespace GuardAndPatrolManagement.UCCalendar
             {
                 int Code = Convert.ToInt32(row.Cells["HoliDayTypeCode"].Value);
                  
-                bResult = NameIsInUse(Helper.EnumFormState.Edit,Code);
+                bResult = IsNameAvailable(Helper.EnumFormState.Edit,Code);
                 if (!bResult)
                     return bResult;
                 updateCurrentRowWithControls();
@@ -469,13 +469,13 @@ namespace GuardAndPatrolManagement.UCCalendar
         private bool updateDSWithAdd()
         {
             bool bResult = true;
-            // The code stays -1 when no record row is selected. In Add state NameIsInUse does not
+            // The code stays -1 when no record row is selected. In Add state IsNameAvailable does not
             // use the code.
             int Code=-1;
             GridEXRow row = grdexMain.GetRow();
             if (row != null && row.RowType == RowType.Record)
                 Code = Convert.ToInt32(row.Cells["HoliDayTypeCode"].Value);
-            bResult = NameIsInUse(Helper.EnumFormState.Add, Code);
+            bResult = IsNameAvailable(Helper.EnumFormState.Add, Code);
             if (!bResult)
                 return bResult;
             updateCurrentRowWithControls();
@@ -634,11 +634,11 @@ namespace GuardAndPatrolManagement.UCCalendar
             else if (cState.OldState == Helper.EnumFormState.Edit)
             {
 
-                DSCalenderDefine.tblHolidayTypeRow newHoliTypeRow = getCurrentRow();
-                if (newHoliTypeRow != null)
+                DSCalenderDefine.tblHolidayTypeRow currentRow = getCurrentRow();
+                if (currentRow != null)
                 {
-                    newHoliTypeRow.HoliDayColor = getStrColor();
-                    newHoliTypeRow.HoliDayName = txtHolidayType.Text;
+                    currentRow.HoliDayColor = getStrColor();
+                    currentRow.HoliDayName = txtHolidayType.Text;
 
                 }
             }

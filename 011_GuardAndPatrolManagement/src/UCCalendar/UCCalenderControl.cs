@@ -67,9 +67,7 @@ namespace GuardAndPatrolManagement.UCCalendar
             try
             {
                 // Default holiday colour, gray, kept as Argb.
-                Argb color = new Argb(System.Drawing.Color.Gray.A, System.Drawing.Color.Gray.R, System.Drawing.Color.Gray.G, System.Drawing.Color.Gray.B);
-                defaultColor = color;
-                string s = Argb.ToString(defaultColor);
+                defaultColor = new Argb(System.Drawing.Color.Gray.A, System.Drawing.Color.Gray.R, System.Drawing.Color.Gray.G, System.Drawing.Color.Gray.B);
                 msgBox = new MsgBox();
 
                 rm = new ResourceManager("GuardAndPatrolManagement.Properties.GuardAndPatrolManagement", Assembly.GetExecutingAssembly());
@@ -1068,7 +1066,7 @@ namespace GuardAndPatrolManagement.UCCalendar
         }
         private int getCurrentDRCalenderCalenderCode()
         {
-            int out1 = -1;
+            int calendarCode = -1;
             DSCalenderDefine.tblCalendarRow drCalOut = null;
             // In Edit, Delete and Idle the code comes from the grid's current row; -1 is returned
             // when the grid is empty. In Save after Add it is calenderCodeAdding.
@@ -1080,16 +1078,16 @@ namespace GuardAndPatrolManagement.UCCalendar
 
                     DataRowView drvRow = (DataRowView)grdexMain.GetRow().DataRow;
                     drCalOut = (DSCalenderDefine.tblCalendarRow)drvRow.Row;
-                    out1 = drCalOut.CalendarCode;
+                    calendarCode = drCalOut.CalendarCode;
                 }
 
             }
             else if (this.cState.OldState == EnumFormState.Add || this.cState.CurrentState == EnumFormState.Add)
             {
                 // Used while Add, or Save after Add, is in progress.
-                out1 = calenderCodeAdding;
+                calendarCode = calenderCodeAdding;
             }
-            return out1;
+            return calendarCode;
 
 
         }
@@ -1115,7 +1113,7 @@ namespace GuardAndPatrolManagement.UCCalendar
                 // value above 255.
                 iSelectedHolidayType = Convert.ToByte(cmbHolidayType.SelectedValue);
 
-                DSCalenderDefine.tblHolidayTypeRow drHolidayType = dsCalenderDefine.tblHolidayType.FindByHoliDayTypeCode(Convert.ToByte((Convert.ToByte(iSelectedHolidayType))));
+                DSCalenderDefine.tblHolidayTypeRow drHolidayType = dsCalenderDefine.tblHolidayType.FindByHoliDayTypeCode(Convert.ToByte(iSelectedHolidayType));
                 picBoxColor.BackColor = Argb.Parse(drHolidayType.HoliDayColor);
 
             }

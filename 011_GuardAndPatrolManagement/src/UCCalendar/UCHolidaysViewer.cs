@@ -21,7 +21,7 @@ namespace GuardAndPatrolManagement.UCCalendar
 
         private int _MonthColWidth = 80;
         private int _DayColWidth = 25;
-        private string[] _GeorgianMonths = new string[] { "January", "February", "March", "April", "May", "June", "July", "Auguest", "September", "October", "November", "December" };
+        private string[] _GregorianMonths = new string[] { "January", "February", "March", "April", "May", "June", "July", "Auguest", "September", "October", "November", "December" };
         private string[] _PersianMonths = new string[] { "فروردین", "اردیبهشت", "خرداد", "تیر", "مراد", "شهریور", "مهر", "آبان", "آذر", "دی", "بهمن", "اسفند" };
         private Color _HolidayColor = SystemColors.Window;
         /// <summary>
@@ -59,7 +59,7 @@ namespace GuardAndPatrolManagement.UCCalendar
         /// Allows the user to click (set)over the 
         /// grid cells
         /// </summary>
-        private bool bRejectClick = false;
+        private bool bCellClickEnabled = false;
 
         #region properties
         /// <summary>
@@ -120,7 +120,7 @@ namespace GuardAndPatrolManagement.UCCalendar
                 SetMonthsNames(_PersianMonths);
             }
             else
-                SetMonthsNames(_GeorgianMonths);
+                SetMonthsNames(_GregorianMonths);
             gridHoliday.ScrollBars = ScrollBars.Both;
             SetDaysOfMonthName();
             MarkYearTitle();
@@ -199,15 +199,15 @@ namespace GuardAndPatrolManagement.UCCalendar
                             {
                                 continue;
                             }
-                            DateTime tmp2;
+                            DateTime gregorianDate;
                             if (pm.Month == pmonth1.Month)
                             {
                                 DataGridViewCell c = gridHoliday.Rows[k].Cells[i + 1];
-                                tmp2 = PersianDateConverter.ToGregorianDateTime(pm);
+                                gregorianDate = PersianDateConverter.ToGregorianDateTime(pm);
                                 // Keeps the first three characters of the weekday name. Every name
                                 // in GetPersianDay has at least three, so Substring does not
                                 // throw.
-                                c.Value = GetPersianDay(tmp2.DayOfWeek).Substring(0, 3);
+                                c.Value = GetPersianDay(gregorianDate.DayOfWeek).Substring(0, 3);
                             }
                             else
                             {
@@ -340,9 +340,7 @@ namespace GuardAndPatrolManagement.UCCalendar
                 && e.RowIndex != -1
                 && _HolidayColor != SystemColors.Window)
             {
-                // Despite its name, bRejectClick must be true for clicks to take effect. It is the
-                // backing field of CellClickEnabled.
-                if (bRejectClick)
+                if (bCellClickEnabled)
                 {
                     DateTime selDate = DateTime.Parse(nCurrentYear.ToString() + "/01/01");
                     PersianDate psDate = PersianDate.Parse(nPersianCurrentYear.ToString() + "/01/01");
@@ -415,11 +413,11 @@ namespace GuardAndPatrolManagement.UCCalendar
         {
             get
             {
-                return bRejectClick;
+                return bCellClickEnabled;
             }
             set
             {
-                bRejectClick = value;
+                bCellClickEnabled = value;
             }
         }
 
@@ -589,7 +587,7 @@ namespace GuardAndPatrolManagement.UCCalendar
         /// </summary>
         /// <param name="dtDate">Date to be set as holiday</param>
         private void MakeDayHoliday(DateTime dtDate,
-            Color color, int nColorCode)
+            Color color, int nHolidayTypeCode)
         {
             bool result = true;
             PersianDate psDate = PersianDateConverter.ToPersianDate(dtDate);
@@ -605,7 +603,7 @@ namespace GuardAndPatrolManagement.UCCalendar
                             // its first type and colour. To change a type, clear the cell first.
                             if (gridHoliday.Rows[psDate.Month - 1].Cells[psDate.Day].Tag == null)
                             {
-                                gridHoliday.Rows[psDate.Month - 1].Cells[psDate.Day].Tag = nColorCode;
+                                gridHoliday.Rows[psDate.Month - 1].Cells[psDate.Day].Tag = nHolidayTypeCode;
                                 gridHoliday.Rows[psDate.Month - 1].Cells[psDate.Day].Style.BackColor = color;
                             }
                         }
@@ -618,7 +616,7 @@ namespace GuardAndPatrolManagement.UCCalendar
                         {
                             if (gridHoliday.Rows[dtDate.Month - 1].Cells[dtDate.Day].Tag == null)
                             {
-                                gridHoliday.Rows[dtDate.Month - 1].Cells[dtDate.Day].Tag = nColorCode;
+                                gridHoliday.Rows[dtDate.Month - 1].Cells[dtDate.Day].Tag = nHolidayTypeCode;
                                 gridHoliday.Rows[dtDate.Month - 1].Cells[dtDate.Day].Style.BackColor = color;
                             }
                         }
