@@ -90,11 +90,11 @@ namespace GaurdAndPatrolTool
         {
             try
             {
-                evh1_temp.Reset();
+                txDataReady.Reset();
                 while (true)
                 {
-                    evh1_temp.WaitOne();
-                    evh1_temp.Reset();
+                    txDataReady.WaitOne();
+                    txDataReady.Reset();
                     if (data_tx != null)
                     {
                         comport.Write(data_tx, 0, size_data_tx);
@@ -106,7 +106,7 @@ namespace GaurdAndPatrolTool
 
             }
         }
-        EventWaitHandle evh1_temp = new EventWaitHandle(false, EventResetMode.ManualReset);
+        EventWaitHandle txDataReady = new EventWaitHandle(false, EventResetMode.ManualReset);
         void port_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             int bytes = comport.BytesToRead;
@@ -202,7 +202,7 @@ namespace GaurdAndPatrolTool
                                             Thread.Sleep(50);
                                             data_tx = HexStringToByteArray(arrCommand[i].ToString());
                                             size_data_tx = 1;
-                                            evh1_temp.Set();
+                                            txDataReady.Set();
                                         }
                                         else
                                         {
@@ -217,7 +217,7 @@ namespace GaurdAndPatrolTool
                                                     Thread.Sleep(20);
                                                     data_tx = HexStringToByteArray(arrCommand[i].ToString());
                                                     size_data_tx = 1;
-                                                    evh1_temp.Set();
+                                                    txDataReady.Set();
                                                 }
                                                 else
                                                 {
@@ -267,7 +267,7 @@ namespace GaurdAndPatrolTool
                                                 Thread.Sleep(20);
                                                 data_tx = HexStringToByteArray(arrCommand[i].ToString());
                                                 size_data_tx = 1;
-                                                evh1_temp.Set();
+                                                txDataReady.Set();
                                             }
                                             else
                                             {
@@ -309,7 +309,7 @@ namespace GaurdAndPatrolTool
                                     Thread.Sleep(50);
                                     data_tx = HexStringToByteArray(arrCommand[i].ToString());
                                     size_data_tx = 1;
-                                    evh1_temp.Set();
+                                    txDataReady.Set();
                                 }
 
                             }
@@ -330,12 +330,12 @@ namespace GaurdAndPatrolTool
                 else
                 {
                     DateTime dt = new DateTime(1980, 1, 1);
-                    List<DeviceData> mylista = GetDataFromXDevice();
+                    List<DeviceData> records = GetDataFromXDevice();
 
-                    if (mylista.Count > 0)
+                    if (records.Count > 0)
                     {
                         string Data = "G100*";
-                        foreach (DeviceData item in mylista)
+                        foreach (DeviceData item in records)
                         {
                             Data = Data + item.DateTime + ";" + item.DeviceCode + ";" + item.Event + ";" + item.PatrolManID + ";" + item.TagCode + ";" + item.Time + "*";
                         }
@@ -348,15 +348,15 @@ namespace GaurdAndPatrolTool
                         Thread.Sleep(2500);
                         if (saveFileDialog.FileName.Length > 1)
                         {
-                            StreamWriter sr = new StreamWriter(saveFileDialog.FileName);
-                            sr.Write(ecdata);
-                            sr.Close();
+                            StreamWriter writer = new StreamWriter(saveFileDialog.FileName);
+                            writer.Write(ecdata);
+                            writer.Close();
                         }
                         if (Clear_data)
                         {
                             prvComm.DeleteDeviceData();
                         }
-                        MessageBox.Show("  تعداد رکورد ها = " + mylista.Count.ToString());
+                        MessageBox.Show("  تعداد رکورد ها = " + records.Count.ToString());
                     }
                     else
                     {
@@ -378,13 +378,13 @@ namespace GaurdAndPatrolTool
         /// </summary>
         private void WriteDumpFile(SaveFileDialog saveFileDialog)
         {
-            int a = 3;
+            int offset = 3;
             string str = "";
             while (!str.ToUpper().Contains("FF FF FF FF FF FF FF FF"))
             {
-                arr.Add(MasterString.Substring(a, 24));
-                str = MasterString.Substring(a, 24);
-                a = a + 27;
+                arr.Add(MasterString.Substring(offset, 24));
+                str = MasterString.Substring(offset, 24);
+                offset = offset + 27;
             }
             char[] data = MasterString.ToCharArray();
             for (long i = 0; i < MasterString.Length; i++)
@@ -393,9 +393,9 @@ namespace GaurdAndPatrolTool
             }
             if (saveFileDialog.FileName.Length > 1)
             {
-                StreamWriter sr = new StreamWriter(saveFileDialog.FileName);
-                sr.Write(data);
-                sr.Close();
+                StreamWriter writer = new StreamWriter(saveFileDialog.FileName);
+                writer.Write(data);
+                writer.Close();
             }
             // The header frame and the FF terminator frame are no records.
             if (arr.Count > 2)
@@ -427,13 +427,13 @@ namespace GaurdAndPatrolTool
 
                 MasterString = File.ReadAllText(openFileDialog.FileName);
                 arr.Clear();
-                int a = 3;
+                int offset = 3;
                 string str = "";
                 while (!str.ToUpper().Contains("FF FF FF FF FF FF FF FF"))
                 {
-                    arr.Add(MasterString.Substring(a, 24));
-                    str = MasterString.Substring(a, 24);
-                    a = a + 27;
+                    arr.Add(MasterString.Substring(offset, 24));
+                    str = MasterString.Substring(offset, 24);
+                    offset = offset + 27;
                 }
                 Device_Code = arr[0].ToString().Substring(0, 5);
                 string Sign_ID = "";
@@ -445,13 +445,13 @@ namespace GaurdAndPatrolTool
                     #region Dump
                     Sign_ID = arr[i].ToString().Substring(12, 11);
                     
-                    ArrayList arr1 = new ArrayList();
-                    arr1.Add(Sign_ID.Substring(0, 2));
-                    arr1.Add(Sign_ID.Substring(3, 2));
-                    arr1.Add(Sign_ID.Substring(6, 2));
-                    arr1.Add(Sign_ID.Substring(9, 2));
-                    Sign_ID = arr1[3].ToString() + arr1[2].ToString() + arr1[1].ToString() + arr1[0].ToString();
-                    Person_code = arr1[3].ToString() + arr1[2].ToString() + arr1[1].ToString() + arr1[0].ToString();
+                    ArrayList signBytes = new ArrayList();
+                    signBytes.Add(Sign_ID.Substring(0, 2));
+                    signBytes.Add(Sign_ID.Substring(3, 2));
+                    signBytes.Add(Sign_ID.Substring(6, 2));
+                    signBytes.Add(Sign_ID.Substring(9, 2));
+                    Sign_ID = signBytes[3].ToString() + signBytes[2].ToString() + signBytes[1].ToString() + signBytes[0].ToString();
+                    Person_code = signBytes[3].ToString() + signBytes[2].ToString() + signBytes[1].ToString() + signBytes[0].ToString();
                     Tag_Code = Sign_ID;
                     int personelId = 1;
                     int personelCount=Convert.ToInt16(SqlHelper.ExecuteScalar(Properties.Settings.Default.CS, "select count(*) FROM [dbGuardAndPatrol].[dbo].[tblPatrolMans] where id=@id", CommandType.Text, new SqlParameter[] { new SqlParameter("@id", Sign_ID) }));

@@ -14,18 +14,18 @@ namespace GuardAndPatrolManagement
 
             if (dateWithoutSlash.Contains("/") == false)
             {
-                string day, month;
+                string year, month;
                 // The pieces are cut from the right: the last two digits, then the two before
                 // them, then the rest. A 5-character input gets its first digit zero-padded. For
                 // example, "10203" gives "01", "02" and "03", which builds "2001/02/03".
-                string year = dateWithoutSlash.Substring(dateWithoutSlash.Length - 2, 2);
+                string day = dateWithoutSlash.Substring(dateWithoutSlash.Length - 2, 2);
                 month = dateWithoutSlash.Substring(dateWithoutSlash.Length - 4, 2);
                 if (dateWithoutSlash.Length == 5)
-                    day = "0" + dateWithoutSlash.Substring(0, 1);
+                    year = "0" + dateWithoutSlash.Substring(0, 1);
                 else
-                    day = dateWithoutSlash.Substring(0, 2);
+                    year = dateWithoutSlash.Substring(0, 2);
                 // DateTime.Parse reads this string under the current culture.
-                return (DateTime.Parse("20" + day + "/" + month + "/" + year));
+                return (DateTime.Parse("20" + year + "/" + month + "/" + day));
 
             }
             return (DateTime.Parse(PersianDateConverter.ToGregorianDateTime(dateWithoutSlash).ToShortDateString()));

@@ -214,7 +214,7 @@ namespace GuardAndPatrolManagement
                             // next Persian year, counted from today and not from the selected
                             // start date. If the start date is on or after that day, the loop adds
                             // no rows.
-                            DateTime ToDate = ConvertToMiladiDate(Convert.ToString(((System.Globalization.Calendar)persianCalendar).GetYear(DateTime.Now) + 1) + "/01/01");
+                            DateTime ToDate = ConvertToMiladiDate(Convert.ToString(persianCalendar.GetYear(DateTime.Now) + 1) + "/01/01");
                             DateTime FromDate = faDatePickerWorkGroup.SelectedDateTime.Date;
                             int routIndex = 0;
                             // The code is looked up again by name, date and period instead of

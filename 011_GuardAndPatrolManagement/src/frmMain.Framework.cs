@@ -36,7 +36,7 @@ namespace GuardAndPatrolManagement
         const int max_size_tx_data = 1000;
         byte[] data_tx = new byte[max_size_tx_data];
         int size_data_tx = 0;
-        EventWaitHandle evh1_temp = new EventWaitHandle(false, EventResetMode.ManualReset);
+        EventWaitHandle txDataReady = new EventWaitHandle(false, EventResetMode.ManualReset);
         const int size_fifo = 100000;
         byte[] data_rx_fifo = new byte[size_fifo];
         int head = 0;
@@ -77,7 +77,7 @@ namespace GuardAndPatrolManagement
             InitializeComponent();
             InitializeComponentPart8();
             // The serial reader: received bytes go to MasterString, the send thread writes data_tx
-            // whenever evh1_temp is set.
+            // whenever txDataReady is set.
             comport.DataReceived += new SerialDataReceivedEventHandler(port_DataReceived);
             BackgroundWorker bg_tx = new BackgroundWorker();
             bg_tx.DoWork += delegate { while (true) thread_process_tx(); };

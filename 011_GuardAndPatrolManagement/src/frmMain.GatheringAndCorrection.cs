@@ -164,7 +164,7 @@ namespace GuardAndPatrolManagement
                                             Thread.Sleep(50);
                                             data_tx = this.HexStringToByteArray(arrCommand[i].ToString());
                                             size_data_tx = 1;
-                                            evh1_temp.Set();
+                                            txDataReady.Set();
                                         }
                                         else
                                         {
@@ -186,7 +186,7 @@ namespace GuardAndPatrolManagement
                                                     Thread.Sleep(20);
                                                     data_tx = this.HexStringToByteArray(arrCommand[i].ToString());
                                                     size_data_tx = 1;
-                                                    evh1_temp.Set();
+                                                    txDataReady.Set();
 
                                                 }
                                                 else
@@ -262,7 +262,7 @@ namespace GuardAndPatrolManagement
                                                 Thread.Sleep(50);
                                                 data_tx = this.HexStringToByteArray(arrCommand[i].ToString());
                                                 size_data_tx = 1;
-                                                evh1_temp.Set();
+                                                txDataReady.Set();
 
                                             }
                                             else
@@ -319,7 +319,7 @@ namespace GuardAndPatrolManagement
                                     Thread.Sleep(50);
                                     data_tx = this.HexStringToByteArray(arrCommand[i].ToString());
                                     size_data_tx = 1;
-                                    evh1_temp.Set();
+                                    txDataReady.Set();
                                 }
                             }
 
@@ -885,7 +885,7 @@ namespace GuardAndPatrolManagement
             DateTime EndDate = maxdate;
             // textBox3 gives grace minutes added to each window's end time. It must hold a whole
             // number within the Int16 range.
-            int days = Convert.ToInt16(textBox3.Text);
+            int graceMinutes = Convert.ToInt16(textBox3.Text);
             try
             {
                 faDateDataStartDate.SelectedDateTime = StartDate;
@@ -956,7 +956,7 @@ namespace GuardAndPatrolManagement
                         DateTime.TryParse(en_time, out tdt);
                         // The end time plus the grace minutes. For example, 08:00 with 15 gives
                         // 08:15. An end time that does not parse starts from DateTime.MinValue.
-                        tdt = tdt.AddMinutes(days);
+                        tdt = tdt.AddMinutes(graceMinutes);
                         string add_en_time = tdt.Hour.ToString("00") + ":" +
                             tdt.Minute.ToString("00");
                         string cheName = reader["checkpointname"].ToString();

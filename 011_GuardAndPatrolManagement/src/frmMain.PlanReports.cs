@@ -121,7 +121,7 @@ namespace GuardAndPatrolManagement
                     }
 
                     bool isOk = false;
-                    string checkpnt = "";
+                    string visitDate = "";
                     string time = "";
                     string personnel = "";
 
@@ -151,7 +151,7 @@ namespace GuardAndPatrolManagement
                                             && TimeSpan.Parse(dtRecieve.Rows[l]["Time"].ToString()) <= TimeSpan.Parse(to))
                                         {
 
-                                            checkpnt = ConvertToShamsiDate(Convert.ToDateTime(dtRecieve.Rows[l]["Date"].ToString()));
+                                            visitDate = ConvertToShamsiDate(Convert.ToDateTime(dtRecieve.Rows[l]["Date"].ToString()));
                                             time = dtRecieve.Rows[l]["Time"].ToString();
                                             personnel = dtRecieve.Rows[l]["PersonnelName"].ToString();
 
@@ -185,7 +185,7 @@ namespace GuardAndPatrolManagement
                             dr[7] = Res.GetString("OnTime");
                             // The Persian date of the receipt and its raw time are shown together
                             // in a single column.
-                            dr[8] = checkpnt + " " + time;
+                            dr[8] = visitDate + " " + time;
 
                             result.Rows.Add(dr);
                         }
@@ -349,12 +349,8 @@ namespace GuardAndPatrolManagement
                             // plan's StartTime string. Only TimeOfDay is kept, as minutes since
                             // midnight.
                             span = Convert.ToDateTime("2011/12/12 " + dtPlan.Rows[i]["StartTime"].ToString()).TimeOfDay;
-                            span = TimeSpan.Parse(span.ToString());
                             spanFrom = span.TotalMinutes;
-
-                            span = Convert.ToDateTime("2011/12/12 " + dtPlan.Rows[i]["StartTime"].ToString()).TimeOfDay;
-                            span = TimeSpan.Parse(span.ToString());
-                            spanTo = span.TotalMinutes;
+                            spanTo = spanFrom;
 
                             for(int j = 0; j < dtChkTime.Rows.Count; j++)
                             {
@@ -400,9 +396,6 @@ namespace GuardAndPatrolManagement
                                 {
                                     if(dtRecieve.Rows[l]["CheckpointTag"].ToString() == dtTimeInterval.Rows[k]["CheckpointTag"].ToString() && Convert.ToDateTime(dtRecieve.Rows[l]["Date"].ToString()).ToShortDateString() == Convert.ToDateTime(dtTimeInterval.Rows[k]["Date"]).ToShortDateString())
                                     {
-                                        spn = TimeSpan.Parse(dtRecieve.Rows[l]["Time"].ToString());
-                                        double timeCheckpoint = spn.TotalMinutes;
-
                                         spn = TimeSpan.Parse(dtRecieve.Rows[l]["Time"].ToString());
 
 

@@ -664,7 +664,7 @@ namespace GuardAndPatrolManagement
 
                 // The plan row is picked by route and both dates from the current grid row. If no
                 // row is selected, CurrentRow is null and the resulting exception is only logged.
-                tblRouteDateTableAdapter.Delete1(int.Parse(((object)gridMultiDayPlan.CurrentRow.Cells["RouteID"].Value).ToString()), Convert.ToDateTime(((object)gridMultiDayPlan.CurrentRow.Cells["StartDate"].Value).ToString()), Convert.ToDateTime(((object)gridMultiDayPlan.CurrentRow.Cells["EndDate"].Value).ToString()));
+                tblRouteDateTableAdapter.Delete1(int.Parse(gridMultiDayPlan.CurrentRow.Cells["RouteID"].Value.ToString()), Convert.ToDateTime(gridMultiDayPlan.CurrentRow.Cells["StartDate"].Value.ToString()), Convert.ToDateTime(gridMultiDayPlan.CurrentRow.Cells["EndDate"].Value.ToString()));
 
                 fetch();
                 }
@@ -690,7 +690,7 @@ namespace GuardAndPatrolManagement
 
                     // The start time is passed as text, so it must match the stored text exactly
                     // for the row to be deleted.
-                    tblRouteTimeTableAdapter.Delete1(int.Parse(((object)gridRoutesAndStartTimes.CurrentRow.Cells["RouteID"].Value).ToString()), ((object)gridRoutesAndStartTimes.CurrentRow.Cells["StartTime"].Value).ToString());
+                    tblRouteTimeTableAdapter.Delete1(int.Parse(gridRoutesAndStartTimes.CurrentRow.Cells["RouteID"].Value.ToString()), gridRoutesAndStartTimes.CurrentRow.Cells["StartTime"].Value.ToString());
                     fetch();
                 }
             }

@@ -39,7 +39,7 @@ namespace GuardAndPatrolManagement
             
             try
             {
-                ResourceManager res_man_temp = new ResourceManager("GuardAndPatrolManagement.Properties.GuardAndPatrolManagement", Assembly.GetExecutingAssembly());
+                ResourceManager Res = new ResourceManager("GuardAndPatrolManagement.Properties.GuardAndPatrolManagement", Assembly.GetExecutingAssembly());
                 if (uxSerialPortCheckbox.Checked)
                 {
                     // 9600 baud, 8 data bits, 1 stop bit, no parity. Both dump methods use these
@@ -97,8 +97,8 @@ namespace GuardAndPatrolManagement
                             arrCommand.Add("55");
                             arrCommand.Add("04");
                             arrCommand.Add("00");
-                            int intMasterStringLength = 3;
-                            string strMasterString = "";
+                            int recordOffset = 3;
+                            string record = "";
 
 
                             // arrCommand.Count is re-read on every pass. Any clock bytes appended
@@ -133,12 +133,12 @@ namespace GuardAndPatrolManagement
                                         if (arrCommand[i + 1].ToString() == strDay && arrCommand[i + 2].ToString() == strMonth)
                                         {
                                             // data_tx and size_data_tx are assigned before
-                                            // evh1_temp is signalled, so whatever waits on that
+                                            // txDataReady is signalled, so whatever waits on that
                                             // event sees the new byte.
                                             Thread.Sleep(50);
                                             data_tx = HexStringToByteArray(arrCommand[i].ToString());
                                             size_data_tx = 1;
-                                            evh1_temp.Set();
+                                            txDataReady.Set();
                                         }
                                         else
                                         {
@@ -153,7 +153,7 @@ namespace GuardAndPatrolManagement
                                                 // here.
                                                 if (MasterString.Contains("00 00 00 00 00"))//Check Device Is ON
                                                 {
-                                                    MessageBox.Show(res_man_temp.GetString("message_device_is_off"));
+                                                    MessageBox.Show(Res.GetString("message_device_is_off"));
                                                     break;
                                                 }
 
@@ -162,7 +162,7 @@ namespace GuardAndPatrolManagement
                                                     Thread.Sleep(20);
                                                     data_tx = HexStringToByteArray(arrCommand[i].ToString());
                                                     size_data_tx = 1;
-                                                    evh1_temp.Set();
+                                                    txDataReady.Set();
                                                 }
                                                 else
                                                 {
@@ -229,7 +229,7 @@ namespace GuardAndPatrolManagement
                                             // all, is reported as the device being off.
                                             if ((MasterString.Contains("00 00 00 00 00")) || (MasterString == ""))//Check Device Is ON
                                             {
-                                                MessageBox.Show(res_man_temp.GetString("message_device_is_off"));
+                                                MessageBox.Show(Res.GetString("message_device_is_off"));
                                                 break;
                                             }
 
@@ -238,7 +238,7 @@ namespace GuardAndPatrolManagement
                                                 Thread.Sleep(20);
                                                 data_tx = HexStringToByteArray(arrCommand[i].ToString());
                                                 size_data_tx = 1;
-                                                evh1_temp.Set();
+                                                txDataReady.Set();
                                             }
                                             else
                                             {
@@ -291,25 +291,25 @@ namespace GuardAndPatrolManagement
                                     Thread.Sleep(50);
                                     data_tx = HexStringToByteArray(arrCommand[i].ToString());
                                     size_data_tx = 1;
-                                    evh1_temp.Set();
+                                    txDataReady.Set();
                                 }
                             }
                             // The reply is cut into fixed records. Each record is 24 characters of
                             // "XX " text, which is eight bytes, and the stride is 27, starting at
                             // offset 3. The first record is therefore characters 3 to 26 and the
                             // second is 30 to 53.
-                            intMasterStringLength = 3;
-                            strMasterString = "";
+                            recordOffset = 3;
+                            record = "";
                             // Parsing stops at the first record holding eight FF bytes. If no such
                             // record exists, Substring throws and the catch below closes the port.
-                            while (!(strMasterString.ToUpper().Contains("FF FF FF FF FF FF FF FF")))
+                            while (!(record.ToUpper().Contains("FF FF FF FF FF FF FF FF")))
                             {
                                 // The terminator record itself is also added to arr. arr[0] is the
                                 // header record, so the real entries are arr[1] through arr[Count
                                 // - 2].
-                                arr.Add(MasterString.Substring(intMasterStringLength, 24));
-                                strMasterString = MasterString.Substring(intMasterStringLength, 24);
-                                intMasterStringLength = intMasterStringLength + 27;
+                                arr.Add(MasterString.Substring(recordOffset, 24));
+                                record = MasterString.Substring(recordOffset, 24);
+                                recordOffset = recordOffset + 27;
                             }
 
                             DS.tblCheckpointsDataTable tblCheckpointsData = new DS.tblCheckpointsDataTable();
@@ -396,12 +396,12 @@ namespace GuardAndPatrolManagement
                         }
                         else
                         {
-                            MessageBox.Show(res_man_temp.GetString("message_failed"));
+                            MessageBox.Show(Res.GetString("message_failed"));
                         }
                     }
                     else
                     {
-                        MessageBox.Show(res_man_temp.GetString("message_failed"));
+                        MessageBox.Show(Res.GetString("message_failed"));
                     }
                 }
                 else
@@ -496,7 +496,7 @@ namespace GuardAndPatrolManagement
             ClearDevice = MessageBox.Show("آیا اطلاعات دستگاه پاک شود؟", "", MessageBoxButtons.YesNo) == DialogResult.Yes;
             try
             {
-                ResourceManager res_man_temp = new ResourceManager("GuardAndPatrolManagement.Properties.GuardAndPatrolManagement", Assembly.GetExecutingAssembly());
+                ResourceManager Res = new ResourceManager("GuardAndPatrolManagement.Properties.GuardAndPatrolManagement", Assembly.GetExecutingAssembly());
                 if (uxSerialPortCheckbox.Checked)
                 {
                     comport.BaudRate = 9600;
@@ -548,8 +548,8 @@ namespace GuardAndPatrolManagement
                             // record split are the same as in DumpMarkerManForPatrolMan.
                             arrCommand.Add("00");
 
-                            int intMasterStringLength = 3;
-                            string strMasterString = "";
+                            int recordOffset = 3;
+                            string record = "";
 
                             for (int i = 0; i < arrCommand.Count; i++)
                             {
@@ -574,7 +574,7 @@ namespace GuardAndPatrolManagement
                                             Thread.Sleep(50);
                                             data_tx = HexStringToByteArray(arrCommand[i].ToString());
                                             size_data_tx = 1;
-                                            evh1_temp.Set();
+                                            txDataReady.Set();
                                         }
                                         else
                                         {
@@ -582,7 +582,7 @@ namespace GuardAndPatrolManagement
                                             {
                                                 if (MasterString.Contains("00 00 00 00 00"))//Check Device Is ON
                                                 {
-                                                    MessageBox.Show(res_man_temp.GetString("message_device_is_off"));
+                                                    MessageBox.Show(Res.GetString("message_device_is_off"));
                                                     break;
                                                 }
 
@@ -591,7 +591,7 @@ namespace GuardAndPatrolManagement
                                                     Thread.Sleep(20);
                                                     data_tx = HexStringToByteArray(arrCommand[i].ToString());
                                                     size_data_tx = 1;
-                                                    evh1_temp.Set();
+                                                    txDataReady.Set();
                                                 }
                                                 else
                                                 {
@@ -642,7 +642,7 @@ namespace GuardAndPatrolManagement
                                         {
                                             if ((MasterString.Contains("00 00 00 00 00")) || (MasterString == ""))//Check Device Is ON
                                             {
-                                                MessageBox.Show(res_man_temp.GetString("message_device_is_off"));
+                                                MessageBox.Show(Res.GetString("message_device_is_off"));
                                                 break;
                                             }
 
@@ -651,7 +651,7 @@ namespace GuardAndPatrolManagement
                                                 Thread.Sleep(20);
                                                 data_tx = HexStringToByteArray(arrCommand[i].ToString());
                                                 size_data_tx = 1;
-                                                evh1_temp.Set();
+                                                txDataReady.Set();
                                             }
                                             else
                                             {
@@ -701,18 +701,18 @@ namespace GuardAndPatrolManagement
                                     Thread.Sleep(50);
                                     data_tx = HexStringToByteArray(arrCommand[i].ToString());
                                     size_data_tx = 1;
-                                    evh1_temp.Set();
+                                    txDataReady.Set();
                                 }
                             }
-                            intMasterStringLength = 3;
-                            strMasterString = "";
+                            recordOffset = 3;
+                            record = "";
                             // The same 27-character stride and eight-FF terminator apply. The
                             // terminator record is stored as the last entry of arr.
-                            while (!(strMasterString.ToUpper().Contains("FF FF FF FF FF FF FF FF")))
+                            while (!(record.ToUpper().Contains("FF FF FF FF FF FF FF FF")))
                             {
-                                arr.Add(MasterString.Substring(intMasterStringLength, 24));
-                                strMasterString = MasterString.Substring(intMasterStringLength, 24);
-                                intMasterStringLength = intMasterStringLength + 27;
+                                arr.Add(MasterString.Substring(recordOffset, 24));
+                                record = MasterString.Substring(recordOffset, 24);
+                                recordOffset = recordOffset + 27;
                             }
 
                             // tblEventsData is filled from the database first. New codes are added
@@ -766,12 +766,12 @@ namespace GuardAndPatrolManagement
                         }
                         else
                         {
-                            MessageBox.Show(res_man_temp.GetString("message_failed"));
+                            MessageBox.Show(Res.GetString("message_failed"));
                         }
                     }
                     else
                     {
-                        MessageBox.Show(res_man_temp.GetString("message_failed"));
+                        MessageBox.Show(Res.GetString("message_failed"));
                     }
                 }
                 else
@@ -822,7 +822,6 @@ namespace GuardAndPatrolManagement
         {
             try
             {
-                ResourceManager res_man_temp = new ResourceManager("GuardAndPatrolManagement.Properties.GuardAndPatrolManagement", Assembly.GetExecutingAssembly());
                 DS.tblEventsDataTable tblEventsData = new DS.tblEventsDataTable();
                 EventsAdapter.Connection.ConnectionString = conString;
                 EventsAdapter.Fill(tblEventsData);
@@ -855,7 +854,6 @@ namespace GuardAndPatrolManagement
         {
             try
             {
-                ResourceManager res_man_temp = new ResourceManager("GuardAndPatrolManagement.Properties.GuardAndPatrolManagement", Assembly.GetExecutingAssembly());
                 DS.tblPatrolMansDataTable tblPatrolmanData = new DS.tblPatrolMansDataTable();
                 PatrolMansAdapter.Connection.ConnectionString = conString;
                 PatrolMansAdapter.Fill(tblPatrolmanData);

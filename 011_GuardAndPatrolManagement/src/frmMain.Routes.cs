@@ -189,21 +189,18 @@ namespace GuardAndPatrolManagement
                 vw_RouteCheckPointTableAdapter.Connection.ConnectionString = conString;
                 GridEXRow[] rows = gridRouteCheckpoints.GetDataRows();
 
-                System.Data.DataTable dtTemp = new System.Data.DataTable();
-                dtTemp = (DataTable)gridRouteCheckpoints.DataSource;
-                Hashtable htblTest = new Hashtable();
-
-                ArrayList arrInssert = new ArrayList();
+                System.Data.DataTable dtTemp = (DataTable)gridRouteCheckpoints.DataSource;
+                Hashtable seenOrders = new Hashtable();
                 // Orders are compared as trimmed strings, so "1" and "01" are not treated as
                 // duplicates. The first repeat found stops the scan and blocks the whole save.
                 foreach (DataRow item in dtTemp.Rows)
                 {
-                    if (htblTest.Contains( item["Order"].ToString().Trim()))
+                    if (seenOrders.Contains( item["Order"].ToString().Trim()))
                     {
                         CheckForValidate = false;
                         break;
                     }
-                    htblTest.Add(item["Order"].ToString().Trim(), string.Empty);
+                    seenOrders.Add(item["Order"].ToString().Trim(), string.Empty);
                 }
                 
                 if (CheckForValidate == true)

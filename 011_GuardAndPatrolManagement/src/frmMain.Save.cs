@@ -233,7 +233,7 @@ namespace GuardAndPatrolManagement
                                 btnNewC.Enabled = true;
                                 txtCheckpointName.Text = string.Empty;
                                 fetch();
-                                bool FoundCurrentRecord = this.FoundCurrentRecord(gridCheckpoints, txtCodeEvent);
+                                FoundCurrentRecord(gridCheckpoints, txtCodeEvent);
                             }
                             else
                             {
@@ -280,7 +280,7 @@ namespace GuardAndPatrolManagement
                                 txtTag.Text = string.Empty;
                                 txtCheckpointName.Text = string.Empty;
                                 fetch();
-                                bool FoundCurrentRecord = this.FoundCurrentRecord(gridCheckpoints, txtCodeEvent);
+                                FoundCurrentRecord(gridCheckpoints, txtCodeEvent);
                             }
                             else
                             {
@@ -388,7 +388,7 @@ namespace GuardAndPatrolManagement
                         gridGroupsCheckpoints.DataSource = tableCheckpointGroup;
                         fetch();
                         btnNewG.Focus();
-                        bool FoundCurrentRecord = this.FoundCurrentRecord(gridGroups, txtCodeEvent);
+                        FoundCurrentRecord(gridGroups, txtCodeEvent);
                     }
                     catch (Exception ex)
                     {
@@ -452,7 +452,7 @@ namespace GuardAndPatrolManagement
                         gridGroupsCheckpoints.DataSource = tableCheckpointGroup;
                         fetch();
                         btnNewG.Focus();
-                        bool FoundCurrentRecord = this.FoundCurrentRecord(gridGroups, txtCodeEvent);
+                        FoundCurrentRecord(gridGroups, txtCodeEvent);
                     }
                     catch (Exception ex)
                     {

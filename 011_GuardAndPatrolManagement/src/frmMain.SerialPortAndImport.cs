@@ -119,9 +119,9 @@ namespace GuardAndPatrolManagement
                                     
                                     data_tx = HexStringToByteArray(arrCommand[i].ToString());
                                     // Every command is sent as a single byte. The sender waiting
-                                    // on evh1_temp is woken to transmit data_tx.
+                                    // on txDataReady is woken to transmit data_tx.
                                     size_data_tx = 1;
-                                    evh1_temp.Set();
+                                    txDataReady.Set();
                                 }
                                 else
                                 {
@@ -148,7 +148,7 @@ namespace GuardAndPatrolManagement
 
                                             data_tx = HexStringToByteArray(arrCommand[i].ToString());
                                             size_data_tx = 1;
-                                            evh1_temp.Set();
+                                            txDataReady.Set();
                                         }
                                         else
                                         {
@@ -170,7 +170,7 @@ namespace GuardAndPatrolManagement
 
                                                     data_tx = HexStringToByteArray(arrCommand[i].ToString());
                                                     size_data_tx = 1;
-                                                    evh1_temp.Set();                                                     
+                                                    txDataReady.Set();                                                     
                                                 }
                                                 else
                                                 {
@@ -244,7 +244,7 @@ namespace GuardAndPatrolManagement
 
                                                 data_tx = HexStringToByteArray(arrCommand[i].ToString());
                                                 size_data_tx = 1;
-                                                evh1_temp.Set(); 
+                                                txDataReady.Set(); 
                                             }
                                             else
                                             {
@@ -322,7 +322,7 @@ namespace GuardAndPatrolManagement
                             txtDevice.Text = (Device_Code.Split(' ')[0].ToString() + Device_Code.Split(' ')[1].ToString()).Replace(" ", "");                            
                             
 
-                            // Waits before Close so the sender signalled through evh1_temp has
+                            // Waits before Close so the sender signalled through txDataReady has
                             // time to finish.
                             Thread.Sleep(2500);
                             comport.Close();
@@ -350,12 +350,12 @@ namespace GuardAndPatrolManagement
                     //-------------------------
                     #region XDevice
 
-                    List<DeviceData> tmpObj = GetDataFromXDevice();
+                    List<DeviceData> records = GetDataFromXDevice();
                     // With no records returned, nothing is registered or wiped, but the clock is
                     // still corrected below.
-                    if (tmpObj.Count > 0)
+                    if (records.Count > 0)
                     {
-                        Device_Code = tmpObj[0].DeviceCode;
+                        Device_Code = records[0].DeviceCode;
 
                         txtDevice.Text = Device_Code;
 
@@ -508,7 +508,6 @@ namespace GuardAndPatrolManagement
                 DS.tblEventsDataTable dtEvent = new DS.tblEventsDataTable();
 
                 DS.tblDeviceDataDataTable dtDeviceData = new DS.tblDeviceDataDataTable();
-                bool isAan = false;
                 OpenFileDialog od = new OpenFileDialog();
                 od.Filter = "Text|*.txt";
 
@@ -536,17 +535,17 @@ namespace GuardAndPatrolManagement
                     List<DeviceData> newData = new List<DeviceData>();
 
 
-                    string[] firstLine = MasterString.Split('*');
+                    string[] records = MasterString.Split('*');
                     // Starts at 1 because the piece before the first '*' is not a record. Fields
                     // are read in the order DateTime;DeviceCode;Event;PatrolManID;TagCode;Time. A
                     // record with fewer than six fields throws, and the outer catch ends the
                     // import without saving.
-                    for (int ix = 1; ix < firstLine.Length;ix++ )
+                    for (int ix = 1; ix < records.Length;ix++ )
                     {
-                        string[] secondLine = firstLine[ix].Split(';');
+                        string[] fields = records[ix].Split(';');
                         newData.Add(new DeviceData()
                         {
-                            DateTime = secondLine[0],DeviceCode = secondLine[1],Event = secondLine[2],PatrolManID = secondLine[3],TagCode = secondLine[4],Time = secondLine[5]
+                            DateTime = fields[0],DeviceCode = fields[1],Event = fields[2],PatrolManID = fields[3],TagCode = fields[4],Time = fields[5]
                         });
                     }
 
@@ -654,11 +653,11 @@ namespace GuardAndPatrolManagement
 
                     Device_Code = arr[0].ToString().Substring(0, 5);
 
-                    Int32 selectedYear = DateTime.Now.Year;
+                    Int32 currentYear = DateTime.Now.Year;
 
-                    string day = "";
+                    string tag = "";
                     string tagCode = "";
-                    string sDate = "";
+                    string patrolManId = "";
 
                     string eventId = "0";
                     
@@ -668,65 +667,65 @@ namespace GuardAndPatrolManagement
 
                     // Characters 12–22 of the header are four bytes, e.g. "12 34 56 78", which
                     // become "12345678" once spaces are removed.
-                    sDate = arr[0].ToString().Substring(12, 11).Replace(" ", "");
+                    patrolManId = arr[0].ToString().Substring(12, 11).Replace(" ", "");
 
-                    string reverseDate = "";
-                    string sdateCardId = "";
+                    string headerPatrolManId = "";
+                    string pendingEventCode = "";
                     // Reverses the byte order in pairs, e.g. "12345678" becomes "78563412". This
                     // is the form used for guard Ids.
-                    for (int i = 0; i < sDate.Length - 1; i += 2)
+                    for (int i = 0; i < patrolManId.Length - 1; i += 2)
                     {
-                        reverseDate = sDate[i + 1] + reverseDate;
-                        reverseDate = sDate[i] + reverseDate;
+                        headerPatrolManId = patrolManId[i + 1] + headerPatrolManId;
+                        headerPatrolManId = patrolManId[i] + headerPatrolManId;
                     }
 
                     // A known header guard is the current guard; an unknown one falls back to the
                     // device's last stored guard, or to empty if there is none.
-                    if (dtPatrolMan.Select("Id='" + reverseDate + "'").Length < 1)
+                    if (dtPatrolMan.Select("Id='" + headerPatrolManId + "'").Length < 1)
                     {
                         object obj = DeviceDataAdapter.GetLastPatrolManIByDeviceCode(Device_Code.Replace(" ", ""));
                         if (obj != null)
                         {
-                            sDate = obj.ToString();
+                            patrolManId = obj.ToString();
                         }
                         else
-                            sDate = "";
+                            patrolManId = "";
                     }
                     else
-                        sDate = reverseDate;
+                        patrolManId = headerPatrolManId;
 
                     // Skips the header at index 0 and the last entry, which is the FF terminator.
                     for (int i = 1; i < arr.Count - 1; i++)
                     {
-                        eventId = sdateCardId;
-                        day = arr[i].ToString().Substring(12, 11);
+                        eventId = pendingEventCode;
+                        tag = arr[i].ToString().Substring(12, 11);
 
                         ArrayList lstday = new ArrayList();
-                        lstday.Add(day.Substring(0, 2));
-                        lstday.Add(day.Substring(3, 2));
-                        lstday.Add(day.Substring(6, 2));
-                        lstday.Add(day.Substring(9, 2));
+                        lstday.Add(tag.Substring(0, 2));
+                        lstday.Add(tag.Substring(3, 2));
+                        lstday.Add(tag.Substring(6, 2));
+                        lstday.Add(tag.Substring(9, 2));
 
                         // The same byte reversal as the header: "12 34 56 78" becomes "78563412".
                         // It serves as both guard Id and tag code.
-                        day = lstday[3].ToString() + lstday[2].ToString() + lstday[1].ToString() + lstday[0].ToString();
+                        tag = lstday[3].ToString() + lstday[2].ToString() + lstday[1].ToString() + lstday[0].ToString();
 
                         tagCode = lstday[3].ToString() + lstday[2].ToString() + lstday[1].ToString() + lstday[0].ToString();
 
                         // As in the newer layout, a known guard becomes current, a known event
                         // code becomes pending, and anything else is a visit.
-                        if (dtPatrolMan.Select("Id='" + day + "'").Length != 0)
+                        if (dtPatrolMan.Select("Id='" + tag + "'").Length != 0)
                         {
-                            sDate = day;
-                            sdateCardId = "";
+                            patrolManId = tag;
+                            pendingEventCode = "";
                         }
                         else if (dtEvent.Select("EventCode='" + tagCode + "'").Length != 0)
                         {
-                            sdateCardId = tagCode;
+                            pendingEventCode = tagCode;
                         }
                         else
                         {
-                            sdateCardId = "";
+                            pendingEventCode = "";
                             DataRow dr = dtDeviceData.NewRow();
 
                             // The month is one hex digit at position 10, e.g. "A" becomes 10.
@@ -755,9 +754,9 @@ namespace GuardAndPatrolManagement
                                 else
                                     curDateTime = new DateTime(DateTime.Now.Year, Int32.Parse(zMonth), Int32.Parse(arr[i].ToString().Substring(6, 2)));
 
-                                // The date is built with selectedYear, the current year, the month
-                                // above and the day from characters 6–7.
-                                curDateTime = new DateTime(selectedYear, Int32.Parse(zMonth), Int32.Parse(arr[i].ToString().Substring(6, 2)));
+                                // The date is built with the current year, the month above and the
+                                // day from characters 6–7.
+                                curDateTime = new DateTime(currentYear, Int32.Parse(zMonth), Int32.Parse(arr[i].ToString().Substring(6, 2)));
 
                                 var PersianMonth = pCalendar.GetMonth(curDateTime);
                                 var PersianDay = pCalendar.GetDayOfMonth(curDateTime);
@@ -780,7 +779,7 @@ namespace GuardAndPatrolManagement
                                 // Time is read as hh:mm from characters 3–4 (hour) and 0–1
                                 // (minute), e.g. "30 14 …" gives "14:30".
                                 dr[2] = arr[i].ToString().Substring(3, 2) + ":" + arr[i].ToString().Substring(0, 2);
-                                dr[3] = sDate;
+                                dr[3] = patrolManId;
                                 dr[4] = eventId;
                                 dr[5] = curDateTime.ToShortDateString();
                             }

@@ -406,8 +406,8 @@ namespace GuardAndPatrolManagement
                     }
                 }
 
-                DateTime MinTime=DateTime.Now;
-                DateTime MaxTime=DateTime.Now;
+                DateTime firstRouteTime=DateTime.Now;
+                DateTime secondRouteTime=DateTime.Now;
 
                 DateTime dt;
                 if (dttemp.Rows.Count == 1)
@@ -415,19 +415,19 @@ namespace GuardAndPatrolManagement
                 dt = Convert.ToDateTime(dttemp.Rows[0]["StartDate"].ToString());
                 // Finish moment = the row's date plus the time of day as minutes. For example, 2nd
                 // at 00:00 plus 08:25 becomes 2nd 08:25.
-                MinTime = dt.AddMinutes(Convert.ToDateTime(dttemp.Rows[0]["MinTime"].ToString()).TimeOfDay.TotalMinutes);
+                firstRouteTime = dt.AddMinutes(Convert.ToDateTime(dttemp.Rows[0]["MinTime"].ToString()).TimeOfDay.TotalMinutes);
 
                 dt = Convert.ToDateTime(dttemp.Rows[1]["StartDate"].ToString());
-                MaxTime = dt.AddMinutes(Convert.ToDateTime(dttemp.Rows[1]["MinTime"].ToString()).TimeOfDay.TotalMinutes);
-                if (MinTime < MaxTime)
+                secondRouteTime = dt.AddMinutes(Convert.ToDateTime(dttemp.Rows[1]["MinTime"].ToString()).TimeOfDay.TotalMinutes);
+                if (firstRouteTime < secondRouteTime)
                 {
                     dt = Convert.ToDateTime(dttemp.Rows[0]["StartDate"].ToString());
-                    MinTime = dt.AddMinutes(Convert.ToDateTime(dttemp.Rows[0]["MaxTime"].ToString()).TimeOfDay.TotalMinutes);
+                    firstRouteTime = dt.AddMinutes(Convert.ToDateTime(dttemp.Rows[0]["MaxTime"].ToString()).TimeOfDay.TotalMinutes);
 
                     dt = Convert.ToDateTime(dttemp.Rows[1]["StartDate"].ToString());
-                    MaxTime = dt.AddMinutes(Convert.ToDateTime(dttemp.Rows[1]["MaxTime"].ToString()).TimeOfDay.TotalMinutes);
+                    secondRouteTime = dt.AddMinutes(Convert.ToDateTime(dttemp.Rows[1]["MaxTime"].ToString()).TimeOfDay.TotalMinutes);
 
-                    if (MinTime > MaxTime)
+                    if (firstRouteTime > secondRouteTime)
                         return false;
                     return true;
                 }
@@ -462,7 +462,6 @@ namespace GuardAndPatrolManagement
         /// </summary>
         public int del_from_fifo()
         {
-            int b;
             if (head == tail)
             {
                 return -1;
@@ -475,9 +474,7 @@ namespace GuardAndPatrolManagement
                 {
                     tail = 0;
                 }
-                b = a;
-                b = b & 0xff;
-                return b;
+                return a;
             }
         }
 
@@ -513,11 +510,11 @@ namespace GuardAndPatrolManagement
         {
             try
             {
-                evh1_temp.Reset();
+                txDataReady.Reset();
                 while (true)
                 {
-                    evh1_temp.WaitOne();
-                    evh1_temp.Reset();
+                    txDataReady.WaitOne();
+                    txDataReady.Reset();
                     if (data_tx != null)
                     {
                         comport.Write(data_tx, 0, size_data_tx);
@@ -540,7 +537,7 @@ namespace GuardAndPatrolManagement
         private byte[] HexStringToByteArray(string str)
         {
             str = str.Replace(" ", "");
-            byte[] arr = new byte[str.Length / 2];
+            byte[] bytes = new byte[str.Length / 2];
             // A "00" sent after the eight-FF sequence has appeared in MasterString is only
             // produced when the current hour text is also "00" and the last byte in MasterString
             // equals the current minute. Otherwise null is returned, and the tx thread then sends
@@ -564,8 +561,8 @@ namespace GuardAndPatrolManagement
                 {
                     str = str.Replace(",", "");
                     for (int i = 0; i < str.Length; i += 2)
-                        arr[i / 2] = Convert.ToByte(str.Substring(i, 2), 16);
-                    return arr;
+                        bytes[i / 2] = Convert.ToByte(str.Substring(i, 2), 16);
+                    return bytes;
                 }
                 else
                     return null;
@@ -574,8 +571,8 @@ namespace GuardAndPatrolManagement
             {
                 str = str.Replace(",", "");
                 for (int i = 0; i < str.Length; i += 2)
-                    arr[i / 2] = Convert.ToByte(str.Substring(i, 2), 16);
-                return arr;
+                    bytes[i / 2] = Convert.ToByte(str.Substring(i, 2), 16);
+                return bytes;
             }
         }
 
@@ -676,7 +673,7 @@ namespace GuardAndPatrolManagement
                                         myday = "0" + myday;
 
                                     // With the initial three commands, the "00" sits at index 2,
-                                    // so this test is false and the branch at 640 runs. The true
+                                    // so this test is false and the else branch runs. The true
                                     // branch is reached only by a later "00", which can be an
                                     // appended hour of "00" when day and month follow it. Such a
                                     // value is sent as a plain byte.
@@ -687,7 +684,7 @@ namespace GuardAndPatrolManagement
                                             Thread.Sleep(50);
                                             data_tx = HexStringToByteArray(arrCommand[i].ToString());
                                             size_data_tx = 1;
-                                            evh1_temp.Set();
+                                            txDataReady.Set();
                                             continue;
                                         }
                                         else
@@ -708,7 +705,7 @@ namespace GuardAndPatrolManagement
                                                     Thread.Sleep(20);
                                                     data_tx = HexStringToByteArray(arrCommand[i].ToString());
                                                     size_data_tx = 1;
-                                                    evh1_temp.Set();
+                                                    txDataReady.Set();
                                                     continue;
                                                 }
                                                 else
@@ -770,7 +767,7 @@ namespace GuardAndPatrolManagement
                                                 Thread.Sleep(30);
                                                 data_tx = HexStringToByteArray(arrCommand[i].ToString());
                                                 size_data_tx = 1;
-                                                evh1_temp.Set();
+                                                txDataReady.Set();
                                                 continue;
                                             }
                                             else
@@ -815,7 +812,7 @@ namespace GuardAndPatrolManagement
                                     Thread.Sleep(50);
                                     data_tx = HexStringToByteArray(arrCommand[i].ToString());
                                     size_data_tx = 1;
-                                    evh1_temp.Set();
+                                    txDataReady.Set();
                                 }
                             }
 

@@ -12,15 +12,15 @@ namespace GuardAndPatrolManagement
         {
             get { return pnlMain; }
         }
-        string s;
+        string type;
         /// <summary>
         /// This selects which report ReportType builds and must be set before frmReport_Loading or
         /// Preview.
         /// </summary>
         public string Type
         {
-            set{ s=value;}
-            get { return s; }
+            set{ type=value;}
+            get { return type; }
         }
         public frmReport()
         {
@@ -73,16 +73,16 @@ namespace GuardAndPatrolManagement
         public void ReportType()
         {
             accessLevel();
-            string p;
+            string reportFolder;
             // This is the same test as in accessLevel. It selects the folder from which the .mrt
             // templates are loaded: under the framework the GuardAndPatrolReports folder beside
             // the framework's own, run on its own the one beside the program.
             if (AppDomain.CurrentDomain.ToString().Contains("Framework"))
             {
-                p = System.Windows.Forms.Application.StartupPath + "\\..\\GuardAndPatrolReports\\";
+                reportFolder = System.Windows.Forms.Application.StartupPath + "\\..\\GuardAndPatrolReports\\";
             }
             else
-                p = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GuardAndPatrolReports") + System.IO.Path.DirectorySeparatorChar;
+                reportFolder = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GuardAndPatrolReports") + System.IO.Path.DirectorySeparatorChar;
             
             // Connection strings are set before every fill, so each rebuild uses the current
             // frmMain.conString.
@@ -106,13 +106,13 @@ namespace GuardAndPatrolManagement
                     TBLEVENTS = new DS.tblEventsDataTable();
                     EventsAdapter.Fill(TBLEVENTS);
                     Report.RegData("ds", TBLEVENTS);
-                    Report.Load(p + "ReportEventsList.mrt");
+                    Report.Load(reportFolder + "ReportEventsList.mrt");
                     break;
                 case "CheckpointsList":
                     TBLCHECKPOINTS = new DS.tblCheckpointsDataTable();
                     CheckpointsAdapter.Fill(TBLCHECKPOINTS);
                     Report.RegData("ds", TBLCHECKPOINTS);
-                    Report.Load(p + "ReportCheckpointsList.mrt");
+                    Report.Load(reportFolder + "ReportCheckpointsList.mrt");
                     break;
                 case "PatrolmansList":
                     TBLPATROLS = new DS.tblPatrolsDataTable();
@@ -128,25 +128,22 @@ namespace GuardAndPatrolManagement
                         TBLPATROLS.Rows.Add(r[1], r[2], r[3], r[0], r[4], TBLGROUPS.Select("DeviceCode='" + r[0].ToString() + "'")[0][1]);
                     }
                     Report.RegData("ds", TBLPATROLS);
-                    Report.Load(p + "ReportPatrolsList.mrt");
+                    Report.Load(reportFolder + "ReportPatrolsList.mrt");
                     break;
                 case "Checkpoints":
-                    TBL = new DS.tableProcessDeviceDataTable();
                     TBL = Process();
                     Report.RegData("ds", TBL);
-                    Report.Load(p + "ReportCheckpoints.mrt");
+                    Report.Load(reportFolder + "ReportCheckpoints.mrt");
                     break;
                 case "Checkpoints2":
-                    TBL = new DS.tableProcessDeviceDataTable();
                     TBL = Process();
                     Report.RegData("ds", TBL);
-                    Report.Load(p + "ReportCheckpoints2.mrt");
+                    Report.Load(reportFolder + "ReportCheckpoints2.mrt");
                     break;
                 case "Patrolmans":
-                    TBL = new DS.tableProcessDeviceDataTable();
                     TBL = Process();
                     Report.RegData("ds", TBL);
-                    Report.Load(p + "ReportPatrols.mrt");
+                    Report.Load(reportFolder + "ReportPatrols.mrt");
                     break;
             }
             // Render must follow RegData and Load, since the template binds to the "ds" data
