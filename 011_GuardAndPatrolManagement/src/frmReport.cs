@@ -31,6 +31,7 @@ namespace GuardAndPatrolManagement
         }
         public void frmReport_Loading(object sender)
         {
+            accessLevel();
             ReportType();
         }
         private void accessLevel()
@@ -72,7 +73,6 @@ namespace GuardAndPatrolManagement
         }
         public void ReportType()
         {
-            accessLevel();
             string reportFolder;
             // This is the same test as in accessLevel. It selects the folder from which the .mrt
             // templates are loaded: under the framework the GuardAndPatrolReports folder beside
