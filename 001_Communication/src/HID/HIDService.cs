@@ -533,9 +533,8 @@ namespace Communication.HID
                 timeout = 10000;
             }
             FileInfo fileInfo = new FileInfo(filepathname);
-            // FileInfo.Length throws when the file is absent, and that happens outside the try
-            // block.
-            byte[] systembuf = new byte[fileInfo.Length];
+            // The buffer is sized inside the try block, so a missing file returns 0.
+            byte[] systembuf = new byte[0];
             try
             {
                 using (BinaryReader rstream = new BinaryReader(File.Open(filepathname, FileMode.Open)))
