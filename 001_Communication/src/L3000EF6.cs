@@ -47,8 +47,8 @@ namespace Communication
                 _SerialPort.BaudRate = _BaudRate;
                 _SerialPort.ReadBufferSize = 1024;
                 _SerialPort.WriteBufferSize = 512;
-                // Only opening the port is guarded here. The writes that follow have no catch of
-                // their own.
+                // Opening the port is guarded here. The writes that follow close the port in the
+                // finally below, whatever they throw.
                 _SerialPort.Open();
             }
             catch
@@ -56,6 +56,8 @@ namespace Communication
                 _ErrorMsg = ErrorMessage.Error1;
                 return false;
             }
+            try
+            {
             _SerialPort.DiscardInBuffer();
             _SerialPort.DiscardOutBuffer();
 
@@ -81,6 +83,11 @@ namespace Communication
             System.Threading.Thread.Sleep(50);
             _SerialPort.Close();
             return true;
+            }
+            finally
+            {
+                _SerialPort.Close();
+            }
         }
 
         /// <summary>
