@@ -161,6 +161,10 @@ namespace Communication
             #region 开启串口
             try
             {
+                if (_SerialPort.IsOpen)
+                {
+                    _SerialPort.Close();
+                }
                 _SerialPort.PortName = _PortName;
                 _SerialPort.DataBits = 8;
                 _SerialPort.StopBits = StopBits.One;
@@ -771,9 +775,12 @@ namespace Communication
 
             #region 开始下载数据
             bool Result = false;
-            // The result of the 16-pixel transfer is overwritten. Only the second transfer decides
-            // the return value.
+            // A failed 16-pixel transfer ends the download before the 8-pixel transfer starts.
             Result = Data_Communication(List_Body16, DownType.Download_WordStock16);
+            if (!Result)
+            {
+                return false;
+            }
             // The pause gives the device time between two separate exchanges.
             Thread.Sleep(500);
             Result = Data_Communication(List_Body8, DownType.Download_WordStock8);
