@@ -429,15 +429,25 @@ namespace Communication
             }
             // The font file is split into 1024 frames of 256 bytes each, 256 KiB in total. A
             // shorter file is zero-filled, and bytes beyond 256 KiB are never sent. The file is
-            // read before any command goes out, so if it is missing an exception is thrown while
-            // the port is still open.
-            FileStream FStream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "\\gb2312_j.bin", FileMode.Open, FileAccess.Read);
-            BinaryReader bReader = new BinaryReader(FStream);
-            int length = (int)FStream.Length;
-            byte[] binArr = new byte[length];
-            bReader.Read(binArr, 0, length);
-            bReader.Close();
-            FStream.Close();
+            // read before any command goes out, so if it is missing the port is closed and the
+            // exception is passed on.
+            int length;
+            byte[] binArr;
+            try
+            {
+                FileStream FStream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "\\gb2312_j.bin", FileMode.Open, FileAccess.Read);
+                BinaryReader bReader = new BinaryReader(FStream);
+                length = (int)FStream.Length;
+                binArr = new byte[length];
+                bReader.Read(binArr, 0, length);
+                bReader.Close();
+                FStream.Close();
+            }
+            catch
+            {
+                _SerialPort.Close();
+                throw;
+            }
             //发送下载显示文字数据帧指令 一共1024帧，每帧256字节
             string Instruct = "";
             int timeout = _Timeout;
@@ -816,7 +826,17 @@ namespace Communication
                         }
                         // A null state string makes GetBytes throw, so all five states must be
                         // set.
-                        byte[] _EventState = Encoding.Default.GetBytes(sEventState);
+                        byte[] _EventState;
+                        try
+                        {
+                            _EventState = Encoding.Default.GetBytes(sEventState);
+                        }
+                        catch
+                        {
+                            _SerialPort.Close();
+                            _Timeout = timeout;
+                            throw;
+                        }
                         int n = _EventState.Length > 19 ? 19 : _EventState.Length;
                         for (int l = 0; l < n; l++)
                         {
@@ -983,8 +1003,19 @@ namespace Communication
                     //位置ID
                     str_out += model[i].PlaceNumber.ToString("X4");
                     //布防事件
-                    DateTime AlerteTime = Convert.ToDateTime(model[i].AlertTime);
-                    DateTime StartTime = Convert.ToDateTime(model[i].StartTime);
+                    DateTime AlerteTime;
+                    DateTime StartTime;
+                    try
+                    {
+                        AlerteTime = Convert.ToDateTime(model[i].AlertTime);
+                        StartTime = Convert.ToDateTime(model[i].StartTime);
+                    }
+                    catch
+                    {
+                        _SerialPort.Close();
+                        _Timeout = timeout;
+                        throw;
+                    }
                     str_out = str_out + AlerteTime.ToString("HHmm") + StartTime.ToString("HHmm") + "0000";
                 }
                 Instruct += str_out;
