@@ -456,10 +456,10 @@ namespace Communication
                 return false;
             }
 
-            // Only the last 8 characters of Tmp are kept as the device number. Tmp needs at least
-            // 8 characters here, or Substring throws.
-            _DeviceNumber = Tmp.Substring(Tmp.Length - 12);
-            _DeviceNumber = Tmp.Substring(Tmp.Length - 8);
+            // Only the last 8 characters of Tmp are kept as the device number. A shorter Tmp is
+            // kept whole.
+            _DeviceNumber = Tmp.Substring(Math.Max(0, Tmp.Length - 12));
+            _DeviceNumber = Tmp.Substring(Math.Max(0, Tmp.Length - 8));
 
             HID.open();
             // get_device is passed the 8-character number by ref and may replace it.
@@ -588,8 +588,8 @@ namespace Communication
             }
 
            
-            _DeviceNumber = Tmp.Substring(Tmp.Length - 12);
-            _DeviceNumber = Tmp.Substring(Tmp.Length - 8);
+            _DeviceNumber = Tmp.Substring(Math.Max(0, Tmp.Length - 12));
+            _DeviceNumber = Tmp.Substring(Math.Max(0, Tmp.Length - 8));
 
 
             HID.open();
