@@ -163,6 +163,7 @@ namespace Communication
 									{
 										this._ErrorMsg = ErrorMessage.Error9;
 									}
+									this.close();
 									return false;
 								}
 							}
@@ -424,7 +425,7 @@ namespace Communication
 									}
 								}
 								// Either a write failed or a read passed its deadline. In both
-								// cases the handle stays open and the remaining bridges are not
+								// cases the handle is closed and the remaining bridges are not
 								// tried.
 								if (failed)
 								{
@@ -432,6 +433,7 @@ namespace Communication
 									{
 										this._ErrorMsg = ErrorMessage.Error9;
 									}
+									this.close();
 									return false;
 								}
 							}
@@ -644,6 +646,7 @@ namespace Communication
 									{
 										this._ErrorMsg = ErrorMessage.Error9;
 									}
+									this.close();
 									return false;
 								}
 							}
