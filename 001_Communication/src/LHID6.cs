@@ -368,8 +368,8 @@ namespace Communication
 
             // The device number becomes the last 8 payload characters. The get_device call below
             // may replace it.
-            _DeviceNumber = newContent2.Substring(newContent2.Length - 12);
-            _DeviceNumber = newContent2.Substring(newContent2.Length - 8);
+            _DeviceNumber = newContent2.Substring(Math.Max(0, newContent2.Length - 12));
+            _DeviceNumber = newContent2.Substring(Math.Max(0, newContent2.Length - 8));
             //不是的话读卡机编号
             service.open();
             service.get_device(ref _DeviceNumber, ref _PatrolTime, ref _PatrolCount);
@@ -489,8 +489,8 @@ namespace Communication
                 return false;
             }
 
-            _DeviceNumber = newContent2.Substring(newContent2.Length - 12);
-            _DeviceNumber = newContent2.Substring(newContent2.Length - 8);
+            _DeviceNumber = newContent2.Substring(Math.Max(0, newContent2.Length - 12));
+            _DeviceNumber = newContent2.Substring(Math.Max(0, newContent2.Length - 8));
             //不是的话读卡机编号
             service.open();
             service.get_device(ref _DeviceNumber, ref _PatrolTime, ref _CardType);
