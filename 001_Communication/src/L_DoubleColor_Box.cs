@@ -535,7 +535,7 @@ namespace Communication
             {
                 _ErrorMsg = ErrorMessage.Error9;
                 _SerialPort.Close();
-                return reader;
+                return false;
             }
             PackageNum++;
 
@@ -598,7 +598,7 @@ namespace Communication
             {
                 _ErrorMsg = ErrorMessage.Error9;
                 _SerialPort.Close();
-                return reader;
+                return false;
             }
             ReadBytes(sendbytes.Length);
             Thread.Sleep(200);
@@ -622,7 +622,7 @@ namespace Communication
             {
                 _ErrorMsg = ErrorMessage.Error9;
                 _SerialPort.Close();
-                return reader;
+                return false;
             }
 
             //关闭密钥
@@ -643,7 +643,7 @@ namespace Communication
             {
                 _ErrorMsg = ErrorMessage.Error9;
                 _SerialPort.Close();
-                return reader;
+                return false;
             }
             ReadBytes(sendbytes.Length);
             Thread.Sleep(200);
@@ -811,7 +811,7 @@ namespace Communication
             {
                 _ErrorMsg = ErrorMessage.Error9;
                 _SerialPort.Close();
-                return reader;
+                return false;
             }
 
             //配置信息
@@ -832,7 +832,7 @@ namespace Communication
             {
                 _ErrorMsg = ErrorMessage.Error9;
                 _SerialPort.Close();
-                return reader;
+                return false;
             }
             ReadBytes(sendbytes.Length);
             Thread.Sleep(200);
@@ -890,7 +890,7 @@ namespace Communication
             {
                 _ErrorMsg = ErrorMessage.Error9;
                 _SerialPort.Close();
-                return reader;
+                return false;
             }
             ReadBytes(sendbytes.Length);
             Thread.Sleep(200);
