@@ -483,7 +483,7 @@ namespace Communication
             {
                 _ErrorMsg = ErrorMessage.Error9;
                 _SerialPort.Close();
-                return 设备操作成功标志;
+                return false;
             }
 
             握手次数 = 握手次数 + 1;
@@ -537,7 +537,7 @@ namespace Communication
             {
                 _ErrorMsg = ErrorMessage.Error9;
                 _SerialPort.Close();
-                return 设备操作成功标志;
+                return false;
             }
             设备操作成功标志 = ReadBytes(dataLength);
             if (!设备操作成功标志)
@@ -558,7 +558,7 @@ namespace Communication
             {
                 _ErrorMsg = ErrorMessage.Error9;
                 _SerialPort.Close();
-                return 设备操作成功标志;
+                return false;
             }
 
 
@@ -578,7 +578,7 @@ namespace Communication
             {
                 _ErrorMsg = ErrorMessage.Error9;
                 _SerialPort.Close();
-                return 设备操作成功标志;
+                return false;
             }
             System.Threading.Thread.Sleep(200);
             _SerialPort.Close();
@@ -741,11 +741,17 @@ namespace Communication
                 // 握手次数, which also counts every packet frame.
                 allData = 块号.ToString("X4") + Users[i].UserNumber.ToString("X8") + Users[i].UserCard + 指纹1ML + 指纹2ML + 指纹3ML + 指纹4ML;
                 byte[] allDataBytes = StringToBytes(allData);
+                if (allDataBytes.Length < 2010)
+                {
+                    _ErrorMsg = ErrorMessage.Error9;
+                    _SerialPort.Close();
+                    return false;
+                }
                 // A user record is sent as 7 packets of 256 bytes and one of 218 bytes, 2010 bytes
                 // in all. The fixed parts are a 2-byte block number, a 4-byte user number and four
                 // fingers of 500 bytes each (1000 hex characters), which come to 2006 bytes.
                 // UserCard must therefore be exactly 8 hex characters, and each non-empty Finger
-                // string exactly 1000. If allData is shorter, Array.Copy throws. If it is longer,
+                // string exactly 1000. If allData is shorter, the session ends with Error9. If it is longer,
                 // the surplus is never sent.
                 for (int z = 0; z < 8; z++)
                 {
@@ -1366,7 +1372,7 @@ namespace Communication
             {
                 _ErrorMsg = ErrorMessage.Error9;
                 _SerialPort.Close();
-                return 设备操作成功标志;
+                return false;
             }
 
 
@@ -1388,7 +1394,7 @@ namespace Communication
             {
                 _ErrorMsg = ErrorMessage.Error9;
                 _SerialPort.Close();
-                return 设备操作成功标志;
+                return false;
             }
 
             // The 59-byte reply has a 46-byte body laid out as in Download_DeviceInfor. It starts
@@ -1437,7 +1443,7 @@ namespace Communication
             {
                 _ErrorMsg = ErrorMessage.Error9;
                 _SerialPort.Close();
-                return 设备操作成功标志;
+                return false;
             }
             System.Threading.Thread.Sleep(200);
             _SerialPort.Close();
