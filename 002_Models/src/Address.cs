@@ -51,9 +51,8 @@ namespace Models
             int offset = 0;
             int len = 1;
 
-            // The enable byte is read only to step past it; the result is discarded and the
-            // returned entry is always enabled.
-            TransModel.dec_to_int(data, len, offset);
+            // The enable byte is read and kept as the returned entry's enabled state.
+            int enable = TransModel.dec_to_int(data, len, offset);
             offset += len;
 
             len = 4;
@@ -67,12 +66,13 @@ namespace Models
             offset += len;
 
             len = 30;
-            // Name is read from index 0 rather than from offset, so its first 30 bytes include the
-            // enable, id and card bytes.
-            string name = TransModel.asc_to_string(data, len);
+            // Name is read from offset, after the enable, id and card bytes.
+            byte[] nameBytes = new byte[len];
+            Array.Copy(data, offset, nameBytes, 0, len);
+            string name = TransModel.asc_to_string(nameBytes, len);
             offset += len;
 
-            return new Address(1, addr, id, card, name);
+            return new Address(enable, addr, id, card, name);
         }
 
         /// <summary>
