@@ -75,15 +75,15 @@ namespace Models
         }
 
         /// <summary>
-        /// Parses one entry read from device slot addr; the enable byte is skipped and the result
-        /// is always enabled.
+        /// Parses one entry read from device slot addr; the enable byte is kept as the entry's
+        /// enabled state.
         /// </summary>
         public static User trans_to_user(int addr, byte[] data)
         {
             int offset = 0;
             int len = 1;
 
-            TransModel.dec_to_int(data, len, offset);
+            int enable = TransModel.dec_to_int(data, len, offset);
             offset += len;
 
             len = 4;
@@ -95,12 +95,13 @@ namespace Models
             offset += len;
 
             len = 30;
-            // Name is read from index 0 rather than from offset, so its 30 bytes include the
-            // enable, id and card bytes.
-            string name = TransModel.asc_to_string(data, len);
+            // Name is read from its own 30 bytes that follow the enable, id and card bytes.
+            byte[] nameData = new byte[len];
+            Array.Copy(data, offset, nameData, 0, len);
+            string name = TransModel.asc_to_string(nameData, len);
             offset += len;
 
-            return new User(1, addr, id, card, name);
+            return new User(enable, addr, id, card, name);
         }
 	}
 }
