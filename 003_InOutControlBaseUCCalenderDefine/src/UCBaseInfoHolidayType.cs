@@ -336,7 +336,7 @@ namespace InOutControl.Base.UCCalenderDefine
         private string getStrColor()
         {
             string strColor = "";
-            strColor = colorDialog.Color.A.ToString()+"."+colorDialog.Color.R.ToString()+"."+colorDialog.Color.G.ToString()+"."+colorDialog.Color.B.ToString();
+            strColor = picBoxColor.BackColor.A.ToString()+"."+picBoxColor.BackColor.R.ToString()+"."+picBoxColor.BackColor.G.ToString()+"."+picBoxColor.BackColor.B.ToString();
             return strColor;
         }
 
@@ -569,9 +569,8 @@ namespace InOutControl.Base.UCCalenderDefine
                 DSCalenderDefine.tblHolidayTypeRow drHolidayType = dsCalenderDefine.tblHolidayType.NewtblHolidayTypeRow();
                 if (drHolidayType != null)
                 {
-                    // The colour comes from the dialog, not from picBoxColor. On Edit without
-                    // opening the dialog, this writes the dialog's last colour instead of the
-                    // row's shown colour.
+                    // The colour comes from picBoxColor, which shows the row's colour or the
+                    // colour last chosen in the dialog.
                     drHolidayType.HoliDayColor = getStrColor();
                     drHolidayType.HoliDayName = txtHolidayType.Text;
                     dsCalenderDefine.tblHolidayType.AddtblHolidayTypeRow(drHolidayType);
@@ -638,9 +637,9 @@ namespace InOutControl.Base.UCCalenderDefine
             bool b = true;
             try
             {
-                // This runs on the worker thread while the grid is bound to the same table.
+                // The grid is bound to the same table, so the fill runs on the UI thread.
                 // ClearBeforeFill empties the table first.
-                adapterHolidayType.Fill(dsCalenderDefine.tblHolidayType);
+                this.Invoke((MethodInvoker)delegate { adapterHolidayType.Fill(dsCalenderDefine.tblHolidayType); });
             }
             catch
             {
