@@ -319,12 +319,14 @@ namespace InOutControl.Base.UCCalenderDefine
                         ucHolidaysViewer.ApplySelectedHolidaysForYear();                        
                         adapterHolidays.Update(dsCalenderDefine.tblHoliDays);
                         // Without Complete the scope rolls back when it is disposed. Any exception
-                        // here is caught without resetting bResult, so the caller still gets true
-                        // and goes on to idle.
+                        // here is caught and sets bResult to false, so the caller stays in add
+                        // and the message is shown.
                         ts.Complete();
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        bResult = false;
+                        System.Windows.Forms.MessageBox.Show(ex.Message);
                         
                     }
                 }
@@ -1057,9 +1059,9 @@ namespace InOutControl.Base.UCCalenderDefine
                 {
                     picBoxColor.BackColor = color.Value;
                 }
-                if(cState.CurrentState != EnumFormState.esIdle)
+                if(cState.CurrentState != EnumFormState.esIdle && color.HasValue)
                 {
-                    // color.Value throws when the type has no colour, because color is null then.
+                    // A type with no colour is not passed to the viewer, because color is null then.
                     // This applies only outside idle.
                     ucHolidaysViewer.SetCurrentHolidayTypeData(color.Value, nHolidayTypeCode);
                 }
