@@ -426,6 +426,15 @@ namespace GaurdAndPatrolTool
             }
 
                 MasterString = File.ReadAllText(openFileDialog.FileName);
+                if (!MasterString.ToUpper().Contains("FF FF FF FF FF FF FF FF"))
+                {
+                    char[] fileData = MasterString.ToCharArray();
+                    for (int i = 0; i < fileData.Length; i++)
+                    {
+                        fileData[i] = (char)((long)fileData[i] ^ 41429);
+                    }
+                    MasterString = new string(fileData);
+                }
                 arr.Clear();
                 int offset = 3;
                 string str = "";
@@ -503,18 +512,19 @@ namespace GaurdAndPatrolTool
                         };
                         dbCommand = "@deviceCode,@personCode,@tagCode,@date,@time,@autoId";
                     }
-                    catch
+                    catch (Exception ex)
                     {
-
+                        MessageBox.Show(arr[i].ToString() + "\r\n" + ex.Message);
+                        continue;
                     }
                     #endregion
                     try
                     {
                         SqlHelper.ExecuteScalar(Properties.Settings.Default.CS, "insert into [dbGuardAndPatrol].[dbo].[tblDeviceData] values(" + dbCommand+ ")", CommandType.Text, insertParameters);
                     }
-                    catch
+                    catch (Exception ex)
                     {
-
+                        MessageBox.Show(arr[i].ToString() + "\r\n" + ex.Message);
                     }
                 }
         }
