@@ -90,12 +90,13 @@ namespace SylaDor
                 Param.Value = value[i];
                 Cmd.Parameters.Add(Param);
             }
-            // This is outside the try, so a SqlException raised when the procedure starts reaches
-            // the caller instead of ExceptionMessage.
-            SqlDataReader Reader = Cmd.ExecuteReader();
+            // Declared outside the try so finally can close it. A SqlException raised when the
+            // procedure starts is shown by ExceptionMessage.
+            SqlDataReader Reader = null;
             String sMessage = "";
             try
             {
+                Reader = Cmd.ExecuteReader();
                 if (Reader.HasRows == true)
                 {
                     // Right-to-left cultures read TablePersianName and others read
@@ -121,7 +122,8 @@ namespace SylaDor
             {
                 // Closes the reader but leaves the connection open. The shared connection cannot
                 // run another command while a reader is still open on it.
-                Reader.Close();
+                if (Reader != null)
+                    Reader.Close();
             }
         }
         /// <summary>
@@ -435,7 +437,7 @@ namespace SylaDor
                     }
                     break;
             }
-            MessageBox.Show(Resources.GetString(message), Resources.GetString("msgError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(message == "" ? string.Format(Resources.GetString("msgSqlError"), exceptionNumber) : Resources.GetString(message), Resources.GetString("msgError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         /// <summary>
