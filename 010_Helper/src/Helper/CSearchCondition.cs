@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
+using System.Globalization;
 
 namespace Helper
 {
@@ -235,7 +236,7 @@ namespace Helper
         /// </summary>
         static string FormatLiteral(object item, string unicodePrefix, string delimiter)
         {
-            string text = EscapeValue(item.ToString());
+            string text = EscapeValue((item is IFormattable && ((item.GetType().IsPrimitive && !(item is char)) || item is decimal)) ? ((IFormattable)item).ToString(null, CultureInfo.InvariantCulture) : item.ToString());
             if (delimiter == "" && !((item.GetType().IsPrimitive && !(item is char)) || item is decimal))
                 return "N'" + text + "'";
             return unicodePrefix + text + delimiter;
