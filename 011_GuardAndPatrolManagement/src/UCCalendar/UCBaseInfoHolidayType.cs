@@ -701,7 +701,13 @@ namespace GuardAndPatrolManagement.UCCalendar
             bool bResult = true;
             try
             {
-                adapterHolidayType.Fill(dsCalenderDefine.tblHolidayType);
+                DSCalenderDefine.tblHolidayTypeDataTable tblLoaded = new DSCalenderDefine.tblHolidayTypeDataTable();
+                adapterHolidayType.Fill(tblLoaded);
+                this.Invoke(new System.Windows.Forms.MethodInvoker(delegate
+                {
+                    dsCalenderDefine.tblHolidayType.Clear();
+                    dsCalenderDefine.tblHolidayType.Merge(tblLoaded);
+                }));
            }
             catch
             {
