@@ -67,7 +67,7 @@ namespace GuardAndPatrolManagement
                         h = "0" + timeWithoutSplit.Substring(0, 1);
                     else if (timeWithoutSplit.Length == 6)
                         h = timeWithoutSplit.Substring(0, 2);
-                    else if (timeWithoutSplit.Length < 4)
+                    else if (timeWithoutSplit.Length <= 4)
                         h = "00";
                     formattedTime = h + ":" + m + ":" + s;
                 }
