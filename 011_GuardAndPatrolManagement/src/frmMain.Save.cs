@@ -494,8 +494,8 @@ namespace GuardAndPatrolManagement
                 if (txtID.Enabled)
                 {
 
-                    // Validation runs only for new guards. The edit branch below goes straight to
-                    // the duplicate check.
+                    // Validation runs here for new guards. The edit branch below validates before
+                    // its duplicate check.
                     bool bolWork = validateP();
                     if (bolWork)
                     {
@@ -584,7 +584,7 @@ namespace GuardAndPatrolManagement
                     }
                 }
 
-                else
+                else if (validateP())
                 {
                     try
                     {
