@@ -857,6 +857,7 @@ namespace GuardAndPatrolManagement
                 DS.tblPatrolMansDataTable tblPatrolmanData = new DS.tblPatrolMansDataTable();
                 PatrolMansAdapter.Connection.ConnectionString = conString;
                 PatrolMansAdapter.Fill(tblPatrolmanData);
+                string selectedGroupName = cmbGroupName.Text;
 
                 for (int i = 0; i < gridGuards.RowCount; i++)
                 {
@@ -877,10 +878,9 @@ namespace GuardAndPatrolManagement
                             new byte[0],
                             PersonnelCode,
                             0,
-                            cmbGroupName.Text);
+                            selectedGroupName);
                         // The entry fields are cleared after each insert. The group is cleared
-                        // too, so only the first inserted guard gets the selected group name, and
-                        // later ones get empty text.
+                        // too, but every inserted guard gets the group name selected before the loop.
                         txtFirstName.Text = string.Empty;
                         txtLastName.Text = string.Empty;
                         cmbGroupName.SelectedIndex = -1;
