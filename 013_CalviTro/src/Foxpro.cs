@@ -43,7 +43,7 @@ namespace CalviTro
             int Result = sqlComm.ExecuteNonQuery();
 
             var sqlComm1 = new OdbcCommand("INDEX ON Row TO disk.idx UNIQUE", fileConn);
-            Result = sqlComm.ExecuteNonQuery();
+            Result = sqlComm1.ExecuteNonQuery();
 
 
             fileConn.Close();
