@@ -160,8 +160,9 @@ namespace CalviTro
             }
             else if (ctrl is MaskedTextBox)
             {
-                // A masked box is empty when its Text still equals the Mask string.
-                if (((MaskedTextBox)ctrl).Text == ((MaskedTextBox)ctrl).Mask)
+                // A masked box is empty when its Text still equals the Mask string or no mask
+                // position has been filled in.
+                if (((MaskedTextBox)ctrl).Text == ((MaskedTextBox)ctrl).Mask || (((MaskedTextBox)ctrl).MaskedTextProvider != null && ((MaskedTextBox)ctrl).MaskedTextProvider.AssignedEditPositionCount == 0))
                 {
                     IsEmpty = true;
                     rm.IgnoreCase = false;
@@ -866,13 +867,14 @@ namespace CalviTro
                 foreach (ToolStripMenuItem menu in ((MenuStrip)cl).Items)
                 {
                     menu.Text = rm.GetString(menu.Name);
-                    foreach (ToolStripMenuItem child in menu.DropDownItems)
+                    foreach (ToolStripItem child in menu.DropDownItems)
                     {
                         child.Text = rm.GetString(child.Name);
-                        foreach (ToolStripMenuItem childItem in child.DropDownItems)
-                        {
-                            childItem.Text = rm.GetString(childItem.Name);
-                        }
+                        if (child is ToolStripMenuItem)
+                            foreach (ToolStripItem childItem in ((ToolStripMenuItem)child).DropDownItems)
+                            {
+                                childItem.Text = rm.GetString(childItem.Name);
+                            }
                     }
                 }
             }
@@ -913,7 +915,7 @@ namespace CalviTro
                         {
                             // The item's current text is tried as a key first. If no non-empty
                             // entry exists, the Tag is used as the key.
-                            if (Convert.ToString(rm.GetString(tsItem.Text)) != "")
+                            if (!string.IsNullOrEmpty(rm.GetString(tsItem.Text)))
                                 tsItem.Text = rm.GetString(tsItem.Text);
                             else
                                 tsItem.Text = rm.GetString(Convert.ToString(tsItem.Tag));
