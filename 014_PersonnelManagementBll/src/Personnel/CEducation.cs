@@ -109,6 +109,8 @@ namespace PersonnelManagementBll.Personnel
 				cmd.Parameters.AddWithValue("@PersonnelId",(object)PersonnelId ?? DBNull.Value);
 
 				SqlDataReader rdr=cmd.ExecuteReader();
+				try
+				{
 				CCollection cPersonnelEducation=new CCollection();
 
 				while(rdr.Read())
@@ -139,8 +141,12 @@ namespace PersonnelManagementBll.Personnel
 					items._InstituteAddress=rdr["InstituteAddress"].ToString();
 					cPersonnelEducation.Add(items);
 				}
-				rdr.Close();
 				return cPersonnelEducation;
+				}
+				finally
+				{
+					rdr.Close();
+				}
 			}
 
 			catch(SqlException SqlExc)
