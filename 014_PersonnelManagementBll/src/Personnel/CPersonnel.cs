@@ -368,6 +368,8 @@ namespace PersonnelManagementBll.Personnel
                 myCommand.Parameters.AddWithValue("@Id", PersonnelId);
                 SqlDataReader dr = myCommand.ExecuteReader();
                 CPersonnel personnel = new CPersonnel();
+                try
+                {
                 // Id is the key, so at most one row is expected; if more came back, the last one
                 // would win.
                 while (dr.Read())
@@ -400,8 +402,12 @@ namespace PersonnelManagementBll.Personnel
                     if (!(dr["MarriageDate"] is DBNull))
                         personnel._MarriageDate = System.Convert.ToDateTime(dr["MarriageDate"]);
                 }
-                dr.Close();
                 return personnel;
+                }
+                finally
+                {
+                    dr.Close();
+                }
             }
             catch (SqlException SqlExp)
             {
