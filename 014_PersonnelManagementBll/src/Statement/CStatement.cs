@@ -62,11 +62,12 @@ namespace PersonnelManagementBll.Statement
 
 		public bool Insert()
 		{
+			SqlTransaction tr = null;
 			try
 			{
 				SqlCommand cmd = new SqlCommand("", SqlClient.sqlCon);
 				cmd.CommandType = CommandType.StoredProcedure;
-				SqlTransaction tr = SqlClient.sqlCon.BeginTransaction();		
+				tr = SqlClient.sqlCon.BeginTransaction();		
 				cmd.Transaction = tr;
 				
 				// The header goes first because its generated @Id is the key that every value row
@@ -90,23 +91,29 @@ namespace PersonnelManagementBll.Statement
 				SqlClient.ExceptionMessage(sqlError.Number, new byte[0]);
 				return false;
 			}
+			finally
+			{
+				if (tr != null && tr.Connection != null)
+					tr.Rollback();
+			}
 		}
 
 		public bool Update()
 		{
+			SqlTransaction tr = null;
 			try
 			{
 				SqlCommand cmd = new SqlCommand("", SqlClient.sqlCon);
 				cmd.CommandType = CommandType.StoredProcedure;
-				SqlTransaction tr = SqlClient.sqlCon.BeginTransaction();		
+				tr = SqlClient.sqlCon.BeginTransaction();		
 				cmd.Transaction = tr;
 				
 				cmd = _cStatementTitle.Update(cmd, EditId);					
 				cmd.ExecuteNonQuery();
 
-                // Item 0 issues the delete of the old values under EditId, then every current item
-                // is re-inserted, so at least one value is required.
-                cmd = ((CStatementValue)cStatementValue[0]).Delete(cmd, EditId);
+                // A value object issues the delete of the old values under EditId, then every current item
+                // is re-inserted.
+                cmd = new CStatementValue().Delete(cmd, EditId);
                 cmd.ExecuteNonQuery();
 
 				for (int i =0; i < cStatementValue.Count; i++)
@@ -125,6 +132,11 @@ namespace PersonnelManagementBll.Statement
 				SqlClient.ExceptionMessage(sqlError.Number, new byte[] {sqlError.State});
 				return false;
 			}
+			finally
+			{
+				if (tr != null && tr.Connection != null)
+					tr.Rollback();
+			}
 		}
 
 		public bool Delete()
@@ -141,7 +153,7 @@ namespace PersonnelManagementBll.Statement
 					cmd.Transaction = tr;
 
 					// The values are deleted before the header whose Id they were inserted under.
-					cmd = ((CStatementValue)cStatementValue[0]).Delete(cmd, EditId);
+					cmd = new CStatementValue().Delete(cmd, EditId);
 					cmd.ExecuteNonQuery();
 					cmd = _cStatementTitle.Delete(cmd, EditId);
 					cmd.ExecuteNonQuery();
