@@ -866,10 +866,10 @@ namespace PersonnelManagementBll.GroupStatement
                 sqlCom = this._cGroupStatementTitle.GroupInsert(sqlCom, Convert.ToInt32(EditId[0]), 1);
                 sqlCom.ExecuteNonQuery();
 
-                // The delete is issued through the first detail item, with the group's edit id as
-                // its criteria, before the loop below inserts every item again. The collection
-                // needs at least one item for this call to be reached.
-                sqlCom = ((CGroupStatementDetail)this._cGroupStatementDetail[0]).Delete(sqlCom, EditId[0].ToString());
+                // The delete is issued through a new detail object, with the group's edit id as
+                // its criteria, before the loop below inserts every item again. It runs even when
+                // the collection is empty.
+                sqlCom = new CGroupStatementDetail().Delete(sqlCom, EditId[0].ToString());
                 sqlCom.ExecuteNonQuery();
                 for (int i = 0; i < this._cGroupStatementDetail.Count; i++)
                 {
