@@ -125,7 +125,7 @@ namespace PersonnelManagementBll.TimeTable
                }
 
                //حذف _cImportPersonnelTimesTables رکوردها
-               sqlCom = ((CImportPersonnelTimesTables)_cImportPersonnelTimesTables[0]).Delete(sqlCom, Convert.ToInt64(EditId[0]));
+               sqlCom = new CImportPersonnelTimesTables().Delete(sqlCom, Convert.ToInt64(EditId[0]));
                sqlCom.ExecuteNonQuery();
                
                //ذخیر کردن _cImportPersonnelTimesTables رکوردها
