@@ -124,9 +124,9 @@ namespace PersonnelManagementBll.TimeTable
         /// </summary>
         public bool Update()
         {
+            SqlCommand sqlCom = new SqlCommand("", SqlClient.sqlCon);
             try
             {
-                SqlCommand sqlCom = new SqlCommand("", SqlClient.sqlCon);
                 sqlCom.CommandType = System.Data.CommandType.StoredProcedure;
                 SqlTransaction SqlTrans = SqlClient.sqlCon.BeginTransaction();
                 sqlCom.Transaction = SqlTrans;
@@ -149,7 +149,7 @@ namespace PersonnelManagementBll.TimeTable
             }
             catch (SqlException SQLError)
             {
-                // The transaction is not rolled back here.
+                sqlCom.Transaction.Rollback();
                 SqlClient.ExceptionMessage(SQLError.Number, new byte[] { 10 });
                 return false;
             }
