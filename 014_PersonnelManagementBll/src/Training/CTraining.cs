@@ -116,10 +116,11 @@ namespace PersonnelManagementBll.Training
         #region Fetch
         public CCollection Fetch()
         {
+            SqlDataReader Dr = null;
             try
             {
                 SqlCommand Com = new SqlCommand("Select * from vwTraining", SqlClient.sqlCon);
-                SqlDataReader Dr = Com.ExecuteReader();
+                Dr = Com.ExecuteReader();
                 CCollection arr = new CCollection();
                 while (Dr.Read())
                 {
@@ -156,6 +157,10 @@ namespace PersonnelManagementBll.Training
             {
                 SqlClient.ExceptionMessage(ex.Number, ex.State);
                 return null;
+            }
+            finally
+            {
+                if (Dr != null) Dr.Close();
             }
 
         }
