@@ -156,11 +156,17 @@ namespace PersonnelManagementBll.Training
             }
             catch (SqlException ex)
             {
-                // Only a SqlException is rolled back here. Any other exception leaves the
-                // transaction open on the shared connection.
+                // A SqlException is rolled back and reported here. Any other exception is rolled
+                // back below and passed on to the caller.
                 command.Transaction.Rollback();
                 SqlClient.ExceptionMessage(ex.Number);
                 return false;
+            }
+            catch (Exception)
+            {
+                if (command.Transaction != null)
+                    command.Transaction.Rollback();
+                throw;
             }
         }
         #endregion
@@ -193,6 +199,12 @@ namespace PersonnelManagementBll.Training
                 command.Transaction.Rollback();
                 SqlClient.ExceptionMessage(ex.Number);
                 return false;
+            }
+            catch (Exception)
+            {
+                if (command.Transaction != null)
+                    command.Transaction.Rollback();
+                throw;
             }
         }
         #endregion
