@@ -101,7 +101,8 @@ namespace PersonnelManagementBll.Training
                 // AddWithValue infers the SQL type from the runtime type of EditId.
                 SqlCommand Com = new SqlCommand("Select * From vwPersonnelTraining" + " Where PersonnelId=@PersonnelId", SqlClient.sqlCon);
                 Com.Parameters.AddWithValue("@PersonnelId", EditId);
-                SqlDataReader Dr = Com.ExecuteReader();
+                using (SqlDataReader Dr = Com.ExecuteReader())
+                {
                 CCollection arr = new CCollection();
                 while (Dr.Read())
                 {
@@ -127,6 +128,7 @@ namespace PersonnelManagementBll.Training
                 }
                 Dr.Close();
                 return arr;
+                }
             }
             catch (SqlException ex)
             {
