@@ -182,7 +182,7 @@ namespace CalviTro
             // msgNumber is set to 1 after error 208 or 2812, and nothing here sets it back to 0.
             // Once set, no later error message is shown for the rest of the run.
             if (msgNumber == 0)
-                MessageBox.Show(rm.GetString(messageKey), rm.GetString("msgError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(messageKey == "" ? string.Format(rm.GetString("msgSqlError"), exceptionNumber) : rm.GetString(messageKey), rm.GetString("msgError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
             // Errors 208 and 2812 (missing object or procedure) both show msgUpdateDatabase.
             // Raising the flag afterwards keeps a schema that is out of date from producing one
             // dialog per failed call.
