@@ -164,8 +164,9 @@ namespace SylaDor
             }
             else if (ctrl is System.Windows.Forms.MaskedTextBox)
             {
-                // A masked box whose text still equals its mask has had nothing typed into it.
-                if (((System.Windows.Forms.MaskedTextBox)ctrl).Text == ((System.Windows.Forms.MaskedTextBox)ctrl).Mask)
+                // A masked box whose text still equals its mask, or with no mask position filled
+                // in, has had nothing typed into it.
+                if (((System.Windows.Forms.MaskedTextBox)ctrl).Text == ((System.Windows.Forms.MaskedTextBox)ctrl).Mask || (((System.Windows.Forms.MaskedTextBox)ctrl).MaskedTextProvider != null && ((System.Windows.Forms.MaskedTextBox)ctrl).MaskedTextProvider.AssignedEditPositionCount == 0))
                 {
                     Methods.IsEmpty = true;
                     rm.IgnoreCase = false;
@@ -1064,19 +1065,20 @@ namespace SylaDor
             }
             else if (cl is MenuStrip)
             {
-                // Only three menu levels are translated, and every item must be a
-                // ToolStripMenuItem.
+                // Only three menu levels are translated. A separator in a drop-down gets its text
+                // but has no items of its own.
                 foreach (System.Windows.Forms.ToolStripMenuItem mi in ((MenuStrip)cl).Items)
                 {
                     mi.Text = rm.GetString(mi.Name);
 
-                    foreach (System.Windows.Forms.ToolStripMenuItem smi in mi.DropDownItems)
+                    foreach (System.Windows.Forms.ToolStripItem smi in mi.DropDownItems)
                     {
                         smi.Text = rm.GetString(smi.Name);
-                        foreach (System.Windows.Forms.ToolStripMenuItem smi2 in smi.DropDownItems)
-                        {
-                            smi2.Text = rm.GetString(smi2.Name);
-                        }
+                        if (smi is System.Windows.Forms.ToolStripMenuItem)
+                            foreach (System.Windows.Forms.ToolStripItem smi2 in ((System.Windows.Forms.ToolStripMenuItem)smi).DropDownItems)
+                            {
+                                smi2.Text = rm.GetString(smi2.Name);
+                            }
                     }
                 }
             }
