@@ -155,8 +155,9 @@ namespace PersonnelManagementBll.Statement
                                                  _InsuranceNumber, _Numbers, _InsuranceStatus, _MainInsurance, _LeaveDate});
 
                     // Any returned row counts as a rejection. A NULL Name or LastName would make
-                    // the string cast throw.
-                    SqlDataReader sqlReader = cmd.ExecuteReader();
+                    // the string cast throw; the using block still closes the reader then.
+                    using (SqlDataReader sqlReader = cmd.ExecuteReader())
+                    {
 					string strMessage = "";
                     if (sqlReader.HasRows)
                 	{
@@ -172,6 +173,7 @@ namespace PersonnelManagementBll.Statement
                 	}
 					sqlReader.Close();
 					return true;
+                    }
                 }
                 catch (SqlException sqlError)
                 {
@@ -215,7 +217,8 @@ namespace PersonnelManagementBll.Statement
                                     new object[] { _PersonnelId, _Insurance, _RunDate,
                                                    _InsuranceNumber, _Numbers, _InsuranceStatus, _MainInsurance, _LeaveDate, EditId[0], EditId[1]});
                     
-                    SqlDataReader sqlReader = cmd.ExecuteReader(); 
+                    using (SqlDataReader sqlReader = cmd.ExecuteReader())
+                    {
                     string strMessage = "";
                     if (sqlReader.HasRows)
                 	{
@@ -231,6 +234,7 @@ namespace PersonnelManagementBll.Statement
                 	}
 					sqlReader.Close();
 					return true;
+                    }
                 }
                 catch (SqlException sqlError)
                 {
