@@ -229,6 +229,8 @@ namespace Tests
 
                 Select(form, "gridGuards", "ID", "A1");
                 Click(form, "btnEditP_Click");
+                SetText(form, "txtFirstName", "");
+                Click(form, "btnSaveP_Click");                                  // refused: no first name
                 SetText(form, "txtFirstName", "Reza");
                 Call(form, "picGuard_Click", null, EventArgs.Empty);           // linklblSelectPic, the file dialog answered
                 Click(form, "btnSaveP_Click");

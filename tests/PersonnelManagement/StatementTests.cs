@@ -60,6 +60,10 @@ namespace Tests
             Assert.True(statement.Update());
             Assert.Equal(6, Convert.ToInt32(db.Scalar("Select Department From tblPersonnelStatement Where Id=" + statementId)));
             Assert.Equal(1300, Convert.ToInt64(db.Scalar("Select Sum(Value) From tblPersonnelStatementValues Where Id=" + statementId)));
+            // A statement whose pay items were all removed is changed, and then deleted, too.
+            statement.cStatementValue.Clear();
+            Assert.True(statement.Update());
+            Assert.Equal(0, db.Count("tblPersonnelStatementValues", "Id=" + statementId));
 
             SqlClient.CloseConnection();
             using (new MessageBoxAnswer("Yes"))
