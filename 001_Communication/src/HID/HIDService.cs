@@ -440,7 +440,6 @@ namespace Communication.HID
             head.command = 0xf5;
             string filepathname = "k138_pro.bin";
             int timeout = 10000;
-            FileInfo fileInfo = new FileInfo(filepathname);
             byte[] systembuf = new byte[((long)num_max * (long)num)];
             int count_step;
             int i;
@@ -532,7 +531,6 @@ namespace Communication.HID
                 filepathname = "k138_16.bin";
                 timeout = 10000;
             }
-            FileInfo fileInfo = new FileInfo(filepathname);
             // The buffer is sized inside the try block, so a missing file returns 0.
             byte[] systembuf = new byte[0];
             try
