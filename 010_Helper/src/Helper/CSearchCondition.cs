@@ -232,12 +232,14 @@ namespace Helper
         /// An empty delimiter means the column is neither string nor DateTime. Numeric primitives
         /// and decimals then stay bare, but anything else, a char included, is still quoted as
         /// N'...' so it stays a literal. Example: for an int column, 5 stays 5 and "abc" becomes
-        /// N'abc'. A null item throws at ToString.
+        /// N'abc'. Numbers are written in the invariant culture, so 2.5 stays 2.5 under any
+        /// culture. A null item throws.
         /// </summary>
         static string FormatLiteral(object item, string unicodePrefix, string delimiter)
         {
-            string text = EscapeValue((item is IFormattable && ((item.GetType().IsPrimitive && !(item is char)) || item is decimal)) ? ((IFormattable)item).ToString(null, CultureInfo.InvariantCulture) : item.ToString());
-            if (delimiter == "" && !((item.GetType().IsPrimitive && !(item is char)) || item is decimal))
+            bool number = (item.GetType().IsPrimitive && !(item is char)) || item is decimal;
+            string text = EscapeValue(number && item is IFormattable ? ((IFormattable)item).ToString(null, CultureInfo.InvariantCulture) : item.ToString());
+            if (delimiter == "" && !number)
                 return "N'" + text + "'";
             return unicodePrefix + text + delimiter;
         }
