@@ -81,7 +81,6 @@ namespace Communication
             byteArray = new byte[] { Convert.ToByte(DeviceNumber.Substring(2, 2), 16) };
             _SerialPort.Write(byteArray, 0, byteArray.Length);
             System.Threading.Thread.Sleep(50);
-            _SerialPort.Close();
             return true;
             }
             finally
