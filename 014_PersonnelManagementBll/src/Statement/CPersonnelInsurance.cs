@@ -171,7 +171,6 @@ namespace PersonnelManagementBll.Statement
 													MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);	
 						return false;
                 	}
-					sqlReader.Close();
 					return true;
                     }
                 }
@@ -232,7 +231,6 @@ namespace PersonnelManagementBll.Statement
                                                     MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);	
 						return false;
                 	}
-					sqlReader.Close();
 					return true;
                     }
                 }

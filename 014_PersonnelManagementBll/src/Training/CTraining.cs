@@ -116,11 +116,11 @@ namespace PersonnelManagementBll.Training
         #region Fetch
         public CCollection Fetch()
         {
-            SqlDataReader Dr = null;
             try
             {
                 SqlCommand Com = new SqlCommand("Select * from vwTraining", SqlClient.sqlCon);
-                Dr = Com.ExecuteReader();
+                using (SqlDataReader Dr = Com.ExecuteReader())
+                {
                 CCollection arr = new CCollection();
                 while (Dr.Read())
                 {
@@ -150,17 +150,13 @@ namespace PersonnelManagementBll.Training
 
                     arr.Add(record);
                 }
-                Dr.Close();
                 return arr;
+                }
             }
             catch (SqlException ex)
             {
                 SqlClient.ExceptionMessage(ex.Number, ex.State);
                 return null;
-            }
-            finally
-            {
-                if (Dr != null) Dr.Close();
             }
 
         }

@@ -126,7 +126,6 @@ namespace PersonnelManagementBll.Training
                     arr.Add(record);
 
                 }
-                Dr.Close();
                 return arr;
                 }
             }
