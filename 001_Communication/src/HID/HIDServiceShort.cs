@@ -736,10 +736,12 @@ namespace Communication.HID
                                 p = 0;
                                 p2 = 0;
                                 head_ok = true;
-                                // The same head and temp_data objects are reused for every frame,
-                                // so later frames overwrite what earlier queued frames point to.
+                                // The queued frame keeps this head and temp_data, and the next
+                                // frame is read into new ones.
                                 Frame frame = new Frame(head, temp_data);
                                 queue.Enqueue(frame);
+                                head = new Head();
+                                temp_data = new byte[datamax + 1];
                             }
                             else
                             {
@@ -1392,10 +1394,8 @@ namespace Communication.HID
                 filename = "k138_16.bin";
                 timeout = 10000;
             }
-            // FileInfo.Length throws FileNotFoundException here, outside the try, when the file is
-            // absent.
-            FileInfo fi = new FileInfo(filename);
-            byte[] temp = new byte[fi.Length];
+            // The buffer is sized inside the try block, so a missing file returns 0.
+            byte[] temp = new byte[0];
             try
             {
                 using (BinaryReader br = new BinaryReader(File.Open(filename, FileMode.Open)))
