@@ -719,14 +719,21 @@ namespace InOutControl.Base.UCCalenderDefine
             bool bResult = true;
             try
             {
-                // Holidays are filled before calendars and holiday types. After that the viewer
-                // gets the whole DataSet as its source.
-                adapterHolidays.Fill(dsCalenderDefine.tblHoliDays);
+                // Holidays are filled before calendars and holiday types, into a DataSet of this
+                // thread's own. The bound DataSet takes them on the UI thread, and the viewer then
+                // gets it as its source.
+                DSCalenderDefine dsLoaded = new DSCalenderDefine();
+                adapterHolidays.Fill(dsLoaded.tblHoliDays);
 
-                adapterCalender.Fill(dsCalenderDefine.tblCalendar);
-                adapterHolidayType.Fill(dsCalenderDefine.tblHolidayType);
+                adapterCalender.Fill(dsLoaded.tblCalendar);
+                adapterHolidayType.Fill(dsLoaded.tblHolidayType);
 
-                ucHolidaysViewer.CalendarDataSource = dsCalenderDefine;
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    dsCalenderDefine.Clear();
+                    dsCalenderDefine.Merge(dsLoaded);
+                    ucHolidaysViewer.CalendarDataSource = dsCalenderDefine;
+                }));
             }
             catch
             {

@@ -752,11 +752,18 @@ namespace GuardAndPatrolManagement.UCCalendar
             try
             {
                 // Runs inside DoWork. Any exception turns into false, and the grid and combo are
-                // then not bound.
-                this.adapterHolidays.Fill(dsCalenderDefine.tblHoliDays);
-                this.adapterCalender.Fill(dsCalenderDefine.tblCalendar);
-                this.adapterHolidayType.Fill(dsCalenderDefine.tblHolidayType);
-                ucHolidaysViewer.CalendarDataSource = dsCalenderDefine;
+                // then not bound. The tables are filled into a DataSet of this thread's own, and
+                // the bound DataSet takes them on the UI thread.
+                DSCalenderDefine dsLoaded = new DSCalenderDefine();
+                this.adapterHolidays.Fill(dsLoaded.tblHoliDays);
+                this.adapterCalender.Fill(dsLoaded.tblCalendar);
+                this.adapterHolidayType.Fill(dsLoaded.tblHolidayType);
+                this.Invoke(new System.Windows.Forms.MethodInvoker(delegate
+                {
+                    dsCalenderDefine.Clear();
+                    dsCalenderDefine.Merge(dsLoaded);
+                    ucHolidaysViewer.CalendarDataSource = dsCalenderDefine;
+                }));
             }
             catch
             {
