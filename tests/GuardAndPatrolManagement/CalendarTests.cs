@@ -118,20 +118,29 @@ namespace Tests
         {
             int year = DateTime.Now.Year;
             int type = NewHolidayType();
-            db.Execute("INSERT INTO tblCalendar (CalendarName) VALUES ('Base'); INSERT INTO tblHoliDays VALUES (SCOPE_IDENTITY(), @p0, @p1)", new DateTime(year, 1, 5), type);
+            // 21 March is a holiday every year, and next year's row is read after this year's
+            db.Execute("INSERT INTO tblCalendar (CalendarName) VALUES ('Base'); INSERT INTO tblHoliDays VALUES (SCOPE_IDENTITY(), @p0, @p1), (SCOPE_IDENTITY(), @p2, @p1), (SCOPE_IDENTITY(), @p3, @p1)",
+                new DateTime(year, 1, 5), type, new DateTime(year, 3, 21), new DateTime(year + 1, 3, 21));
             UCCalenderControl calendar = OpenCalendarScreen<UCCalenderControl>(0);
             UCHolidaysViewer viewer = Field<UCHolidaysViewer>(calendar, "ucHolidaysViewer");
             Assert.Equal(type, viewer.gridHoliday.Rows[0].Cells[5].Tag);
+            Assert.Equal(type, viewer.gridHoliday.Rows[2].Cells[21].Tag);
             typeof(UCHolidaysViewer).GetMethod("btnNext_Click", Private).Invoke(viewer, new object[] { null, EventArgs.Empty });
             Assert.Null(viewer.gridHoliday.Rows[0].Cells[5].Tag);
             Click(calendar, "tlsbtnEdit");
             Field<TextBox>(calendar, "txtCalenderName").Text = "Company";
             Field<ComboBox>(calendar, "cmbHolidayType").SelectedIndex = 0;
+            // a day marked and not saved does not follow the user to another year
+            ClickDay(viewer, 2, 10);
+            typeof(UCHolidaysViewer).GetMethod("btnPrevious_Click", Private).Invoke(viewer, new object[] { null, EventArgs.Empty });
+            Assert.Null(viewer.gridHoliday.Rows[1].Cells[10].Tag);
+            typeof(UCHolidaysViewer).GetMethod("btnNext_Click", Private).Invoke(viewer, new object[] { null, EventArgs.Empty });
             ClickDay(viewer, 2, 10);
             Click(calendar, "tlsbtnSave");
 
             Assert.Equal("Company", Scalar("SELECT CalendarName FROM tblCalendar"));
-            Assert.Equal(new object[] { new DateTime(year, 1, 5), new DateTime(year + 1, 2, 10) }, Column("SELECT HoliDayDate FROM tblHoliDays ORDER BY HoliDayDate"));
+            Assert.Equal(new object[] { new DateTime(year, 1, 5), new DateTime(year, 3, 21), new DateTime(year + 1, 2, 10), new DateTime(year + 1, 3, 21) },
+                Column("SELECT HoliDayDate FROM tblHoliDays ORDER BY HoliDayDate"));
         }
 
         [Fact]

@@ -537,11 +537,12 @@ namespace GuardAndPatrolManagement.UCCalendar
                         {
                             case "fa":
                             case "fa-ir":
-                                foreach (DSCalenderDefine.tblHoliDaysRow row in rows)
+                                // Rows from other years clear the cell at their own month and
+                                // day, so the rows of the year shown come last and a holiday that
+                                // recurs on the same day keeps its mark.
+                                foreach (DSCalenderDefine.tblHoliDaysRow row in rows.OrderBy(r => nPersianCurrentYear == PersianDateConverter.ToPersianDate(r.HoliDayDate).Year))
                                 {
 
-                                    // Rows from other years clear the cell at their own month and
-                                    // day, so the order of the rows affects the result.
                                     if (nPersianCurrentYear == PersianDateConverter.ToPersianDate(row.HoliDayDate).Year)
                                     {
                                         nHolidayTypeCode = row.HoliDayTypeCode;
@@ -552,7 +553,7 @@ namespace GuardAndPatrolManagement.UCCalendar
                                 }
                                 break;
                             default:
-                                foreach (DSCalenderDefine.tblHoliDaysRow row in rows)
+                                foreach (DSCalenderDefine.tblHoliDaysRow row in rows.OrderBy(r => nCurrentYear == r.HoliDayDate.Year))
                                 {
                                     if (nCurrentYear == row.HoliDayDate.Year)
                                     {
@@ -710,8 +711,9 @@ namespace GuardAndPatrolManagement.UCCalendar
         }
 
         /// <summary>
-        /// The year counters change first, then the title, day names and holidays are rebuilt. The
-        /// event is raised last, so handlers see the grid already showing the new year.
+        /// The year counters change first, then the title, day names and holidays are rebuilt on a
+        /// cleared grid, so no mark of the old year stays. The event is raised last, so handlers
+        /// see the grid already showing the new year.
         /// </summary>
         private void btnNext_Click(object sender, EventArgs e)
         {
@@ -720,6 +722,7 @@ namespace GuardAndPatrolManagement.UCCalendar
             nPersianCurrentYear++;
             MarkYearTitle();
             SetDaysOfMonthName();
+            ClearAllHolidays();
             SetHolidays(nCurrentCalendarCode);
             switch (_Culture)
             {
@@ -741,6 +744,7 @@ namespace GuardAndPatrolManagement.UCCalendar
             nPersianCurrentYear--;
             MarkYearTitle();
             SetDaysOfMonthName();
+            ClearAllHolidays();
             SetHolidays(nCurrentCalendarCode);
             switch (_Culture)
             {
