@@ -517,11 +517,11 @@ namespace CalviTro
         }
         /// <summary>
         /// Rebuilds the current row from the editor. It first rereads the field definition, so the
-        /// stored type follows the field chosen now.
+        /// stored type follows the field chosen now; with no field chosen nothing changes.
         /// </summary>
         private void btnUpdate_Click(object sender, EventArgs e)
         {
-            if (grdReportFilter.Row > -1)
+            if (grdReportFilter.Row > -1 && cmbField.SelectedValue != null)
             {
                 dr = ds.Tables[0].Select("FilterGroup=" + filterGroup + " And Id=" + cmbField.SelectedValue.ToString());
                 FieldType = Convert.ToInt16(dr[0]["FieldType"]);

@@ -118,6 +118,10 @@ namespace Tests.CalviTro
                     Assert.Equal(new[] { "Like", "Or", "Descending" }, new[] { selection.Condition.Text, selection.Operator.Text, selection.Sort.Text });
                     typeof(Selection).GetMethod("btnUpdate_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(selection, new object[] { null, EventArgs.Empty });
                     Assert.Equal(select[0], selection.CreateSelect("dbCalviTroExample.dbo.tblEmployee", "Id")[0]);
+                    // Update with the field combo emptied changes nothing
+                    selection.Field.SelectedIndex = -1;
+                    typeof(Selection).GetMethod("btnUpdate_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(selection, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(select[0], selection.CreateSelect("dbCalviTroExample.dbo.tblEmployee", "Id")[0]);
                 });
             }
         }
