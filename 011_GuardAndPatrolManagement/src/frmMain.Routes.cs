@@ -32,10 +32,10 @@ namespace GuardAndPatrolManagement
                 GridEXRow[] rows = gridRoute.GetDataRows();
                 foreach (GridEXRow row in rows)
                 {
-                    // An empty name stops the whole save at that row. Rows before it have already
-                    // been written, because each Insert or Update runs on its own with no
-                    // transaction around the loop.
-                    if (row.Cells["RouteName"].Value.ToString() == "")
+                    // An empty name in any row stops the whole save before the first row is
+                    // written, because each Insert or Update runs on its own with no transaction
+                    // around the loop, and new rows written before it would be inserted again.
+                    if (Array.Exists(rows, r => r.Cells["RouteName"].Value.ToString() == ""))
                     {
                         MessageBox.Show("نام مسیر وارد شود");
                         return;

@@ -68,6 +68,16 @@ namespace Tests
             ((DataTable)Field<GridEX>("gridRoute").DataSource).Rows.Add(null, "East");
             Click("btnRouteNew_Click");
             int east = Route("East");
+            // a second new row with no name stops the save before West is written, so the next save writes West once
+            DataTable routeRows = (DataTable)Field<GridEX>("gridRoute").DataSource;
+            routeRows.Rows.Add(null, "West");
+            DataRow unnamed = routeRows.Rows.Add(null, "");
+            using (new MessageBoxAnswer("OK"))
+                Click("btnRouteNew_Click");
+            Assert.Equal(0, db.Query("SELECT RouteID FROM tblRoute WHERE RouteName = 'West'").Rows.Count);
+            unnamed["RouteName"] = "Centre";
+            Click("btnRouteNew_Click");
+            Assert.Equal(1, db.Query("SELECT RouteID FROM tblRoute WHERE RouteName = 'West'").Rows.Count);
 
             Pick("cmbRoute", "East");
             CheckedListBox list = Field<CheckedListBox>("checkboxlistCheckpoint");
