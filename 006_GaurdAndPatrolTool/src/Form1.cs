@@ -52,6 +52,20 @@ namespace GaurdAndPatrolTool
         }
         bool NewW = false;
         int PersonnelCode = 0;
+        /// <summary>
+        /// True once MasterString has not grown for five seconds, so a reader that stops answering
+        /// ends a wait as a switched-off one does. replyLength and replyTime keep what the last
+        /// call saw.
+        /// </summary>
+        private bool ReaderFellSilent(ref int replyLength, ref DateTime replyTime)
+        {
+            if (MasterString.Length != replyLength)
+            {
+                replyLength = MasterString.Length;
+                replyTime = DateTime.Now;
+            }
+            return DateTime.Now - replyTime > TimeSpan.FromSeconds(5);
+        }
         private byte[] HexStringToByteArray(string str)
         {
             str = str.Replace(" ", "");
@@ -206,9 +220,11 @@ namespace GaurdAndPatrolTool
                                         }
                                         else
                                         {
+                                            int replyLength = MasterString.Length;
+                                            DateTime replyTime = DateTime.Now;
                                             while (true)
                                             {
-                                                if (MasterString.Contains("00 00 00 00 00 00"))
+                                                if (MasterString.Contains("00 00 00 00 00 00") || ReaderFellSilent(ref replyLength, ref replyTime))
                                                 {
                                                     break;
                                                 }
@@ -256,9 +272,11 @@ namespace GaurdAndPatrolTool
                                     }
                                     else
                                     {
+                                        int replyLength = MasterString.Length;
+                                        DateTime replyTime = DateTime.Now;
                                         while (true)
                                         {
-                                            if (MasterString.Contains("00 00 00 00 00 00") || MasterString == "")
+                                            if (MasterString.Contains("00 00 00 00 00 00") || MasterString == "" || ReaderFellSilent(ref replyLength, ref replyTime))
                                             {
                                                 break;
                                             }

@@ -170,12 +170,14 @@ namespace GuardAndPatrolManagement
                                         {
 
 
+                                            int replyLength = MasterString.Length;
+                                            DateTime replyTime = DateTime.Now;
                                             while (true)
                                             {
 
                                                 // A run of zero bytes in the reply is taken as the
                                                 // reader being switched off, and the wait ends.
-                                                if (MasterString.Contains("00 00 00 00 00 00"))
+                                                if (MasterString.Contains("00 00 00 00 00 00") || ReaderFellSilent(ref replyLength, ref replyTime))
                                                 {
 
                                                     MessageBox.Show(resMan.GetString("message_device_is_off"));
@@ -246,12 +248,14 @@ namespace GuardAndPatrolManagement
                                     else
                                     {
 
+                                        int replyLength = MasterString.Length;
+                                        DateTime replyTime = DateTime.Now;
                                         while (true)
                                         {
 
                                             // Unlike the branch above, an empty reply also counts
                                             // as a switched-off reader here.
-                                            if (MasterString.Contains("00 00 00 00 00 00") || MasterString == "")
+                                            if (MasterString.Contains("00 00 00 00 00 00") || MasterString == "" || ReaderFellSilent(ref replyLength, ref replyTime))
                                             {
 
                                                 MessageBox.Show(resMan.GetString("message_device_is_off"));
@@ -658,20 +662,25 @@ namespace GuardAndPatrolManagement
 
                     }
 
+                    string insertError = null;
                     for (int o = 0; o < ds3.Rows.Count; o++)
                     {
                         try
                         {
                             // Only rows dated no later than now are inserted. A row whose
-                            // insert throws is skipped, and the rest are still written.
+                            // insert throws is skipped, and the rest are still written. The
+                            // reader may already be wiped, so the error is shown after the loop.
                             if (Convert.ToDateTime(ds3.Rows[o][5].ToString().Trim()) <= DateTime.Now)
                                 this.DeviceDataAdapter.Insert1(Device_Code.Replace(" ", ""), ds3.Rows[o][1].ToString().Trim(), ds3.Rows[o][2].ToString().Trim(),
                            ds3.Rows[o][3].ToString().Trim(), ds3.Rows[o][4].ToString().Trim(), Convert.ToDateTime(ds3.Rows[o][5].ToString().Trim()));
                         }
-                        catch
+                        catch (Exception ex)
                         {
+                            insertError = ex.Message;
                         }
                     }
+                    if (insertError != null)
+                        MessageBox.Show(insertError);
                 }
                 catch (Exception ex)
                 {
@@ -815,7 +824,8 @@ namespace GuardAndPatrolManagement
 
         /// <summary>
         /// Returns the time and the full name of the first visit to TagCode on date dt between
-        /// s_time and e_time. It returns null when there is no such visit or when the query fails.
+        /// s_time and e_time. It returns null when there is no such visit; a failed query is
+        /// thrown on, so the report does not show it as a missed visit.
         /// </summary>
         string[] tag_time(string TagCode, DateTime dt, string s_time, string e_time, string groupName)
         {
@@ -861,10 +871,11 @@ namespace GuardAndPatrolManagement
             }
             catch (Exception ex)
             {
-
+                final_command.Connection.Close();
+                throw;
             }
-            // The connection is closed here because the catch above swallows all errors. If the
-            // SqlCommand constructor had thrown, final_command would be null at this point.
+            // The connection is closed here when the query ran. If the SqlCommand constructor had
+            // thrown, final_command would be null at this point.
             if (final_command.Connection.State == ConnectionState.Open)
             {
 
@@ -997,8 +1008,8 @@ namespace GuardAndPatrolManagement
                     cmd.Connection.Close();
                     // When no checkpoint in the window was visited, the window is shown as one
                     // whole-route absence row, using the day and window fields of the last
-                    // checkpoint.
-                    if ((abscence_num == all_num) && (!prvIsJustAbsence.HasValue || prvIsJustAbsence.Value))
+                    // checkpoint. A route with no checkpoints adds no row.
+                    if ((abscence_num == all_num) && all_num > 0 && (!prvIsJustAbsence.HasValue || prvIsJustAbsence.Value))
                     {
                         object[] c1 = { str.Split('@')[0], str.Split('@')[1],
                                     str.Split('@')[2], str.Split('@')[3],"",PatrolManName
@@ -1112,10 +1123,11 @@ namespace GuardAndPatrolManagement
                 {
                     gridCorrectedRoute.Row = i;
 
-                    // An empty cell keeps the value from the previous row. A blank WorkGroupCode
-                    // or RouteID therefore repeats the row above, or 0 for the first row.
+                    // A row with a blank WorkGroupCode or RouteID is left as it is, so it does not
+                    // take the values of the row above.
                     if (gridCorrectedRoute.CurrentRow.Cells["WorkGroupCode"].Value != null)
                         WorkGroupCode = int.Parse(gridCorrectedRoute.CurrentRow.Cells["WorkGroupCode"].Value.ToString().Trim());
+                    else continue;
 
                     if (gridCorrectedRoute.CurrentRow.Cells["RouteID"].Text.ToString() != "")
                     {
@@ -1123,6 +1135,7 @@ namespace GuardAndPatrolManagement
                         // back into the numeric route code.
                         RouteCode = int.Parse(rTA.SelectRouteName(gridCorrectedRoute.CurrentRow.Cells["RouteID"].Text.ToString()).ToString());
                     }
+                    else continue;
 
                     WorkGroupDateRouteTableAdapter.UpdateRoute(RouteCode, WorkGroupCode,
                         Convert.ToDateTime(gridCorrectedRoute.CurrentRow.Cells["RouteDate"].Value.ToString()));

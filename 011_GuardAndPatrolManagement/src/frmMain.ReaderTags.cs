@@ -145,13 +145,15 @@ namespace GuardAndPatrolManagement
                                             // The loop keeps resending the byte every 20 ms until
                                             // MasterString either shows the device as off or ends
                                             // with the terminator. Nothing else stops it.
+                                            int replyLength = MasterString.Length;
+                                            DateTime replyTime = DateTime.Now;
                                             while (true)
                                             {
                                                 // Five zero bytes in the reply are treated as the
                                                 // device being switched off. Unlike the else branch
                                                 // further down, an empty reply does not count as off
                                                 // here.
-                                                if (MasterString.Contains("00 00 00 00 00"))//Check Device Is ON
+                                                if (MasterString.Contains("00 00 00 00 00") || ReaderFellSilent(ref replyLength, ref replyTime))//Check Device Is ON
                                                 {
                                                     MessageBox.Show(Res.GetString("message_device_is_off"));
                                                     break;
@@ -223,11 +225,13 @@ namespace GuardAndPatrolManagement
                                         // empty MasterString also counts as the device being off,
                                         // so a silent port ends the wait instead of spinning
                                         // forever.
+                                        int replyLength = MasterString.Length;
+                                        DateTime replyTime = DateTime.Now;
                                         while (true)
                                         {
                                             // A reply containing five zero bytes, or no reply at
                                             // all, is reported as the device being off.
-                                            if ((MasterString.Contains("00 00 00 00 00")) || (MasterString == ""))//Check Device Is ON
+                                            if ((MasterString.Contains("00 00 00 00 00")) || (MasterString == "") || ReaderFellSilent(ref replyLength, ref replyTime))//Check Device Is ON
                                             {
                                                 MessageBox.Show(Res.GetString("message_device_is_off"));
                                                 break;
@@ -578,9 +582,11 @@ namespace GuardAndPatrolManagement
                                         }
                                         else
                                         {
+                                            int replyLength = MasterString.Length;
+                                            DateTime replyTime = DateTime.Now;
                                             while (true)
                                             {
-                                                if (MasterString.Contains("00 00 00 00 00"))//Check Device Is ON
+                                                if (MasterString.Contains("00 00 00 00 00") || ReaderFellSilent(ref replyLength, ref replyTime))//Check Device Is ON
                                                 {
                                                     MessageBox.Show(Res.GetString("message_device_is_off"));
                                                     break;
@@ -638,9 +644,11 @@ namespace GuardAndPatrolManagement
                                     }
                                     else
                                     {
+                                        int replyLength = MasterString.Length;
+                                        DateTime replyTime = DateTime.Now;
                                         while (true)
                                         {
-                                            if ((MasterString.Contains("00 00 00 00 00")) || (MasterString == ""))//Check Device Is ON
+                                            if ((MasterString.Contains("00 00 00 00 00")) || (MasterString == "") || ReaderFellSilent(ref replyLength, ref replyTime))//Check Device Is ON
                                             {
                                                 MessageBox.Show(Res.GetString("message_device_is_off"));
                                                 break;

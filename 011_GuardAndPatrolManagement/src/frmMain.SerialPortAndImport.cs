@@ -153,13 +153,16 @@ namespace GuardAndPatrolManagement
                                         else
                                         {
                                             // Resends the "00" byte every 20 ms. The loop leaves
-                                            // only when the reply holds five zero bytes (device
-                                            // off) or eight FF bytes (end of data).
+                                            // only when the reply holds five zero bytes or has not
+                                            // grown for five seconds (device off), or eight FF
+                                            // bytes (end of data).
+                                            int replyLength = MasterString.Length;
+                                            DateTime replyTime = DateTime.Now;
                                             while (true)
                                             {
                                                 // Five consecutive zero bytes in the reply are taken
                                                 // as the reader being switched off.
-                                                if (MasterString.Contains("00 00 00 00 00"))
+                                                if (MasterString.Contains("00 00 00 00 00") || ReaderFellSilent(ref replyLength, ref replyTime))
                                                 {
                                                     MessageBox.Show(rm.GetString("message_device_is_off"));
                                                     break;
@@ -231,9 +234,11 @@ namespace GuardAndPatrolManagement
                                         // Same polling as above. The loop ends on the "device off"
                                         // pattern, on a reader that has not answered at all, or on
                                         // the eight-FF end marker.
+                                        int replyLength = MasterString.Length;
+                                        DateTime replyTime = DateTime.Now;
                                         while (true)
                                         {
-                                            if (MasterString.Contains("00 00 00 00 00") || MasterString == "")
+                                            if (MasterString.Contains("00 00 00 00 00") || MasterString == "" || ReaderFellSilent(ref replyLength, ref replyTime))
                                             {
                                                 MessageBox.Show(rm.GetString("message_device_is_off"));
                                                 break;
@@ -405,11 +410,12 @@ namespace GuardAndPatrolManagement
                 if (cmbComPorts.Items.Count > 0)
                 {
                     // Text is preferred, then SelectedText, then SelectedItem, then SelectedValue.
-                    // The port name is kept only when at least one port is listed.
+                    // The port name is kept only when at least one port is listed, and the saved
+                    // one stays when none of them is chosen.
                     if (cmbComPorts.Text != "") GuardAndPatrolManagement.Properties.Settings.Default.PortName = cmbComPorts.Text;
                     else if (cmbComPorts.SelectedText != "") GuardAndPatrolManagement.Properties.Settings.Default.PortName = cmbComPorts.SelectedText;
-                    else if (!string.IsNullOrEmpty(cmbComPorts.SelectedItem.ToString())) GuardAndPatrolManagement.Properties.Settings.Default.PortName = cmbComPorts.SelectedItem.ToString();
-                    else GuardAndPatrolManagement.Properties.Settings.Default.PortName = cmbComPorts.SelectedValue.ToString();
+                    else if (cmbComPorts.SelectedItem != null && !string.IsNullOrEmpty(cmbComPorts.SelectedItem.ToString())) GuardAndPatrolManagement.Properties.Settings.Default.PortName = cmbComPorts.SelectedItem.ToString();
+                    else if (cmbComPorts.SelectedValue != null) GuardAndPatrolManagement.Properties.Settings.Default.PortName = cmbComPorts.SelectedValue.ToString();
                 }
                 // Saved as a string because FillComportCombo reads it back with Boolean.Parse.
                 GuardAndPatrolManagement.Properties.Settings.Default.IsSerialDevice = "True";
@@ -421,7 +427,7 @@ namespace GuardAndPatrolManagement
             if (cmbMiladiYear.Text != "") GuardAndPatrolManagement.Properties.Settings.Default.MiladiYear = cmbMiladiYear.Text;
             else if (cmbMiladiYear.SelectedText != "") GuardAndPatrolManagement.Properties.Settings.Default.MiladiYear = cmbMiladiYear.SelectedText;
             else if (cmbMiladiYear.SelectedItem != null && !string.IsNullOrEmpty(cmbMiladiYear.SelectedItem.ToString())) GuardAndPatrolManagement.Properties.Settings.Default.MiladiYear = cmbMiladiYear.SelectedItem.ToString();
-            else GuardAndPatrolManagement.Properties.Settings.Default.MiladiYear = cmbMiladiYear.SelectedValue.ToString();
+            else if (cmbMiladiYear.SelectedValue != null) GuardAndPatrolManagement.Properties.Settings.Default.MiladiYear = cmbMiladiYear.SelectedValue.ToString();
             // Spaces are removed so the saved code matches DeviceCode values in tblDevice.
             if (txtDevice.Text != "") GuardAndPatrolManagement.Properties.Settings.Default.Device_Code = txtDevice.Text.Replace(" ", "");
             if (txtCompanyName.Text != "") GuardAndPatrolManagement.Properties.Settings.Default.CompanyName = txtCompanyName.Text;

@@ -393,10 +393,11 @@ namespace GuardAndPatrolManagement
                                 }
                                 DataRow dr = dttemp.NewRow();
                                 dr[0] = routeid;
-                                // Only TimeOfDay is kept, so a route running past midnight wraps,
-                                // and 23:50 + 20 min is stored as 00:10.
-                                dr[1] = RouteTime.TimeOfDay;
-                                dr[2] = RouteMaxTime.TimeOfDay;
+                                // The finish is kept as the time since midnight of the start day,
+                                // so a route running past midnight keeps its day: 23:50 + 20 min
+                                // is stored as 1.00:10:00.
+                                dr[1] = RouteTime - Convert.ToDateTime(tblRoute.Rows[0]["StartTime"].ToString()).Date;
+                                dr[2] = RouteMaxTime - Convert.ToDateTime(tblRoute.Rows[0]["StartTime"].ToString()).Date;
                                 // The date column is found by a localized resource header, so the
                                 // key must match the grid column caption.
                                 dr[3] = gridSelectPeriod.CurrentRow.Cells[resources.GetString("Date")].Text;
@@ -415,17 +416,17 @@ namespace GuardAndPatrolManagement
                 dt = Convert.ToDateTime(dttemp.Rows[0]["StartDate"].ToString());
                 // Finish moment = the row's date plus the time of day as minutes. For example, 2nd
                 // at 00:00 plus 08:25 becomes 2nd 08:25.
-                firstRouteTime = dt.AddMinutes(Convert.ToDateTime(dttemp.Rows[0]["MinTime"].ToString()).TimeOfDay.TotalMinutes);
+                firstRouteTime = dt.AddMinutes(TimeSpan.Parse(dttemp.Rows[0]["MinTime"].ToString()).TotalMinutes);
 
                 dt = Convert.ToDateTime(dttemp.Rows[1]["StartDate"].ToString());
-                secondRouteTime = dt.AddMinutes(Convert.ToDateTime(dttemp.Rows[1]["MinTime"].ToString()).TimeOfDay.TotalMinutes);
+                secondRouteTime = dt.AddMinutes(TimeSpan.Parse(dttemp.Rows[1]["MinTime"].ToString()).TotalMinutes);
                 if (firstRouteTime < secondRouteTime)
                 {
                     dt = Convert.ToDateTime(dttemp.Rows[0]["StartDate"].ToString());
-                    firstRouteTime = dt.AddMinutes(Convert.ToDateTime(dttemp.Rows[0]["MaxTime"].ToString()).TimeOfDay.TotalMinutes);
+                    firstRouteTime = dt.AddMinutes(TimeSpan.Parse(dttemp.Rows[0]["MaxTime"].ToString()).TotalMinutes);
 
                     dt = Convert.ToDateTime(dttemp.Rows[1]["StartDate"].ToString());
-                    secondRouteTime = dt.AddMinutes(Convert.ToDateTime(dttemp.Rows[1]["MaxTime"].ToString()).TimeOfDay.TotalMinutes);
+                    secondRouteTime = dt.AddMinutes(TimeSpan.Parse(dttemp.Rows[1]["MaxTime"].ToString()).TotalMinutes);
 
                     if (firstRouteTime > secondRouteTime)
                         return false;
@@ -527,6 +528,21 @@ namespace GuardAndPatrolManagement
                 EventLogHandler.WriteLog(ex.Message, EventLogEntryType.Error, _LogError + "." + MethodBase.GetCurrentMethod().Name);
             }
 
+        }
+
+        /// <summary>
+        /// True once MasterString has not grown for five seconds, so a reader that stops answering
+        /// ends a wait as a switched-off one does. replyLength and replyTime keep what the last
+        /// call saw.
+        /// </summary>
+        private bool ReaderFellSilent(ref int replyLength, ref DateTime replyTime)
+        {
+            if (MasterString.Length != replyLength)
+            {
+                replyLength = MasterString.Length;
+                replyTime = DateTime.Now;
+            }
+            return DateTime.Now - replyTime > TimeSpan.FromSeconds(5);
         }
 
         /// <summary>
@@ -690,12 +706,15 @@ namespace GuardAndPatrolManagement
                                         else
                                         {
                                             // Busy-waits on MasterString and resends "00" every 20
-                                            // ms. It stops on five zero bytes, which is reported
-                                            // as the device being off, or once the eight-FF
-                                            // sequence appears. There is no timeout.
+                                            // ms. It stops on five zero bytes or a reply that has
+                                            // not grown for five seconds, which are reported as the
+                                            // device being off, or once the eight-FF sequence
+                                            // appears.
+                                            int replyLength = MasterString.Length;
+                                            DateTime replyTime = DateTime.Now;
                                             for (; ; )
                                             {
-                                                if (MasterString.Contains("00 00 00 00 00"))
+                                                if (MasterString.Contains("00 00 00 00 00") || ReaderFellSilent(ref replyLength, ref replyTime))
                                                 {
                                                     MessageBox.Show(resources.GetString("message_device_is_off"));
                                                     break;
@@ -755,9 +774,11 @@ namespace GuardAndPatrolManagement
                                         // Same wait as above, but an empty MasterString also
                                         // counts as off. This path runs once right after "00" is
                                         // queued, so if nothing has arrived yet it stops at once.
+                                        int replyLength = MasterString.Length;
+                                        DateTime replyTime = DateTime.Now;
                                         for (; ; )
                                         {
-                                            if (MasterString.Contains("00 00 00 00 00") || MasterString == "")
+                                            if (MasterString.Contains("00 00 00 00 00") || MasterString == "" || ReaderFellSilent(ref replyLength, ref replyTime))
                                             {
                                                 MessageBox.Show(resources.GetString("message_device_is_off"));
                                                 break;
@@ -1001,8 +1022,8 @@ namespace GuardAndPatrolManagement
 
         /// <summary>
         /// Inserts each grid row whose tag is not yet in the database table. Existing tags keep
-        /// their stored name. tbl is not refilled after inserts, and any error stops the loop
-        /// silently.
+        /// their stored name. tbl is not refilled after inserts, and an error stops the loop and
+        /// is shown.
         /// </summary>
         private void SaveCheckpointsToDatabase()
         {
@@ -1015,7 +1036,7 @@ namespace GuardAndPatrolManagement
             for (int i = 0; i < gridCheckpoints.RowCount; i++)
             {
                 gridCheckpoints.Row = i;
-                if (tbl.Select("CheckpointTag='" + gridCheckpoints.CurrentRow.Cells["CheckpointTag"].Text + "'").Length == 0)
+                if (tbl.Select("CheckpointTag='" + gridCheckpoints.CurrentRow.Cells["CheckpointTag"].Text.Replace("'", "''") + "'").Length == 0)
                 {
                     CheckpointsAdapter.Insert(gridCheckpoints.CurrentRow.Cells["CheckpointTag"].Text, gridCheckpoints.CurrentRow.Cells["CheckpointName"].Text);
                     btnNewC.Enabled = true;
@@ -1023,7 +1044,10 @@ namespace GuardAndPatrolManagement
                 }
             }
             }
-            catch{}
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
     }
 }

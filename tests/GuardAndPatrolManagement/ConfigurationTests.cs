@@ -320,6 +320,14 @@ namespace Tests
                 Field<CheckBox>(form, "uxSerialPortCheckbox").Checked = false;  // a USB reader
                 Click(form, "toolStripButton12_Click");
                 Assert.Equal("False", saved("IsSerialDevice"));
+
+                // a serial reader again, with a port listed and none chosen: the port saved before stays
+                Field<CheckBox>(form, "uxSerialPortCheckbox").Checked = true;
+                ComboBox portList = Field<ComboBox>(form, "cmbComPorts");
+                portList.Items.Add("COM9");
+                portList.SelectedIndex = -1;
+                Click(form, "toolStripButton12_Click");
+                Assert.Equal(new[] { "True", ports.FirstOrDefault() ?? "" }, new[] { "IsSerialDevice", "PortName" }.Select(saved));
             }
             finally
             {

@@ -2,8 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using System.Resources;
+using System.Threading;
 using System.Windows.Forms;
 using FarsiLibrary.Win.Controls;
 using Janus.Windows.GridEX;
@@ -21,6 +24,7 @@ namespace Tests
     public class DataDownloadTests
     {
         readonly GuardAndPatrolFixture db;
+        static readonly ResourceManager Texts = new ResourceManager("GuardAndPatrolManagement.Properties.GuardAndPatrolManagement", typeof(frmMain).Assembly);
         // Visits of the first day of this month; guard 12345678 is the reader's guard in its header, 87654321 another,
         // EE000001 an event's tag.
         static readonly DateTime Day = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
@@ -84,6 +88,25 @@ namespace Tests
                 Assert.Empty(boxes.Texts);
             }
             AssertVisits(Gathered);
+
+            // a reader on the serial port that stops before the end of its reply: the wait ends as for a switched-off one
+            using (PatrolReaderStandIn reader = PatrolReaderStandIn.Start("L3000EF"))
+            using (MessageBoxAnswer boxes = new MessageBoxAnswer("No", "OK"))
+            {
+                frmMain form = db.StartProgram();
+                Field<CheckBox>(form, "uxSerialPortCheckbox").Checked = true;
+                Field<ComboBox>(form, "cmbComPorts").Items.Add(reader.PortName);
+                Field<ComboBox>(form, "cmbComPorts").SelectedItem = reader.PortName;
+                form.MasterString = "-";
+                // port_DataReceived's part (Mono never raises it): the reply's first bytes once the dump has cleared MasterString
+                new Thread(() => { while (form.MasterString != "") Thread.Sleep(1); form.MasterString = "aa 12 34 00 00 "; }) { IsBackground = true }.Start();
+                // a wait that never ends gets the terminator after a minute, so that it fails below instead of stalling the run
+                new Thread(() => { Thread.Sleep(60000); form.MasterString += "ff ff ff ff ff ff ff ff 00 "; }) { IsBackground = true }.Start();
+                Stopwatch watch = Stopwatch.StartNew();
+                Call(form, "btnDGDataGathering_Click", form, EventArgs.Empty);
+                Assert.InRange(watch.Elapsed.TotalSeconds, 5, 30);
+                Assert.Equal(Texts.GetString("message_device_is_off"), boxes.Texts[1].Substring(boxes.Texts[1].IndexOf(": ") + 2));
+            }
         }
 
         /// <summary>A reader on USB, as 001's LHID hands its records to 006: the guard's tag first (no header).</summary>
@@ -177,6 +200,7 @@ namespace Tests
             db.Execute("insert into tblWorkingGroup (WorkGroupName, WorkGroupStartDate, WorkGroupPeriod) values ('DL night', @p0, 1)", Day);
             db.Execute("update tblPatrolMans set WorkGroupCode = (select WorkGroupCode from tblWorkingGroup where WorkGroupName = 'DL night') where ID = '12345678'");
             db.Execute("insert into tbl_WorkGroupDateRoute select w.WorkGroupCode, d.Day, r.RouteID from tblWorkingGroup w, tblRoute r, (select @p0 as Day union select @p1) d where w.WorkGroupName = 'DL night' and r.RouteName = 'DL north'", Day, Day.AddDays(1));
+            db.Execute("update tbl_WorkGroupDateRoute set RouteID = null where RouteDate = @p0", Day.AddDays(1));   // the second day has no route
             frmMain form = db.StartProgram();
             Field<FADatePicker>(form, "faDatePickerSDate").SelectedDateTime = Day;
             Field<FADatePicker>(form, "faDatePickerEDate").SelectedDateTime = Day.AddDays(1);
@@ -187,8 +211,8 @@ namespace Tests
             grid.Row = 0;
             grid.CurrentRow.Cells["RouteID"].Value = db.Query("select RouteID from tblRoute where RouteName = 'DL south'").Rows[0][0];
             Call(form, "btnCorrectedRouteSave_Click", form, EventArgs.Empty);
-            DataTable routes = db.Query("select r.RouteName from tbl_WorkGroupDateRoute d join tblRoute r on r.RouteID = d.RouteID order by d.RouteDate");
-            Assert.Equal(new object[] { "DL south", "DL north" }, new[] { routes.Rows[0][0], routes.Rows[1][0] });
+            DataTable routes = db.Query("select r.RouteName from tbl_WorkGroupDateRoute d left join tblRoute r on r.RouteID = d.RouteID order by d.RouteDate");
+            Assert.Equal(new object[] { "DL south", DBNull.Value }, new[] { routes.Rows[0][0], routes.Rows[1][0] });
         }
 
         /// <summary>The received data between two dates in the gathering screen's grid; the selected visit, then all, deleted.</summary>
