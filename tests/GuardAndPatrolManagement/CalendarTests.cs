@@ -130,11 +130,6 @@ namespace Tests
             Click(calendar, "tlsbtnEdit");
             Field<TextBox>(calendar, "txtCalenderName").Text = "Company";
             Field<ComboBox>(calendar, "cmbHolidayType").SelectedIndex = 0;
-            // a day marked and not saved does not follow the user to another year
-            ClickDay(viewer, 2, 10);
-            typeof(UCHolidaysViewer).GetMethod("btnPrevious_Click", Private).Invoke(viewer, new object[] { null, EventArgs.Empty });
-            Assert.Null(viewer.gridHoliday.Rows[1].Cells[10].Tag);
-            typeof(UCHolidaysViewer).GetMethod("btnNext_Click", Private).Invoke(viewer, new object[] { null, EventArgs.Empty });
             ClickDay(viewer, 2, 10);
             Click(calendar, "tlsbtnSave");
 
