@@ -1,8 +1,10 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using GaurdAndPatrolTool;
 using Xunit;
@@ -44,6 +46,29 @@ namespace Tests
                 Assert.Equal(reply.Length, written.Length);
                 for (int i = 0; i < reply.Length; i++)
                     Assert.NotEqual(reply[i], written[i]);
+            }
+        }
+
+        [Fact]
+        public void SerialDumpEndsWhenTheReaderStopsBeforeTheEndOfItsReply()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".txt");
+            using (PatrolReaderStandIn reader = PatrolReaderStandIn.Start("L3000EF"))
+            using (Form1 form = new Form1())
+            using (UserAnswers user = new UserAnswers { Button = "No", FileName = path })
+            {
+                ComboBox ports = (ComboBox)typeof(Form1).GetField("cmbComPorts", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                ports.Items.Add(reader.PortName);
+                ports.SelectedItem = reader.PortName;
+                form.MasterString = "-";
+                // port_DataReceived's part (Mono never raises it): the reply's first bytes once the dump has cleared MasterString
+                new Thread(() => { while (form.MasterString != "") Thread.Sleep(1); form.MasterString = Ack + "12 34 00 00 "; }) { IsBackground = true }.Start();
+                // a wait that never ends gets the terminator after a minute, so that it fails below instead of stalling the run
+                new Thread(() => { Thread.Sleep(60000); form.MasterString += Terminator; }) { IsBackground = true }.Start();
+                Stopwatch watch = Stopwatch.StartNew();
+                Call(form, "button1_Click", form, EventArgs.Empty);
+                Assert.InRange(watch.Elapsed.TotalSeconds, 5, 30);
+                File.Delete(path);
             }
         }
 

@@ -167,6 +167,21 @@ namespace Tests
             DeletePlan("gridInOrderPlan", "btnDeleteInorderPlan_Click", "tblRouteInorder");
         }
 
+        /// <summary>A new work group from start, on the first calendar, with a rotation of North then South, saved.</summary>
+        void SaveNorthThenSouthWorkGroup(string name, DateTime start)
+        {
+            Tool("tlbNew");
+            Field<TextBox>("txtWorkGroupName").Text = name;
+            Field<FarsiLibrary.Win.Controls.FADatePicker>("faDatePickerWorkGroup").SelectedDateTime = start;
+            Field<MaskedTextBox>("txtWorkingGroupPeriod").Text = "2";
+            Click("txtWorkingGroupPeriod_Leave");
+            Field<ComboBox>("cmbCalendar").SelectedIndex = 0;
+            GridEX rotation = Field<GridEX>("gridSelectPeriod");
+            rotation.GetRow(0).Cells["RouteID"].Value = Route("North").ToString();
+            rotation.GetRow(1).Cells["RouteID"].Value = Route("South").ToString();
+            Tool("tlbSave");
+        }
+
         [Fact]
         public void WorkGroupIsSavedWithItsRotationDayByDayEditedAndDeletedOnceNoGuardIsInIt()
         {
@@ -175,15 +190,7 @@ namespace Tests
             DateTime start = DateTime.Today.AddDays(-3);
             System.Globalization.PersianCalendar persian = new System.Globalization.PersianCalendar();
             int days = (persian.ToDateTime(persian.GetYear(DateTime.Now) + 1, 1, 1, 0, 0, 0, 0) - start).Days;
-            Tool("tlbNew");
-            Field<TextBox>("txtWorkGroupName").Text = "Night";
-            Field<FarsiLibrary.Win.Controls.FADatePicker>("faDatePickerWorkGroup").SelectedDateTime = start;
-            Field<MaskedTextBox>("txtWorkingGroupPeriod").Text = "2";
-            Click("txtWorkingGroupPeriod_Leave");
-            Field<ComboBox>("cmbCalendar").SelectedIndex = 0;
-            rotation.GetRow(0).Cells["RouteID"].Value = Route("North").ToString();
-            rotation.GetRow(1).Cells["RouteID"].Value = Route("South").ToString();
-            Tool("tlbSave");
+            SaveNorthThenSouthWorkGroup("Night", start);
 
             DataTable group = db.Query("SELECT WorkGroupCode, WorkGroupStartDate, WorkGroupPeriod FROM tblWorkingGroup WHERE WorkGroupName = 'Night'");
             int code = Convert.ToInt32(group.Rows[0][0]);
@@ -215,6 +222,13 @@ namespace Tests
                 Tool("tlbDelete");
             Assert.Equal(0, db.Query("SELECT * FROM tblWorkingGroup WHERE WorkGroupCode = @p0", code).Rows.Count);
             Assert.Equal(0, db.Query("SELECT * FROM tbl_WorkGroupDateRoute WHERE WorkGroupCode = @p0", code).Rows.Count);
+
+            // North runs from 23:50 past midnight to 00:10 and South starts at 00:05 the next day: the overlap is refused
+            db.Execute("UPDATE tblRoute SET StartTime = '23:50' WHERE RouteName = 'North'; UPDATE tblRoute SET StartTime = '00:05' WHERE RouteName = 'South'; "
+                + "INSERT INTO tblRouteCheckpoint (RouteID, CheckpointTag, MinInterval, MaxInterval, [Order]) VALUES (@p0, 'WG1', 20, 20, 1)", Route("North"));
+            using (new MessageBoxAnswer("OK"))
+                SaveNorthThenSouthWorkGroup("Late", start);
+            Assert.Equal(0, db.Query("SELECT * FROM tblWorkingGroup WHERE WorkGroupName = 'Late'").Rows.Count);
         }
     }
 }
