@@ -383,6 +383,7 @@ namespace GuardAndPatrolManagement
                             {
                                 RouteTime = Convert.ToDateTime(tblRoute.Rows[0]["StartTime"].ToString());
                                 RouteMaxTime = Convert.ToDateTime(tblRoute.Rows[0]["StartTime"].ToString());
+                                DateTime startDay = RouteTime.Date;
                                 tblRouteCheckpoint = RouteCheckpointAdapter.GetByRouteID(routeid);
                                 // Example: StartTime 08:00, with MinInterval 10 and 15 and
                                 // MaxInterval 20 and 30, gives 08:25 and 08:50.
@@ -396,8 +397,8 @@ namespace GuardAndPatrolManagement
                                 // The finish is kept as the time since midnight of the start day,
                                 // so a route running past midnight keeps its day: 23:50 + 20 min
                                 // is stored as 1.00:10:00.
-                                dr[1] = RouteTime - Convert.ToDateTime(tblRoute.Rows[0]["StartTime"].ToString()).Date;
-                                dr[2] = RouteMaxTime - Convert.ToDateTime(tblRoute.Rows[0]["StartTime"].ToString()).Date;
+                                dr[1] = RouteTime - startDay;
+                                dr[2] = RouteMaxTime - startDay;
                                 // The date column is found by a localized resource header, so the
                                 // key must match the grid column caption.
                                 dr[3] = gridSelectPeriod.CurrentRow.Cells[resources.GetString("Date")].Text;
